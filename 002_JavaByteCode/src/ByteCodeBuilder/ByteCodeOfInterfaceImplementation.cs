@@ -25,7 +25,6 @@ namespace ByteCodeBuilder {
 	using ASTFactory = antlr.ASTFactory;
 	using ASTArray = antlr.collections.impl.ASTArray;
 
-	using ClassMember = JavaByteCode.ClassMember;
 
 	public 	class ByteCodeOfInterfaceImplementation : antlr.TreeParser       
 	{

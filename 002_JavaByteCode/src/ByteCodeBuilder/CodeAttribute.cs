@@ -46,23 +46,23 @@ namespace ByteCodeBuilder {
 
       // The attribute length is max_stack (2), max_locals (2), code_length (4), exception table
       // length (2) and attribute count (2) plus the code bytes, which is 12 plus the code length.
-      AST code = new IntAST(JVMAttributeInfo, CodeAttributeSize);
-			AST attrCode = new StringAST(JVMCode);
+      AST code = new IntAST(ATTRIBUTE_INFO_LENGTH, CodeAttributeSize);
+			AST attrCode = new StringAST(ATTR_CODE);
 			code.addChild(attrCode);
 
-      AST impmax_stack = new ShortAST(JVMCodeStackSize, max_stack);
+      AST impmax_stack = new ShortAST(MAXSTACK, max_stack);
 			attrCode.addChild(impmax_stack);
-			AST impmax_locals = new ShortAST(JVMCodeLocalsAllocated, max_locals);			
+			AST impmax_locals = new ShortAST(MAXLOCALS, max_locals);			
 			attrCode.addChild(impmax_locals);
 
    		// generateCode must run first; max_stack and max_locals are only known after every
    		// instruction has been appended.
-   		AST impcode = new ByteArrayAST(JVMCodeSize, (byte[])byteCodes.ToArray(typeof(System.Byte)));
+   		AST impcode = new ByteArrayAST(CODE_BYTES, (byte[])byteCodes.ToArray(typeof(System.Byte)));
       attrCode.addChild(impcode);
 
-			AST impexception = new ShortAST(JVMCodeAttribute,(ushort)0);
+			AST impexception = new ShortAST(ATTR_EXCEPTIONS,(ushort)0);
 			attrCode.addChild(impexception);
-			AST impattribute_count = new ShortAST(JVMCodeAttributeCount, (ushort)0);			
+			AST impattribute_count = new ShortAST(DEBUG_ATTRIBUTES, (ushort)0);			
 			attrCode.addChild(impattribute_count);
 
 			return code;

@@ -57,9 +57,9 @@ namespace ByteCodeBuilder {
 		public override AST Node {
 			get{
 				if(node == null){
-  				node = new StringAST(JVMFieldMembers);//create a node for a new field			
-  				astAcc = new ShortAST(JVMAccessFlag, access);
-  				astName = new ShortAST(JVMNameIndex, name_index);
+  				node = new StringAST(FIELD_INFO);//create a node for a new field			
+  				astAcc = new ShortAST(ACCESS_FLAGS, access);
+  				astName = new ShortAST(NAME, name_index);
   				astType = new ShortAST(FieldTypeToken, type_index);
   				astAttributes = new ShortAST(FieldAttributesCountToken, (ushort)0);
   				node.addChild(astAcc);

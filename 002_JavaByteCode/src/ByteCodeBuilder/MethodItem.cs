@@ -39,7 +39,7 @@ namespace ByteCodeBuilder {
 
 		public MethodItem(ArrayList cp, ushort access,PoolItem refname_index, PoolItem refsignature_index){
 			constanPoolContainer = cp;
-      astAcc = new ShortAST(JVMAccessFlag, access);
+      astAcc = new ShortAST(ACCESS_FLAGS, access);
 			astAttributes = new ShortAST(MethodAttributesCountToken, (ushort)0);
       this.access = access;
       this.refname_index = refname_index;
@@ -118,9 +118,9 @@ namespace ByteCodeBuilder {
 				// The node is built once and cached, so access, name or signature changes made
 				// afterwards are not reflected in it.
 				if(node == null){
-  				node = new StringAST(JVMMethodMembers);
-  				astAcc = new ShortAST(JVMAccessFlag, access);
-  				astName = new ShortAST(JVMNameIndex, name_index);
+  				node = new StringAST(METHOD_INFO);
+  				astAcc = new ShortAST(ACCESS_FLAGS, access);
+  				astName = new ShortAST(NAME, name_index);
   				astSignature = new ShortAST(MethodSignatureToken, signature_index);
   				astAttributes = new ShortAST(MethodAttributesCountToken, (ushort)0);
   				node.addChild(astAcc);

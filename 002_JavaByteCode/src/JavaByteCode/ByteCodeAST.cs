@@ -4,11 +4,6 @@ using System.Resources;
 using antlr;
 using antlr.collections;
 using Support;
-using Support.Collections;
-using Support.FStream;
-using Support.Reflect;
-using Support.Layout;
-using Support.Image;
 using System.Runtime.InteropServices;
 
 namespace JavaByteCode {
