@@ -9,6 +9,8 @@ using System.Runtime.Serialization;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 
+namespace OOJNIAddIn;
+
 public partial class OOJNIProject : DataSet
 {
     [Serializable]

@@ -14,6 +14,379 @@ namespace OOJNIAddIn {
     [global::System.Xml.Serialization.XmlRootAttribute("OOJNIProject")]
     [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.DataSet")]
     public partial class OOJNIProject : global::System.Data.DataSet {
+        
+        private FiltersDataTable tableFilters;
+        
+        private NameSubstituteDataTable tableNameSubstitute;
+        
+        private ModulesDataTable tableModules;
+        
+        private ClassFileDataTable tableClassFile;
+        
+        private JarsDataTable tableJars;
+        
+        private ClassesDataTable tableClasses;
+        
+        private ClassInfoDataTable tableClassInfo;
+        
+        private ThisClassDataTable tableThisClass;
+        
+        private bcbDataTable tablebcb;
+        
+        private ThisFieldDataTable tableThisField;
+        
+        private ThisConstantDataTable tableThisConstant;
+        
+        private ThisBoolValueDataTable tableThisBoolValue;
+        
+        private ThisByteValueDataTable tableThisByteValue;
+        
+        private ThisCharValueDataTable tableThisCharValue;
+        
+        private ThisShortValueDataTable tableThisShortValue;
+        
+        private ThisIntValueDataTable tableThisIntValue;
+        
+        private ThisLongValueDataTable tableThisLongValue;
+        
+        private ThisSingleValueDataTable tableThisSingleValue;
+        
+        private ThisDoubleValueDataTable tableThisDoubleValue;
+        
+        private ThisStringValueDataTable tableThisStringValue;
+        
+        private ThisConstructorDataTable tableThisConstructor;
+        
+        private ThisMethodDataTable tableThisMethod;
+        
+        private DerivedClassDataTable tableDerivedClass;
+        
+        private FieldDataTable tableField;
+        
+        private ConstantDataTable tableConstant;
+        
+        private MethodDataTable tableMethod;
+        
+        private Last_BuildDataTable tableLast_Build;
+        
+        private OldClassDataTable tableOldClass;
+        
+        private JVMDataTable tableJVM;
+        
+        private global::System.Data.DataRelation relationModules_ClassFile;
+        
+        private global::System.Data.DataRelation relationModules_Jars;
+        
+        private global::System.Data.DataRelation relationClasses_ClassInfo;
+        
+        private global::System.Data.DataRelation relationClassInfo_ThisClass;
+        
+        private global::System.Data.DataRelation relationThisClass_bcb;
+        
+        private global::System.Data.DataRelation relationThisClass_ThisField;
+        
+        private global::System.Data.DataRelation relationThisClass_ThisConstant;
+        
+        private global::System.Data.DataRelation relationThisConstant_ThisBoolValue;
+        
+        private global::System.Data.DataRelation relationThisConstant_ThisByteValue;
+        
+        private global::System.Data.DataRelation relationThisConstant_ThisCharValue;
+        
+        private global::System.Data.DataRelation relationThisConstant_ThisShortValue;
+        
+        private global::System.Data.DataRelation relationThisConstant_ThisIntValue;
+        
+        private global::System.Data.DataRelation relationThisConstant_ThisLongValue;
+        
+        private global::System.Data.DataRelation relationThisConstant_ThisSingleValue;
+        
+        private global::System.Data.DataRelation relationThisConstant_ThisDoubleValue;
+        
+        private global::System.Data.DataRelation relationThisConstant_ThisStringValue;
+        
+        private global::System.Data.DataRelation relationThisClass_ThisConstructor;
+        
+        private global::System.Data.DataRelation relationThisClass_ThisMethod;
+        
+        private global::System.Data.DataRelation relationClassInfo_DerivedClass;
+        
+        private global::System.Data.DataRelation relationDerivedClass_Field;
+        
+        private global::System.Data.DataRelation relationDerivedClass_Constant;
+        
+        private global::System.Data.DataRelation relationDerivedClass_Method;
+        
+        private global::System.Data.DataRelation relationLast_Build_OldClass;
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public OOJNIProject() {
+            this.BeginInit();
+            this.InitClass();
+            this.EndInit();
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public FiltersDataTable Filters {
+            get {
+                return this.tableFilters;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public NameSubstituteDataTable NameSubstitute {
+            get {
+                return this.tableNameSubstitute;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public ModulesDataTable Modules {
+            get {
+                return this.tableModules;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public ClassFileDataTable ClassFile {
+            get {
+                return this.tableClassFile;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public JarsDataTable Jars {
+            get {
+                return this.tableJars;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public ClassesDataTable Classes {
+            get {
+                return this.tableClasses;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public ClassInfoDataTable ClassInfo {
+            get {
+                return this.tableClassInfo;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public ThisClassDataTable ThisClass {
+            get {
+                return this.tableThisClass;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public bcbDataTable bcb {
+            get {
+                return this.tablebcb;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public ThisFieldDataTable ThisField {
+            get {
+                return this.tableThisField;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public ThisConstantDataTable ThisConstant {
+            get {
+                return this.tableThisConstant;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public ThisBoolValueDataTable ThisBoolValue {
+            get {
+                return this.tableThisBoolValue;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public ThisByteValueDataTable ThisByteValue {
+            get {
+                return this.tableThisByteValue;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public ThisCharValueDataTable ThisCharValue {
+            get {
+                return this.tableThisCharValue;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public ThisShortValueDataTable ThisShortValue {
+            get {
+                return this.tableThisShortValue;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public ThisIntValueDataTable ThisIntValue {
+            get {
+                return this.tableThisIntValue;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public ThisLongValueDataTable ThisLongValue {
+            get {
+                return this.tableThisLongValue;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public ThisSingleValueDataTable ThisSingleValue {
+            get {
+                return this.tableThisSingleValue;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public ThisDoubleValueDataTable ThisDoubleValue {
+            get {
+                return this.tableThisDoubleValue;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public ThisStringValueDataTable ThisStringValue {
+            get {
+                return this.tableThisStringValue;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public ThisConstructorDataTable ThisConstructor {
+            get {
+                return this.tableThisConstructor;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public ThisMethodDataTable ThisMethod {
+            get {
+                return this.tableThisMethod;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public DerivedClassDataTable DerivedClass {
+            get {
+                return this.tableDerivedClass;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public FieldDataTable Field {
+            get {
+                return this.tableField;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public ConstantDataTable Constant {
+            get {
+                return this.tableConstant;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public MethodDataTable Method {
+            get {
+                return this.tableMethod;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public Last_BuildDataTable Last_Build {
+            get {
+                return this.tableLast_Build;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public OldClassDataTable OldClass {
+            get {
+                return this.tableOldClass;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public JVMDataTable JVM {
+            get {
+                return this.tableJVM;
+            }
+        }
+        
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void InitClass() {
             this.DataSetName = "OOJNIProject";

@@ -1,4 +1,4 @@
-namespace OOJavaTreeAddInNet20 {
+namespace OOJNIAddIn {
     public partial class OOJNIProject : global::System.Data.DataSet {
 
         public partial class ThisConstantRow : global::System.Data.DataRow {
@@ -34,11 +34,11 @@ namespace OOJavaTreeAddInNet20 {
 				}
 			}
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-			public OOJavaTreeAddInNet20.OOJNIProject.ThisClassRow ThisClassRow
+			public OOJNIAddIn.OOJNIProject.ThisClassRow ThisClassRow
 			{
 				get
 				{
-					return ((OOJavaTreeAddInNet20.OOJNIProject.ThisClassRow)(this.GetParentRow(this.Table.ParentRelations["ThisClass_ThisConstant"])));
+					return ((OOJNIAddIn.OOJNIProject.ThisClassRow)(this.GetParentRow(this.Table.ParentRelations["ThisClass_ThisConstant"])));
 				}
 				set
 				{
@@ -56,7 +56,7 @@ namespace OOJavaTreeAddInNet20 {
 				base[this.tableThisConstant.ThisClass_IdColumn] = global::System.Convert.DBNull;
 			}
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-			public OOJavaTreeAddInNet20.OOJNIProject.ThisBoolValueRow[] GetThisBoolValueRows()
+			public OOJNIAddIn.OOJNIProject.ThisBoolValueRow[] GetThisBoolValueRows()
 			{
 				if ((this.Table.ChildRelations["ThisConstant_ThisBoolValue"] == null))
 				{
@@ -69,7 +69,7 @@ namespace OOJavaTreeAddInNet20 {
 			}
 			
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-			public OOJavaTreeAddInNet20.OOJNIProject.ThisByteValueRow[] GetThisByteValueRows()
+			public OOJNIAddIn.OOJNIProject.ThisByteValueRow[] GetThisByteValueRows()
 			{
 				if ((this.Table.ChildRelations["ThisConstant_ThisByteValue"] == null))
 				{
@@ -82,7 +82,7 @@ namespace OOJavaTreeAddInNet20 {
 			}
 			
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-			public OOJavaTreeAddInNet20.OOJNIProject.ThisCharValueRow[] GetThisCharValueRows()
+			public OOJNIAddIn.OOJNIProject.ThisCharValueRow[] GetThisCharValueRows()
 			{
 				if ((this.Table.ChildRelations["ThisConstant_ThisCharValue"] == null))
 				{
@@ -95,7 +95,7 @@ namespace OOJavaTreeAddInNet20 {
 			}
 
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-			public OOJavaTreeAddInNet20.OOJNIProject.ThisShortValueRow[] GetThisShortValueRows()
+			public OOJNIAddIn.OOJNIProject.ThisShortValueRow[] GetThisShortValueRows()
 			{
 				if ((this.Table.ChildRelations["ThisConstant_ThisShortValue"] == null))
 				{
@@ -108,7 +108,7 @@ namespace OOJavaTreeAddInNet20 {
 			}
 			
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-			public OOJavaTreeAddInNet20.OOJNIProject.ThisIntValueRow[] GetThisIntValueRows()
+			public OOJNIAddIn.OOJNIProject.ThisIntValueRow[] GetThisIntValueRows()
 			{
 				if ((this.Table.ChildRelations["ThisConstant_ThisIntValue"] == null))
 				{
@@ -121,7 +121,7 @@ namespace OOJavaTreeAddInNet20 {
 			}
 			
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-			public OOJavaTreeAddInNet20.OOJNIProject.ThisLongValueRow[] GetThisLongValueRows()
+			public OOJNIAddIn.OOJNIProject.ThisLongValueRow[] GetThisLongValueRows()
 			{
 				if ((this.Table.ChildRelations["ThisConstant_ThisLongValue"] == null))
 				{
@@ -134,7 +134,7 @@ namespace OOJavaTreeAddInNet20 {
 			}
 			
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-			public OOJavaTreeAddInNet20.OOJNIProject.ThisSingleValueRow[] GetThisSingleValueRows()
+			public OOJNIAddIn.OOJNIProject.ThisSingleValueRow[] GetThisSingleValueRows()
 			{
 				if ((this.Table.ChildRelations["ThisConstant_ThisSingleValue"] == null))
 				{
@@ -147,7 +147,7 @@ namespace OOJavaTreeAddInNet20 {
 			}
 			
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-			public OOJavaTreeAddInNet20.OOJNIProject.ThisDoubleValueRow[] GetThisDoubleValueRows()
+			public OOJNIAddIn.OOJNIProject.ThisDoubleValueRow[] GetThisDoubleValueRows()
 			{
 				if ((this.Table.ChildRelations["ThisConstant_ThisDoubleValue"] == null))
 				{
@@ -160,7 +160,7 @@ namespace OOJavaTreeAddInNet20 {
 			}
 
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-			public OOJavaTreeAddInNet20.OOJNIProject.ThisStringValueRow[] GetThisStringValueRows()
+			public OOJNIAddIn.OOJNIProject.ThisStringValueRow[] GetThisStringValueRows()
 			{
 				if ((this.Table.ChildRelations["ThisConstant_ThisStringValue"] == null))
 				{

@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace OOJNIAddIn.ClassInfoViewer.Dataset {
+namespace OOJNIAddIn {
     
     
     /// <summary>
@@ -10,6 +10,81 @@ namespace OOJNIAddIn.ClassInfoViewer.Dataset {
 
         public partial class FiltersRow : global::System.Data.DataRow {
 
+            private FiltersDataTable tableFilters;
+
+            [global::System.Diagnostics.DebuggerNonUserCode()]
+            internal FiltersRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableFilters = ((FiltersDataTable)(this.Table));
+            }
+
+            /// <summary>
+            ///获取或设置与此 MemberFilter 的 field_private 属性对应的值。
+            ///</summary>
+            public bool field_private {
+                get {
+                    // True hides private (0x02) constants and fields. MemberFilter reads and
+                    // writes only the first row of Filters.
+                    return ((bool)(this[this.tableFilters.field_privateColumn]));
+                }
+                set {
+                    this[this.tableFilters.field_privateColumn] = value;
+                }
+            }
+            
+            /// <summary>
+            ///获取或设置与此 MemberFilter 的 field_protected 属性对应的值。
+            ///</summary>
+            public bool field_protected {
+                get {
+                    // True hides protected (0x04) constants and fields.
+                    return ((bool)(this[this.tableFilters.field_protectedColumn]));
+                }
+                set {
+                    this[this.tableFilters.field_protectedColumn] = value;
+                }
+            }
+            
+            /// <summary>
+            ///获取或设置与此 MemberFilter 的 field_internal 属性对应的值。
+            ///</summary>
+            public bool field_internal {
+                get {
+                    // True hides constants and fields with none of the bits 0x07 set, that is,
+                    // neither public, private nor protected.
+                    return ((bool)(this[this.tableFilters.field_internalColumn]));
+                }
+                set {
+                    this[this.tableFilters.field_internalColumn] = value;
+                }
+            }
+            
+            /// <summary>
+            ///获取或设置与此 MemberFilter 的 method_private 属性对应的值。
+            ///</summary>
+            public bool method_private {
+                get {
+                    // True hides private methods and constructors.
+                    return ((bool)(this[this.tableFilters.method_privateColumn]));
+                }
+                set {
+                    this[this.tableFilters.method_privateColumn] = value;
+                }
+            }
+            
+            /// <summary>
+            ///获取或设置与此 MemberFilter 的 method_protected 属性对应的值。
+            ///</summary>
+            public bool method_protected {
+                get {
+                    // True hides protected methods and constructors.
+                    return ((bool)(this[this.tableFilters.method_protectedColumn]));
+                }
+                set {
+                    this[this.tableFilters.method_protectedColumn] = value;
+                }
+            }
+            
 			[global::System.Diagnostics.DebuggerNonUserCode()]
 			public bool method_internal {
 				get {

@@ -1,4 +1,4 @@
-namespace OOJNIAddIn.NetCore.Properties {
+namespace OOJNIAddIn {
     
     
     public partial class OOJNIProject {
