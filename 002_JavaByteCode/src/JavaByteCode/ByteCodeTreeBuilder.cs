@@ -1,4 +1,5 @@
 using System.Collections;
+using OOJNIAddIn;
 
 
 namespace JavaByteCode
@@ -380,7 +381,7 @@ public antlr.collections.AST loadClass(string strClassName)	{
 			try {
 				parser.classfile("");
 				version = new Version(parser.Version);
-				ast = m_oLoadedClasses[strClassName] = parser.getAST();
+				m_oLoadedClasses[strClassName] = ast = parser.getAST();
 				strCurrThisClass = parser.ThisClass;
 				ByteCodeAST.tokenNames = parser.getTokenNames();
 				// look for access_flags

@@ -1,6 +1,7 @@
 using System;
 using antlr;
 using antlr.collections;
+using OOJNIAddIn;
 
 namespace JavaByteCode {
 
