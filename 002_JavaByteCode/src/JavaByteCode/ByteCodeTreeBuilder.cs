@@ -208,7 +208,8 @@ public class ByteCodeTreeBuilder
 		const string CLASSMARKER = ".class";
 		const string ZIPMARKER = ".zip";
 		const string JARMARKER = ".jar";
-		// Lowercasing means the archive is opened by the lowercased path.
+		// Lowercasing is for the name tests; the archive is opened by its own path.
+		string strZipPath = strZipFile;
 		strZipFile = strZipFile.ToLower();
 		if(strZipFile.Length > 0) {
 			int N = strZipFile.LastIndexOf(CLASSMARKER);
@@ -225,7 +226,7 @@ public class ByteCodeTreeBuilder
 
 				//search classpath for the file
 
-				using(ICSharpCode.SharpZipLib.Zip.ZipFile zip = new ICSharpCode.SharpZipLib.Zip.ZipFile(strZipFile)) {
+				using(ICSharpCode.SharpZipLib.Zip.ZipFile zip = new ICSharpCode.SharpZipLib.Zip.ZipFile(strZipPath)) {
 					if(zip.FindEntry(className,false) != -1)
 	                	{
 						ICSharpCode.SharpZipLib.Zip.ZipEntry e = zip.GetEntry(className);
@@ -251,12 +252,13 @@ public class ByteCodeTreeBuilder
 		const string ZIPMARKER = ".zip";
 		const string JARMARKER = ".jar";
 		const string CLASSMARKER = ".class";
+		string strZipPath = strZipFile;
 		strZipFile = strZipFile.ToLower();
 		if(strZipFile.Length > 0) {
 			int M = strZipFile.LastIndexOf(ZIPMARKER);
 			int L = strZipFile.LastIndexOf(JARMARKER);
 			if(M == strZipFile.Length - 4 || L == strZipFile.Length - 4) {
-				using(ICSharpCode.SharpZipLib.Zip.ZipFile zip = new ICSharpCode.SharpZipLib.Zip.ZipFile(strZipFile)) {
+				using(ICSharpCode.SharpZipLib.Zip.ZipFile zip = new ICSharpCode.SharpZipLib.Zip.ZipFile(strZipPath)) {
 					foreach(ICSharpCode.SharpZipLib.Zip.ZipEntry e in zip) {
 						if(e.IsFile) {
 							int lastClassMarker = e.Name.LastIndexOf(CLASSMARKER);
@@ -458,7 +460,7 @@ public antlr.InputBuffer classStream(string strClassName,string strPath)
 			// makes Substring throw.
 			if(System.IO.Directory.Exists(strPath.Substring(0,strPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar)))) 
 				// may be jar or zip
-				m_opInBuff = streamFromZip(strPath.ToLower(),strClassName);
+				m_opInBuff = streamFromZip(strPath,strClassName);
 		} else {
 			string strClassPath1 = fullName;
 			// Splits "a\b\C.class" into folder "a\b" appended to the search root and file

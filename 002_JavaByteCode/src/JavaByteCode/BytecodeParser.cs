@@ -482,17 +482,16 @@ namespace JavaByteCode {
 		
 		strThisClass = getClassNameFromClassInfo(ti);
 		
-		// The path and the class name are both lowercased so that the search is not case
+		// The path and the class name are compared lowercased so that the search is not case
 		// sensitive. The class name's '/' separators are turned into the platform's directory
 		// separator to match a file path.
-		if (strClassFilePath != null) strClassFilePath = strClassFilePath.ToLower();
 		if (strClassFilePath != null && strClassFilePath.Length > 0) {
 		  string stripPath = strThisClass.Replace('/', System.IO.Path.DirectorySeparatorChar);
 		  stripPath = stripPath.ToLower();
 		  // The class path root is the part of the file path before the class's package-relative
 		  // file name. For a file path ending in "com\x\a.class" for class com/x/a, that suffix is
 		  // found and cut off. The character before the suffix, the separator, is dropped as well.
-		  int i = strClassFilePath.LastIndexOf(stripPath + ".class");
+		  int i = strClassFilePath.ToLower().LastIndexOf(stripPath + ".class");
 		  if (i != -1) {
 		    strClassFilePath = strClassFilePath.Substring(0, i-1);
 		    strClassPath = strClassFilePath;

@@ -1648,7 +1648,7 @@ public 	class JClass2XMLCoverter : antlr.TreeParser
 				_t = _t.getNextSibling();
 				_t = __t25;
 				_t = _t.getNextSibling();
-				cPoolEntries.Add(tmp38_AST);
+				cPoolEntries.Add(tmp37_AST);
 				break;
 			}
 			case CONSTANT_INTEGER:

@@ -47,7 +47,7 @@ namespace JavaByteCode {
                 Char c = name[i];
 
                 //Alphanumberic characters are directly copied across.
-                if (Char.IsLetterOrDigit(c)) {
+                if (c < 128 && Char.IsLetterOrDigit(c)) {
                     buf += c;
                     continue;
                 }
@@ -83,8 +83,8 @@ namespace JavaByteCode {
                 if (type == MthType.JNI) {
                      String n = "";
                      // JNI escapes: '_' gives "_1", ';' gives "_2", '[' gives "_3", '.' (package
-                     // separator) gives "_"; other characters are hex-encoded from the first UTF-8
-                     // byte only.
+                     // separator) gives "_"; other characters give "_0" and their UTF-16 code in
+                     // four lowercase hex digits.
                      if (c == '_') n="_1";
                      else if (c == '.' ) n = "_";
                      else if (c == ';' ) n = "_2";
@@ -92,7 +92,7 @@ namespace JavaByteCode {
                      if (n.Length > 0) {
                          buf+= n;
                      }
-                     else buf += mangleChar(new UTF8Encoding().GetBytes(new char[]{c})[0]);
+                     else buf += "_0" + ((int)c).ToString("x4");
                      continue;
                 }
 
