@@ -240,7 +240,7 @@ namespace ByteCodeBuilder
 		public override antlr.collections.AST Node{
 			get{
 				if(node == null){
-						node=new JavaByteCode.DoubleAST(CONSTANT_LONG,bytes);
+						node=new JavaByteCode.DoubleAST(CONSTANT_DOUBLE,bytes);
 				}
 				return node;
 			}
