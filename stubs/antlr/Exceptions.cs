@@ -8,13 +8,11 @@ namespace antlr
 {
 	public class ANTLRException : Exception
 	{
-		public ANTLRException() { }
 		public ANTLRException(string message) : base(message) { }
 	}
 
 	public class RecognitionException : ANTLRException
 	{
-		public RecognitionException() : base("parsing error") { }
 		public RecognitionException(string message) : base(message) { }
 	}
 
@@ -49,19 +47,15 @@ namespace antlr
 
 	public class TokenStreamIOException : TokenStreamException
 	{
-		public IOException io;
 		public TokenStreamIOException(IOException io) : base(io == null ? "I/O error" : io.Message)
 		{
-			this.io = io;
 		}
 	}
 
 	public class TokenStreamRecognitionException : TokenStreamException
 	{
-		public RecognitionException recog;
 		public TokenStreamRecognitionException(RecognitionException re) : base(re == null ? "recognition error" : re.Message)
 		{
-			recog = re;
 		}
 	}
 

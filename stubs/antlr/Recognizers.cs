@@ -145,8 +145,6 @@ namespace antlr
 		public InputBuffer input;
 		public int line = 1;
 		public int column = 1;
-		public int tokenStartLine = 1;
-		public int tokenStartColumn = 1;
 		public string filename = null;
 
 		public LexerSharedInputState(InputBuffer inbuf)
@@ -192,8 +190,6 @@ namespace antlr
 		public void resetText()
 		{
 			text.Length = 0;
-			inputState.tokenStartLine = inputState.line;
-			inputState.tokenStartColumn = inputState.column;
 		}
 
 		public void setCaseSensitive(bool t)

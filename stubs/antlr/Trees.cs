@@ -44,22 +44,9 @@ namespace antlr.collections.impl
 		}
 	}
 
-	/// <summary>Fixed-size array of nodes filled in order by add.</summary>
+	/// <summary>Named by an alias of the generated tree parser only.</summary>
 	public class ASTArray
 	{
-		public int size = 0;
-		public AST[] array;
-
-		public ASTArray(int capacity)
-		{
-			array = new AST[capacity];
-		}
-
-		public ASTArray add(AST node)
-		{
-			array[size++] = node;
-			return this;
-		}
 	}
 }
 
@@ -154,11 +141,6 @@ namespace antlr
 		{
 			o.Write("<" + GetType().Name + " type=\"" + Type + "\" text=\""
 				+ System.Security.SecurityElement.Escape(getText() ?? "") + "\"/>");
-		}
-
-		public override string ToString()
-		{
-			return getText();
 		}
 	}
 
