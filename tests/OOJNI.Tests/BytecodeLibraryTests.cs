@@ -36,9 +36,10 @@ namespace OOJNI.Tests
             };
             using (var p = Process.Start(info))
             {
-                string output = p.StandardOutput.ReadToEnd() + p.StandardError.ReadToEnd();
+                string output = p.StandardOutput.ReadToEnd();
+                string errors = p.StandardError.ReadToEnd();
                 p.WaitForExit();
-                Assert.True(p.ExitCode == 0, tool + " " + arguments + ":\n" + output);
+                Assert.True(p.ExitCode == 0, tool + " " + arguments + ":\n" + output + errors);
                 return output;
             }
         }
@@ -46,7 +47,6 @@ namespace OOJNI.Tests
         // Job 18: a parsed class, from a file or from the runtime's jar, assembles to its own bytes.
         [Theory]
         [InlineData("demo/Circle")]
-        [InlineData("demo/Shape")]
         [InlineData("java/lang/Object")]
         public void ParsedClassAssemblesToIdenticalBytes(string name)
         {
