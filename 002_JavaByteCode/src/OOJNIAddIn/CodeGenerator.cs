@@ -8,6 +8,7 @@ using System.IO;
 using System.CodeDom;
 using System.CodeDom.Compiler;
 using JavaByteCode;
+using CodeNamespace = System.CodeDom.CodeNamespace;
 
 
 namespace OOJNIAddIn

@@ -51,8 +51,8 @@ namespace OOJNIAddIn {
                 if (!project.Jars[i].system) {
                     // Splits the stored full path at the last backslash: "C:\lib\a.jar" shows
                     // "a.jar" with "C:\lib" in the Path column.
-                    ListViewItem item = new ListViewItem(project.Jars[i].path.Substring(project.Jars[i].path.LastIndexOf('\\')+1));
-                    item.SubItems.Add(project.Jars[i].path.Substring(0, project.Jars[i].path.LastIndexOf('\\')));
+                    ListViewItem item = new ListViewItem(project.Jars[i].path.Substring(project.Jars[i].path.LastIndexOf(Path.DirectorySeparatorChar)+1));
+                    item.SubItems.Add(project.Jars[i].path.Substring(0, project.Jars[i].path.LastIndexOf(Path.DirectorySeparatorChar)));
                     item.ImageIndex = 0;
                     javamoduleList.Items.Add(item);
                 }
@@ -91,8 +91,8 @@ namespace OOJNIAddIn {
                         DataRow[] jars = project.Jars.Select("path='" + EscapeFilterValue(s) + "'");
                         if (jars.Length == 0) {
                             project.Jars.AddJarsRow(false, s, project.Modules[0]);
-                            ListViewItem item = new ListViewItem(s.Substring(s.LastIndexOf('\\')+1));
-                            item.SubItems.Add(s.Substring(0, s.LastIndexOf('\\')));
+                            ListViewItem item = new ListViewItem(s.Substring(s.LastIndexOf(Path.DirectorySeparatorChar)+1));
+                            item.SubItems.Add(s.Substring(0, s.LastIndexOf(Path.DirectorySeparatorChar)));
                             item.ImageIndex = 0;
                             javamoduleList.Items.Add(item);
                         }
@@ -156,12 +156,12 @@ namespace OOJNIAddIn {
                         parser.classfile(t, null);
                         // Strips the package path from the file path: for ThisClass "a/b/C" and
                         // file "X:\src\a\b\C.class", dir is "X:\src".
-                        String dir = file.Substring(0, file.LastIndexOf(Path.DirectorySeparatorChar + builder.ThisClass.Replace('/', '\\') + Path.GetExtension(file)));
+                        String dir = file.Substring(0, file.LastIndexOf(Path.DirectorySeparatorChar + builder.ThisClass.Replace('/', Path.DirectorySeparatorChar) + Path.GetExtension(file)));
                         // A class already recorded with the same name and directory is skipped, so
                         // the same file added twice gives no duplicate row or list item.
-                        if (project.ClassFile.Select("name='" + builder.ThisClass.Replace('/', '\\') + ext + "' AND path='" + EscapeFilterValue(dir) + "'").Length == 0) {
-                            project.ClassFile.AddClassFileRow(false, builder.IsInterface, builder.ThisClass.Replace('/', '\\') + ext, dir, project.Modules[0]);
-                            ListViewItem item = new ListViewItem(builder.ThisClass.Replace('/', '\\') + ext);
+                        if (project.ClassFile.Select("name='" + builder.ThisClass.Replace('/', Path.DirectorySeparatorChar) + ext + "' AND path='" + EscapeFilterValue(dir) + "'").Length == 0) {
+                            project.ClassFile.AddClassFileRow(false, builder.IsInterface, builder.ThisClass.Replace('/', Path.DirectorySeparatorChar) + ext, dir, project.Modules[0]);
+                            ListViewItem item = new ListViewItem(builder.ThisClass.Replace('/', Path.DirectorySeparatorChar) + ext);
                             item.SubItems.Add(dir);
                             dlg.BeginInvoke(addItem, new Object[]{item, builder.IsInterface});
                         }
@@ -208,9 +208,9 @@ namespace OOJNIAddIn {
                     DataRow[] classFiles = project.ClassFile.Select("name = '" + selItem[i].Text + "'");
                     if (classFiles.Length > 0)
                         project.ClassFile.RemoveClassFileRow((OOJNIProject.ClassFileRow) classFiles[0]); 
-                    OOJNIProject.ClassInfoRow[] classInfos = (OOJNIProject.ClassInfoRow[]) project.ClassInfo.Select("name = '" + selFile.Replace('\\', '.') + "'");
+                    OOJNIProject.ClassInfoRow[] classInfos = (OOJNIProject.ClassInfoRow[]) project.ClassInfo.Select("name = '" + selFile.Replace(Path.DirectorySeparatorChar, '.') + "'");
                     if (classInfos.Length > 0)
-                        JClass2XMLCoverter.RemoveClass(project, selFile.Replace('\\', '.'), true);
+                        JClass2XMLCoverter.RemoveClass(project, selFile.Replace(Path.DirectorySeparatorChar, '.'), true);
                     javamoduleList.Items.RemoveAt(selItem[i].Index);
                 }
                 else if (ext == ".jar" || ext == ".zip") {

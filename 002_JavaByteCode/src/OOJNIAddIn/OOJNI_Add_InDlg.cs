@@ -51,7 +51,7 @@ namespace OOJNIAddIn
 		private SubstituteNames substituteNames = new SubstituteNames();
 		private MemberFilter memberFilter = new MemberFilter();
 		
-		private Thread codeGenerator = null;
+		private System.Threading.Thread codeGenerator = null;
 		private int curJVMIndex = -1;
 		private OOJNIProject jniProject = null;
 		
@@ -85,6 +85,7 @@ namespace OOJNIAddIn
 		{
 			this.dteApplication = dteApplication;
 			InitializeComponent();
+			jvmInstalled.ItemChecked += new JVMInstalled.ItemCheckedEventHandler(jvmInstalled_ItemChecked);
 			
 			treeMenu.ExpandAll();
 			// Nodes[1] is the "JNI Classes" root, so the dialog opens on that page and AfterSelect
@@ -392,6 +393,17 @@ namespace OOJNIAddIn
 			}
 		}
 		
+		/// <summary>
+		/// Another runtime became active, or the active one was edited: its archives replace the
+		/// system ones and the class path is set up for it.
+		/// </summary>
+		private void jvmInstalled_ItemChecked(object sender, JVMSelectedEventArgs e)
+		{
+			curJVMIndex = e.Index;
+			loadJavaModules(jniProject.JVM[curJVMIndex].jrepath);
+			JavaByteCode.ByteCodeTreeBuilder.initialize(jniProject);
+		}
+
 		private void closeBtn_Click(object sender, EventArgs e)
 		{
 			Close();
@@ -437,7 +449,7 @@ namespace OOJNIAddIn
 				{
 					string prjStr = prj.ProjectItems.Item(i).Name;
 					if(filesToRemove.Contains(prj.ProjectItems.Item(i).Name) ||
-					   prj.ProjectItems.Item(i).Name == "ClassReferenceStubs."+OOJNIAddIn.JavaByteCode.CodeDOMBuiler.GetCodeDomProvider().FileExtension)
+					   prj.ProjectItems.Item(i).Name == "ClassReferenceStubs."+JavaByteCode.CodeDOMBuiler.GetCodeDomProvider().FileExtension)
 						prjItems[i-1] = prj.ProjectItems.Item(i);
 				}
 				// Removing project items
@@ -453,7 +465,7 @@ namespace OOJNIAddIn
 				// oldClassRows.
 				JniProject.OldClass.Rows.Clear();
 				File.Delete(PrjPath+Path.DirectorySeparatorChar+
-				            "ClassReferenceStubs."+OOJNIAddIn.JavaByteCode.CodeDOMBuiler.GetCodeDomProvider().FileExtension);
+				            "ClassReferenceStubs."+JavaByteCode.CodeDOMBuiler.GetCodeDomProvider().FileExtension);
 			}
 			catch(Exception)
 			{
