@@ -56,6 +56,13 @@ namespace OOJNIAddIn.Properties {
             }
         }
         
+        internal static System.Drawing.Bitmap csharp {
+            get {
+                object obj = ResourceManager.GetObject("csharp", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
         /// <summary>
         ///   Looks up a localized string similar to the default project (DefJNIProject.xml).
         /// </summary>

@@ -1,0 +1,245 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using OOJNIAddIn;
+using VisualStudio;
+using Xunit;
+
+// The dialog, the class path and the registry are shared by the whole process.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace OOJNI.Tests
+{
+    // Behind the licence check in Connect.Exec: the dialog is opened directly on the stand-in.
+    public class DialogTests : IDisposable
+    {
+        const string JreKey = @"SOFTWARE\JavaSoft\Java Runtime Environment";
+        const string Version = "1.8.0_oojnitest";
+        static readonly string Java = FindJava();
+        readonly string root = Path.Combine(Path.GetTempPath(), "oojni-dlg-" + Guid.NewGuid().ToString("N"));
+        readonly string app;
+        readonly bool keyExisted;
+        readonly StandInDte vs;
+        OOJNI_Add_InDlg dlg;
+
+        public DialogTests()
+        {
+            app = Path.Combine(root, "App");
+            Directory.CreateDirectory(app);
+            File.WriteAllText(Path.Combine(app, "App.csproj"), "<Project Sdk=\"Microsoft.NET.Sdk\" />");
+            keyExisted = Registry.LocalMachine.OpenSubKey(JreKey) != null;
+            Register(Version, Path.Combine(Java, "jre"));
+            vs = new StandInDte(new StandInProject(app));
+        }
+
+        public void Dispose()
+        {
+            if (dlg != null)
+                dlg.Dispose();
+            Registry.LocalMachine.DeleteSubKeyTree(JreKey + @"\" + Version, false);
+            Registry.LocalMachine.DeleteSubKeyTree(JreKey + @"\" + Version + "b", false);
+            if (!keyExisted)
+                Registry.LocalMachine.DeleteSubKeyTree(JreKey, false);
+            Directory.Delete(root, true);
+        }
+
+        static string FindJava()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(dir, "tests", "java")))
+                dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
+            return Path.Combine(dir, "tests", "java");
+        }
+
+        static void Register(string version, string javaHome)
+        {
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(JreKey + @"\" + version))
+                key.SetValue("JavaHome", javaHome);
+        }
+
+        static T Get<T>(object o, string name)
+        {
+            const BindingFlags all = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+            FieldInfo f = o.GetType().GetField(name, all);
+            return (T)(f != null ? f.GetValue(o) : o.GetType().GetProperty(name, all).GetValue(o, null));
+        }
+
+        static void Pump(Func<bool> done)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < 30000)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            Application.DoEvents();
+            Assert.True(done());
+        }
+
+        OOJNI_Add_InDlg Open()
+        {
+            if (dlg != null)
+                dlg.Dispose();
+            dlg = new OOJNI_Add_InDlg(vs.Dte);
+            dlg.Show();
+            Application.DoEvents();
+            return dlg;
+        }
+
+        OOJNIProject Project { get { return Get<OOJNIProject>(dlg, "JniProject"); } }
+
+        T Page<T>(string node, string field)
+        {
+            TreeView tree = Get<TreeView>(dlg, "treeMenu");
+            tree.SelectedNode = All(tree.Nodes).First(n => n.Text == node);
+            Application.DoEvents();
+            return Get<T>(dlg, field);
+        }
+
+        static TreeNode[] All(TreeNodeCollection nodes)
+        {
+            return nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(All(n.Nodes))).ToArray();
+        }
+
+        OOJNIProject.ClassInfoRow Selected(string name)
+        {
+            return Project.ClassInfo.Cast<OOJNIProject.ClassInfoRow>().FirstOrDefault(r => r.name == name && r.selected);
+        }
+
+        // Java Modules: the loader thread the Add button starts for .class files (its file dialog aside).
+        void AddClassFile(string file)
+        {
+            JavaModules modules = Page<JavaModules>("Java Modules", "javaModules");
+            Type loader = typeof(JavaModules).GetNestedType("ClassLoader", BindingFlags.NonPublic);
+            object run = Activator.CreateInstance(loader, modules.addItem, Project, modules, new[] { file });
+            new Thread(() => loader.GetMethod("LoadClasses").Invoke(run, null)).Start();
+            Pump(() => Get<ListView>(modules, "javamoduleList").Items.Count > 0 && modules.addBtn.Enabled);
+        }
+
+        void AddClassByName(string name)
+        {
+            SelectClasses select = Page<SelectClasses>("Select Class", "selectClasses");
+            Get<ComboBox>(select, "classNameBox").Text = name;
+            select.addBtn.PerformClick();
+            Pump(() => Selected(name) != null && select.addBtn.Enabled);
+        }
+
+        void Generate()
+        {
+            Get<Button>(dlg, "generateBtn").PerformClick();
+            Pump(() => !Get<Thread>(dlg, "codeGenerator").IsAlive && Get<Button>(dlg, "closeBtn").Enabled);
+        }
+
+        [Fact]
+        public void OpensOnRegisteredRuntimeWithItsArchivesAndClassPath()
+        {
+            Open();
+            OOJNIProject.JVMRow jvm = Project.JVM.Cast<OOJNIProject.JVMRow>().Single(r => r.version == Version);
+            Assert.True(jvm.use);
+            Assert.Equal(Path.Combine(Java, "jre"), jvm.jrepath);
+            Assert.Contains(Project.Jars.Cast<OOJNIProject.JarsRow>(), r => r.system && r.path == Path.Combine("lib", "rt.jar"));
+            Assert.NotNull(new JavaByteCode.ByteCodeTreeBuilder().loadClass("java.lang.Object"));
+        }
+
+        [Fact]
+        public void CheckingAnotherRuntimeTakesItsArchives()
+        {
+            string other = Path.Combine(root, "jre2");
+            Directory.CreateDirectory(Path.Combine(other, "lib"));
+            File.Copy(Path.Combine(Java, "jre", "lib", "rt.jar"), Path.Combine(other, "lib", "classes.jar"));
+            Register(Version + "b", other);
+            Open();
+            ListView jvms = Get<ListView>(Page<JVMInstalled>("Installed JVMs", "jvmInstalled"), "jvmList");
+            ListViewItem item = jvms.Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == other);
+            item.Checked = true;
+            Application.DoEvents();
+
+            Assert.Equal(1, jvms.CheckedItems.Count);
+            Assert.True(Project.JVM.Cast<OOJNIProject.JVMRow>().Single(r => r.jrepath == other).use);
+            Assert.Equal(new[] { Path.Combine("lib", "classes.jar") },
+                Project.Jars.Cast<OOJNIProject.JarsRow>().Where(r => r.system).Select(r => r.path).ToArray());
+            Assert.Equal(item.Index, Get<int>(dlg, "curJVMIndex"));
+        }
+
+        [Fact]
+        public void ClassFileAndClassByNameLandInTheProjectAndLeaveIt()
+        {
+            Open();
+            AddClassFile(Path.Combine(Java, "classes", "demo", "Circle.class"));
+            Assert.NotNull(Selected("demo.Circle"));
+            Assert.Contains(Project.ClassFile.Cast<OOJNIProject.ClassFileRow>(),
+                r => r.name == Path.Combine("demo", "Circle.class") && r.path == Path.Combine(Java, "classes"));
+
+            Project.Jars.AddJarsRow(false, Path.Combine(Java, "demo.jar"), Project.Modules[0]);
+            SelectClasses select = Page<SelectClasses>("Select Class", "selectClasses");
+            ComboBox names = Get<ComboBox>(select, "classNameBox");
+            typeof(SelectClasses).GetMethod("classNameBox_DropDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(select, new object[] { names, EventArgs.Empty });
+            Assert.Contains("demo.Named", names.Items.Cast<string>());
+            AddClassByName("demo.Named");
+            ListView list = Get<ListView>(select, "classList");
+            Assert.Equal(new[] { "demo.Circle", "demo.Named" }, list.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(s => s).ToArray());
+
+            list.Items.Cast<ListViewItem>().Single(i => i.Text == "demo.Named").Selected = true;
+            select.removeBtn.PerformClick();
+            Assert.Null(Selected("demo.Named"));
+            Assert.Equal(new[] { "demo.Circle" }, list.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray());
+        }
+
+        [Fact]
+        public void UntickedMemberStaysOutOfOverviewAndWrapper()
+        {
+            Open();
+            AddClassFile(Path.Combine(Java, "classes", "demo", "Circle.class"));
+            TreeView members = Get<TreeView>(Page<MemberFilter>("Class Member Filter", "memberFilter"), "treeMembers");
+            TreeNode unit = All(members.Nodes).First(n => n.Text.Contains(" unit("));
+            Assert.True(unit.Checked);
+            unit.Checked = false;
+            Assert.False(((OOJNIProject.ThisMethodRow)((NodeData)unit.Tag).ClassMember).selected);
+
+            TreeView overview = Get<TreeView>(Page<JNIClasses>("JNI Classes", "jniClasses"), "treeMembers");
+            Assert.DoesNotContain(All(overview.Nodes), n => n.Text.Contains(" unit("));
+            Assert.Contains(All(overview.Nodes), n => n.Text.Contains(" getRadius("));
+
+            Generate();
+            string wrapper = File.ReadAllText(Path.Combine(app, "demo.Circle_jni.cs"));
+            Assert.DoesNotContain("unit(", wrapper);
+            Assert.Contains("area(", wrapper);
+        }
+
+        [Fact]
+        public void GenerateAddsFilesAndReferenceAndTheNextRunRemovesThem()
+        {
+            Open();
+            AddClassFile(Path.Combine(Java, "classes", "demo", "Circle.class"));
+            Generate();
+            Assert.Equal(new[] { "demo.Circle_jni.cs", "ClassReferenceStubs.cs" }, vs.Project.Added.ToArray());
+            Assert.Equal(new[] { "oojni.net20" }, vs.Project.References.ToArray());
+            Assert.True(File.Exists(Path.Combine(app, "ClassReferenceStubs.cs")));
+
+            JavaModules modules = Page<JavaModules>("Java Modules", "javaModules");
+            Get<ListView>(modules, "javamoduleList").Items[0].Selected = true;
+            modules.removeBtn.PerformClick();
+            Generate();
+            Assert.Equal(new[] { "demo.Circle_jni.cs", "ClassReferenceStubs.cs" }, vs.Project.Removed.ToArray());
+            Assert.False(File.Exists(Path.Combine(app, "demo.Circle_jni.cs")));
+        }
+
+        [Fact]
+        public void StoredSettingsAreReadBackByTheNextDialog()
+        {
+            Open();
+            AddClassFile(Path.Combine(Java, "classes", "demo", "Circle.class"));
+            Get<Button>(dlg, "savesettingsBtn").PerformClick();
+            Assert.True(File.Exists(Path.Combine(app, "App.jniprj")));
+
+            Open();
+            Assert.NotNull(Selected("demo.Circle"));
+            Assert.Contains(Project.ClassFile.Cast<OOJNIProject.ClassFileRow>(), r => r.name == Path.Combine("demo", "Circle.class"));
+        }
+    }
+}
