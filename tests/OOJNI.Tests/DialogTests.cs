@@ -108,7 +108,7 @@ namespace OOJNI.Tests
 
         OOJNIProject.ClassInfoRow Selected(string name)
         {
-            return Project.ClassInfo.Cast<OOJNIProject.ClassInfoRow>().FirstOrDefault(r => r.name == name && r.selected);
+            return Project.ClassInfo.Rows.Cast<OOJNIProject.ClassInfoRow>().FirstOrDefault(r => r.name == name && r.selected);
         }
 
         // Java Modules: the loader thread the Add button starts for .class files (its file dialog aside).
@@ -139,10 +139,10 @@ namespace OOJNI.Tests
         public void OpensOnRegisteredRuntimeWithItsArchivesAndClassPath()
         {
             Open();
-            OOJNIProject.JVMRow jvm = Project.JVM.Cast<OOJNIProject.JVMRow>().Single(r => r.version == Version);
+            OOJNIProject.JVMRow jvm = Project.JVM.Rows.Cast<OOJNIProject.JVMRow>().Single(r => r.version == Version);
             Assert.True(jvm.use);
             Assert.Equal(Path.Combine(Java, "jre"), jvm.jrepath);
-            Assert.Contains(Project.Jars.Cast<OOJNIProject.JarsRow>(), r => r.system && r.path == Path.Combine("lib", "rt.jar"));
+            Assert.Contains(Project.Jars.Rows.Cast<OOJNIProject.JarsRow>(), r => r.system && r.path == Path.Combine("lib", "rt.jar"));
             Assert.NotNull(new JavaByteCode.ByteCodeTreeBuilder().loadClass("java.lang.Object"));
         }
 
@@ -159,10 +159,10 @@ namespace OOJNI.Tests
             item.Checked = true;
             Application.DoEvents();
 
-            Assert.Equal(1, jvms.CheckedItems.Count);
-            Assert.True(Project.JVM.Cast<OOJNIProject.JVMRow>().Single(r => r.jrepath == other).use);
+            Assert.Single(jvms.CheckedItems);
+            Assert.True(Project.JVM.Rows.Cast<OOJNIProject.JVMRow>().Single(r => r.jrepath == other).use);
             Assert.Equal(new[] { Path.Combine("lib", "classes.jar") },
-                Project.Jars.Cast<OOJNIProject.JarsRow>().Where(r => r.system).Select(r => r.path).ToArray());
+                Project.Jars.Rows.Cast<OOJNIProject.JarsRow>().Where(r => r.system).Select(r => r.path).ToArray());
             Assert.Equal(item.Index, Get<int>(dlg, "curJVMIndex"));
         }
 
@@ -172,7 +172,7 @@ namespace OOJNI.Tests
             Open();
             AddClassFile(Path.Combine(Java, "classes", "demo", "Circle.class"));
             Assert.NotNull(Selected("demo.Circle"));
-            Assert.Contains(Project.ClassFile.Cast<OOJNIProject.ClassFileRow>(),
+            Assert.Contains(Project.ClassFile.Rows.Cast<OOJNIProject.ClassFileRow>(),
                 r => r.name == Path.Combine("demo", "Circle.class") && r.path == Path.Combine(Java, "classes"));
 
             Project.Jars.AddJarsRow(false, Path.Combine(Java, "demo.jar"), Project.Modules[0]);
@@ -195,20 +195,39 @@ namespace OOJNI.Tests
         {
             Open();
             AddClassFile(Path.Combine(Java, "classes", "demo", "Circle.class"));
-            TreeView members = Get<TreeView>(Page<MemberFilter>("Class Member Filter", "memberFilter"), "treeMembers");
+            TreeView members = Get<TreeView>(Page<OOJNIAddIn.MemberFilter>("Class Member Filter", "memberFilter"), "treeMembers");
             TreeNode unit = All(members.Nodes).First(n => n.Text.Contains(" unit("));
             Assert.True(unit.Checked);
             unit.Checked = false;
-            Assert.False(((OOJNIProject.ThisMethodRow)((NodeData)unit.Tag).ClassMember).selected);
+            Assert.False(Get<OOJNIProject.ThisMethodRow>(unit.Tag, "ClassMember").selected);
 
             TreeView overview = Get<TreeView>(Page<JNIClasses>("JNI Classes", "jniClasses"), "treeMembers");
             Assert.DoesNotContain(All(overview.Nodes), n => n.Text.Contains(" unit("));
-            Assert.Contains(All(overview.Nodes), n => n.Text.Contains(" getRadius("));
+            Assert.Contains(All(overview.Nodes), n => n.Text.Contains(" area("));
 
             Generate();
             string wrapper = File.ReadAllText(Path.Combine(app, "demo.Circle_jni.cs"));
             Assert.DoesNotContain("unit(", wrapper);
             Assert.Contains("area(", wrapper);
+        }
+
+        [Fact]
+        public void SubstitutedNameIsTheOneTheWrapperUses()
+        {
+            Open();
+            AddClassFile(Path.Combine(Java, "classes", "demo", "Circle.class"));
+            SubstituteNames names = Page<SubstituteNames>("Substitute Names", "substituteNames");
+            Get<TextBox>(names, "keyBox").Text = "draw";
+            Get<TextBox>(names, "valueBox").Text = "Paint";
+            Get<Button>(names, "setBtn").PerformClick();
+            Get<TextBox>(names, "valueBox").Text = "Render";
+            Get<Button>(names, "setBtn").PerformClick();
+            Assert.Equal("Render", Project.NameSubstitute.Rows.Cast<OOJNIProject.NameSubstituteRow>().Single(r => r.key == "draw").value);
+
+            Generate();
+            string wrapper = File.ReadAllText(Path.Combine(app, "demo.Circle_jni.cs"));
+            Assert.Contains("Render(", wrapper);
+            Assert.DoesNotContain(" draw(", wrapper);
         }
 
         [Fact]
@@ -239,7 +258,7 @@ namespace OOJNI.Tests
 
             Open();
             Assert.NotNull(Selected("demo.Circle"));
-            Assert.Contains(Project.ClassFile.Cast<OOJNIProject.ClassFileRow>(), r => r.name == Path.Combine("demo", "Circle.class"));
+            Assert.Contains(Project.ClassFile.Rows.Cast<OOJNIProject.ClassFileRow>(), r => r.name == Path.Combine("demo", "Circle.class"));
         }
     }
 }
