@@ -23,7 +23,7 @@ namespace OOJNI.Tests
         static readonly string Java = FindJava();
         readonly string root = Path.Combine(Path.GetTempPath(), "oojni-dlg-" + Guid.NewGuid().ToString("N"));
         readonly string app;
-        readonly bool keyExisted;
+        readonly string created;
         readonly StandInDte vs;
         OOJNI_Add_InDlg dlg;
 
@@ -32,8 +32,11 @@ namespace OOJNI.Tests
             app = Path.Combine(root, "App");
             Directory.CreateDirectory(app);
             File.WriteAllText(Path.Combine(app, "App.csproj"), "<Project Sdk=\"Microsoft.NET.Sdk\" />");
-            keyExisted = Registry.LocalMachine.OpenSubKey(JreKey) != null;
-            Register(Version, Path.Combine(Java, "jre"));
+            // The topmost key this test adds, deleted with all below it at the end.
+            created = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\JavaSoft") == null ? @"SOFTWARE\JavaSoft"
+                : Registry.LocalMachine.OpenSubKey(JreKey) == null ? JreKey : JreKey + @"\" + Version;
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(JreKey + @"\" + Version))
+                key.SetValue("JavaHome", Path.Combine(Java, "jre"));
             vs = new StandInDte(new StandInProject(app));
         }
 
@@ -41,10 +44,7 @@ namespace OOJNI.Tests
         {
             if (dlg != null)
                 dlg.Dispose();
-            Registry.LocalMachine.DeleteSubKeyTree(JreKey + @"\" + Version, false);
-            Registry.LocalMachine.DeleteSubKeyTree(JreKey + @"\" + Version + "b", false);
-            if (!keyExisted)
-                Registry.LocalMachine.DeleteSubKeyTree(JreKey, false);
+            Registry.LocalMachine.DeleteSubKeyTree(created, false);
             Directory.Delete(root, true);
         }
 
@@ -54,12 +54,6 @@ namespace OOJNI.Tests
             while (!Directory.Exists(Path.Combine(dir, "tests", "java")))
                 dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
             return Path.Combine(dir, "tests", "java");
-        }
-
-        static void Register(string version, string javaHome)
-        {
-            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(JreKey + @"\" + version))
-                key.SetValue("JavaHome", javaHome);
         }
 
         static T Get<T>(object o, string name)
@@ -146,24 +140,66 @@ namespace OOJNI.Tests
             Assert.NotNull(new JavaByteCode.ByteCodeTreeBuilder().loadClass("java.lang.Object"));
         }
 
-        [Fact]
-        public void CheckingAnotherRuntimeTakesItsArchives()
+        string Runtime(string name, string jar)
         {
-            string other = Path.Combine(root, "jre2");
-            Directory.CreateDirectory(Path.Combine(other, "lib"));
-            File.Copy(Path.Combine(Java, "jre", "lib", "rt.jar"), Path.Combine(other, "lib", "classes.jar"));
-            Register(Version + "b", other);
-            Open();
-            ListView jvms = Get<ListView>(Page<JVMInstalled>("Installed JVMs", "jvmInstalled"), "jvmList");
-            ListViewItem item = jvms.Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == other);
-            item.Checked = true;
-            Application.DoEvents();
+            string dir = Path.Combine(root, name);
+            Directory.CreateDirectory(Path.Combine(dir, "lib"));
+            File.Copy(Path.Combine(Java, "jre", "lib", "rt.jar"), Path.Combine(dir, "lib", jar));
+            return dir;
+        }
 
+        string[] SystemJars()
+        {
+            return Project.Jars.Rows.Cast<OOJNIProject.JarsRow>().Where(r => r.system).Select(r => r.path).ToArray();
+        }
+
+        // Answers the Add/Edit JVM box that the next click opens modally.
+        static void Answer(string name, string jre)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                AddEditJvmDlg box = Application.OpenForms.OfType<AddEditJvmDlg>().FirstOrDefault();
+                if (box == null)
+                    return;
+                timer.Stop();
+                box.JvmName = name;
+                box.JRE = jre;
+                Get<Button>(box, "okBtn").PerformClick();
+            };
+            timer.Start();
+        }
+
+        [Fact]
+        public void RuntimeAddedCheckedEditedAndRemovedOnInstalledJvms()
+        {
+            string mine = Runtime("jre2", "classes.jar"), moved = Runtime("jre3", "moved.jar");
+            Open();
+            JVMInstalled page = Page<JVMInstalled>("Installed JVMs", "jvmInstalled");
+            ListView jvms = Get<ListView>(page, "jvmList");
+            Answer("Mine", mine);
+            Get<Button>(page, "addBtn").PerformClick();
+            ListViewItem item = jvms.Items.Cast<ListViewItem>().Single(i => i.Text == "Mine");
+            Assert.False(item.Checked);
+
+            item.Checked = true;
+            item.Selected = true;
+            Application.DoEvents();
             Assert.Single(jvms.CheckedItems);
-            Assert.True(Project.JVM.Rows.Cast<OOJNIProject.JVMRow>().Single(r => r.jrepath == other).use);
-            Assert.Equal(new[] { Path.Combine("lib", "classes.jar") },
-                Project.Jars.Rows.Cast<OOJNIProject.JarsRow>().Where(r => r.system).Select(r => r.path).ToArray());
             Assert.Equal(item.Index, Get<int>(dlg, "curJVMIndex"));
+            Assert.Equal(new[] { Path.Combine("lib", "classes.jar") }, SystemJars());
+
+            Answer("Moved", moved);
+            Get<Button>(page, "editBtn").PerformClick();
+            Assert.Equal("Moved", item.Text);
+            Assert.Equal(moved, Project.JVM.Rows.Cast<OOJNIProject.JVMRow>().Single(r => r.use).jrepath);
+            Assert.Equal(new[] { Path.Combine("lib", "moved.jar") }, SystemJars());
+            Assert.NotNull(new JavaByteCode.ByteCodeTreeBuilder().loadClass("java.lang.Object"));
+
+            Get<Button>(page, "removeBtn").PerformClick();
+            Assert.DoesNotContain(Project.JVM.Rows.Cast<OOJNIProject.JVMRow>(), r => r.jrepath == moved);
+            Assert.True(Project.JVM.Rows.Cast<OOJNIProject.JVMRow>().Single(r => r.version == Version).use);
+            Assert.Equal(new[] { Path.Combine("lib", "rt.jar") }, SystemJars());
         }
 
         [Fact]
