@@ -46,9 +46,9 @@ namespace VisualStudio
             IDTExtensibility2 connect = (IDTExtensibility2)instance;
             IDTCommandTarget target = (IDTCommandTarget)instance;
             Array custom = new object[0];
-            connect.OnConnection(vs.Dte, ext_ConnectMode.ext_cm_UISetup, StandInDte.AddIn(className, friendlyName), ref custom);
+            connect.OnConnection(vs.Dte, ext_ConnectMode.ext_cm_UISetup, StandInDte.AddIn(className), ref custom);
             Console.WriteLine("OnConnection (UI setup): commands [{0}], Tools menu [{1}]", string.Join(", ", vs.Commands), string.Join(", ", vs.ToolsMenu));
-            connect.OnConnection(vs.Dte, ext_ConnectMode.ext_cm_AfterStartup, StandInDte.AddIn(className, friendlyName), ref custom);
+            connect.OnConnection(vs.Dte, ext_ConnectMode.ext_cm_AfterStartup, StandInDte.AddIn(className), ref custom);
             connect.OnStartupComplete(ref custom);
             Console.WriteLine("OnConnection (after startup), OnStartupComplete: commands [{0}]", string.Join(", ", vs.Commands));
 

@@ -21,16 +21,14 @@ namespace VisualStudio
         public StandInDte(StandInProject project)
         {
             Project = project;
-            CommandBar tools = new StandIn(typeof(CommandBar)).On("get_Name", a => "Tools").As<CommandBar>();
+            CommandBar tools = new StandIn(typeof(CommandBar)).As<CommandBar>();
             CommandBarPopup toolsPopup = new StandIn(typeof(CommandBarPopup))
-                .On("get_Caption", a => "Tools")
                 .On("get_CommandBar", a => tools)
                 .As<CommandBarPopup>();
             CommandBarControls menuBarControls = new StandIn(typeof(CommandBarControls))
                 .On("get_Item", a => "Tools".Equals(a[0]) ? toolsPopup : throw new ArgumentException("No menu " + a[0]))
                 .As<CommandBarControls>();
             CommandBar menuBar = new StandIn(typeof(CommandBar))
-                .On("get_Name", a => "MenuBar")
                 .On("get_Controls", a => menuBarControls)
                 .As<CommandBar>();
             CommandBars commandBars = new StandIn(typeof(CommandBars))
@@ -59,7 +57,6 @@ namespace VisualStudio
         Command Command(string name, CommandBar tools)
         {
             return new StandIn(typeof(Command))
-                .On("get_Name", a => name)
                 .On("AddControl", a =>
                 {
                     if (a[0] != tools)
@@ -72,11 +69,10 @@ namespace VisualStudio
         }
 
         /// <summary>The add-in object Visual Studio hands to OnConnection, for the class a manifest names.</summary>
-        public static AddIn AddIn(string progId, string name)
+        public static AddIn AddIn(string progId)
         {
             return new StandIn(typeof(AddIn))
                 .On("get_ProgID", a => progId)
-                .On("get_Name", a => name)
                 .As<AddIn>();
         }
     }

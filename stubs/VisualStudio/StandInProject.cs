@@ -47,7 +47,6 @@ namespace VisualStudio
                 .As<ProjectItems>();
             Project = new StandIn(typeof(Project))
                 .On("get_Kind", a => CSharpKind)
-                .On("get_Name", a => Path.GetFileNameWithoutExtension(FullName))
                 .On("get_FullName", a => FullName)
                 .On("get_FileName", a => FullName)
                 .On("get_ProjectItems", a => projectItems)

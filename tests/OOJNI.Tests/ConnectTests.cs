@@ -18,7 +18,7 @@ namespace OOJNI.Tests
             Connect connect = new Connect();
             Array custom = new object[0];
             for (int i = 0; i < uiSetups; i++)
-                connect.OnConnection(vs.Dte, ext_ConnectMode.ext_cm_UISetup, StandInDte.AddIn("OOJNIAddIn.Connect", "OOJNI Add-In"), ref custom);
+                connect.OnConnection(vs.Dte, ext_ConnectMode.ext_cm_UISetup, StandInDte.AddIn("OOJNIAddIn.Connect"), ref custom);
             return connect;
         }
 
