@@ -43,6 +43,11 @@ namespace VisualStudio
             Console.WriteLine("Project {0}: {1} items, references: {2}", project.FullName, project.Items.Count, string.Join(", ", project.References));
 
             object instance = Assembly.LoadFrom(assemblyPath).CreateInstance(className);
+            if (!(instance is IDTExtensibility2))
+            {
+                Console.WriteLine("The Add-in '{0}' failed to load: {1} has no add-in class {2}.", friendlyName, assemblyPath, className);
+                return 1;
+            }
             IDTExtensibility2 connect = (IDTExtensibility2)instance;
             IDTCommandTarget target = (IDTCommandTarget)instance;
             Array custom = new object[0];
