@@ -75,17 +75,16 @@ namespace OOJNI.Tests
             Assert.True(done());
         }
 
-        OOJNI_Add_InDlg Open()
+        void Open()
         {
             if (dlg != null)
                 dlg.Dispose();
             dlg = new OOJNI_Add_InDlg(vs.Dte);
             dlg.Show();
             Application.DoEvents();
-            return dlg;
         }
 
-        OOJNIProject Project { get { return Get<OOJNIProject>(dlg, "JniProject"); } }
+        OOJNIProject Project { get { return dlg.JniProject; } }
 
         T Page<T>(string node, string field)
         {
