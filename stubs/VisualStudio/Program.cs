@@ -43,12 +43,17 @@ namespace VisualStudio
             Console.WriteLine("Project {0}: {1} items, references: {2}", project.FullName, project.Items.Count, string.Join(", ", project.References));
 
             object instance = Assembly.LoadFrom(assemblyPath).CreateInstance(className);
+            if (!(instance is IDTExtensibility2))
+            {
+                Console.WriteLine("The Add-in '{0}' failed to load: {1} has no add-in class {2}.", friendlyName, assemblyPath, className);
+                return 1;
+            }
             IDTExtensibility2 connect = (IDTExtensibility2)instance;
             IDTCommandTarget target = (IDTCommandTarget)instance;
             Array custom = new object[0];
-            connect.OnConnection(vs.Dte, ext_ConnectMode.ext_cm_UISetup, StandInDte.AddIn(className, friendlyName), ref custom);
+            connect.OnConnection(vs.Dte, ext_ConnectMode.ext_cm_UISetup, StandInDte.AddIn(className), ref custom);
             Console.WriteLine("OnConnection (UI setup): commands [{0}], Tools menu [{1}]", string.Join(", ", vs.Commands), string.Join(", ", vs.ToolsMenu));
-            connect.OnConnection(vs.Dte, ext_ConnectMode.ext_cm_AfterStartup, StandInDte.AddIn(className, friendlyName), ref custom);
+            connect.OnConnection(vs.Dte, ext_ConnectMode.ext_cm_AfterStartup, StandInDte.AddIn(className), ref custom);
             connect.OnStartupComplete(ref custom);
             Console.WriteLine("OnConnection (after startup), OnStartupComplete: commands [{0}]", string.Join(", ", vs.Commands));
 
