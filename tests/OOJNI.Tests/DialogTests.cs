@@ -10,12 +10,11 @@ using OOJNIAddIn;
 using VisualStudio;
 using Xunit;
 
-// The dialog, the class path and the registry are shared by the whole process.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace OOJNI.Tests
 {
     // Behind the licence check in Connect.Exec: the dialog is opened directly on the stand-in.
+    // The dialog sets up the tree builder's shared class path, as the parser tests do.
+    [Collection("ByteCodeTreeBuilder")]
     public class DialogTests : IDisposable
     {
         const string JreKey = @"SOFTWARE\JavaSoft\Java Runtime Environment";
