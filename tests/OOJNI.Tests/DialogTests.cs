@@ -10,12 +10,11 @@ using OOJNIAddIn;
 using VisualStudio;
 using Xunit;
 
-// The dialog, the class path and the registry are shared by the whole process.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace OOJNI.Tests
 {
     // Behind the licence check in Connect.Exec: the dialog is opened directly on the stand-in.
+    // The dialog sets up the tree builder's shared class path, as the parser tests do.
+    [Collection("ByteCodeTreeBuilder")]
     public class DialogTests : IDisposable
     {
         const string JreKey = @"SOFTWARE\JavaSoft\Java Runtime Environment";
@@ -75,17 +74,16 @@ namespace OOJNI.Tests
             Assert.True(done());
         }
 
-        OOJNI_Add_InDlg Open()
+        void Open()
         {
             if (dlg != null)
                 dlg.Dispose();
             dlg = new OOJNI_Add_InDlg(vs.Dte);
             dlg.Show();
             Application.DoEvents();
-            return dlg;
         }
 
-        OOJNIProject Project { get { return Get<OOJNIProject>(dlg, "JniProject"); } }
+        OOJNIProject Project { get { return dlg.JniProject; } }
 
         T Page<T>(string node, string field)
         {
