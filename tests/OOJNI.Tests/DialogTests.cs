@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -22,7 +23,7 @@ namespace OOJNI.Tests
         static readonly string Java = FindJava();
         readonly string root = Path.Combine(Path.GetTempPath(), "oojni-dlg-" + Guid.NewGuid().ToString("N"));
         readonly string app;
-        readonly string created;
+        readonly List<string> created = new List<string>();
         readonly StandInDte vs;
         OOJNI_Add_InDlg dlg;
 
@@ -31,19 +32,27 @@ namespace OOJNI.Tests
             app = Path.Combine(root, "App");
             Directory.CreateDirectory(app);
             File.WriteAllText(Path.Combine(app, "App.csproj"), "<Project Sdk=\"Microsoft.NET.Sdk\" />");
-            // The topmost key this test adds, deleted with all below it at the end.
-            created = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\JavaSoft") == null ? @"SOFTWARE\JavaSoft"
-                : Registry.LocalMachine.OpenSubKey(JreKey) == null ? JreKey : JreKey + @"\" + Version;
-            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(JreKey + @"\" + Version))
-                key.SetValue("JavaHome", Path.Combine(Java, "jre"));
+            Register(JreKey + @"\" + Version, Path.Combine(Java, "jre"));
             vs = new StandInDte(new StandInProject(app));
+        }
+
+        // The topmost key this adds is deleted with all below it at the end.
+        void Register(string key, string javaHome)
+        {
+            string top = key;
+            for (int i = key.LastIndexOf('\\'); i > 0 && Registry.LocalMachine.OpenSubKey(key.Substring(0, i)) == null; i = key.LastIndexOf('\\', i - 1))
+                top = key.Substring(0, i);
+            created.Add(top);
+            using (RegistryKey k = Registry.LocalMachine.CreateSubKey(key))
+                k.SetValue("JavaHome", javaHome);
         }
 
         public void Dispose()
         {
             if (dlg != null)
                 dlg.Dispose();
-            Registry.LocalMachine.DeleteSubKeyTree(created, false);
+            foreach (string key in created)
+                Registry.LocalMachine.DeleteSubKeyTree(key, false);
             Directory.Delete(root, true);
         }
 
@@ -198,6 +207,31 @@ namespace OOJNI.Tests
             Assert.DoesNotContain(Project.JVM.Rows.Cast<OOJNIProject.JVMRow>(), r => r.jrepath == moved);
             Assert.True(Project.JVM.Rows.Cast<OOJNIProject.JVMRow>().Single(r => r.version == Version).use);
             Assert.Equal(new[] { Path.Combine("lib", "rt.jar") }, SystemJars());
+        }
+
+        string[] Runtimes()
+        {
+            return Project.JVM.Rows.Cast<OOJNIProject.JVMRow>().Select(r => r.provider + r.version + (r.use ? "*" : "")).ToArray();
+        }
+
+        [Fact]
+        public void RuntimesOfEachProviderListedOnceAndStoredChoiceComesBack()
+        {
+            Register(@"SOFTWARE\IBM\Java2 Runtime Environment\1.6.0_oojnitest", Runtime("ibm", "ibm.jar"));
+            string mine = Runtime("jre2", "classes.jar");
+            Open();
+            Assert.Equal(new[] { "SUN" + Version + "*", "IBM1.6.0_oojnitest" }, Runtimes());
+            Assert.Equal(new[] { Path.Combine("lib", "rt.jar") }, SystemJars());
+
+            JVMInstalled page = Page<JVMInstalled>("Installed JVMs", "jvmInstalled");
+            Get<ListView>(page, "jvmList").Items[1].Checked = true;
+            Answer("Mine", mine);
+            Get<Button>(page, "addBtn").PerformClick();
+            Get<Button>(dlg, "savesettingsBtn").PerformClick();
+
+            Open();
+            Assert.Equal(new[] { "SUN" + Version, "IBM1.6.0_oojnitest*", "Mine" }, Runtimes());
+            Assert.Equal(new[] { Path.Combine("lib", "ibm.jar") }, SystemJars());
         }
 
         [Fact]

@@ -288,9 +288,8 @@ namespace OOJNIAddIn
 				xmlReader.Close();
 				xsdReader.Close();
 											
-				// Runtime rows are rebuilt from the registry on every load, so the stored list
-				// only carries over the "use" choice of entries that still exist.
-				jniProject.JVM.Clear();
+				// The stored runtimes whose folders still exist keep their "use" choice; the
+				// registry's runtimes are merged in, each provider's once.
 				this.loadJVMs(jniProject, "SUN", regConstKeySUNJDK, regConstKeySUNJRE);
 				this.loadJVMs(jniProject, "IBM", regConstKeyIBMJDK, regConstKeyIBMJRE);
 				
@@ -374,6 +373,7 @@ namespace OOJNIAddIn
 							}
 						}
 					}
+				jniProject.JVM.Clear();
 				for(i=0; i<jvmTable.Count; i++)
 					jniProject.JVM.AddJVMRow((jvmTable.Rows[i] as OOJNIProject.JVMRow).use, 
 					(jvmTable.Rows[i] as OOJNIProject.JVMRow).version,
