@@ -180,10 +180,12 @@ namespace OOJNI.Tests
         [Fact]
         public void RuntimeAddedCheckedEditedAndRemovedOnInstalledJvms()
         {
-            string mine = Runtime("jre2", "classes.jar"), moved = Runtime("jre3", "moved.jar");
+            string mine = Runtime("jre2", "classes.jar"), moved = Runtime("jre3", "moved.jar"), other = Runtime("jre4", "other.jar");
             Open();
             JVMInstalled page = Page<JVMInstalled>("Installed JVMs", "jvmInstalled");
             ListView jvms = Get<ListView>(page, "jvmList");
+            Answer("Other", other);
+            Get<Button>(page, "addBtn").PerformClick();
             Answer("Mine", mine);
             Get<Button>(page, "addBtn").PerformClick();
             ListViewItem item = jvms.Items.Cast<ListViewItem>().Single(i => i.Text == "Mine");
@@ -203,10 +205,25 @@ namespace OOJNI.Tests
             Assert.Equal(new[] { Path.Combine("lib", "moved.jar") }, SystemJars());
             Assert.NotNull(new JavaByteCode.ByteCodeTreeBuilder().loadClass("java.lang.Object"));
 
+            // The checked runtime, last in the list, is removed: the one above it takes over.
             Get<Button>(page, "removeBtn").PerformClick();
             Assert.DoesNotContain(Project.JVM.Rows.Cast<OOJNIProject.JVMRow>(), r => r.jrepath == moved);
-            Assert.True(Project.JVM.Rows.Cast<OOJNIProject.JVMRow>().Single(r => r.version == Version).use);
+            Assert.Equal(other, Project.JVM.Rows.Cast<OOJNIProject.JVMRow>().Single(r => r.use).jrepath);
+            Assert.Equal(new[] { Path.Combine("lib", "other.jar") }, SystemJars());
+            Assert.Contains(Path.Combine(other, "lib", "other.jar"), ClassPath());
+
+            jvms.Items.Cast<ListViewItem>().Single(i => i.Text == "SUN" + Version).Checked = true;
+            Application.DoEvents();
+            Assert.Single(jvms.CheckedItems);
+            Assert.Equal(Version, Project.JVM.Rows.Cast<OOJNIProject.JVMRow>().Single(r => r.use).version);
             Assert.Equal(new[] { Path.Combine("lib", "rt.jar") }, SystemJars());
+            Assert.Contains(Path.Combine(Java, "jre", "lib", "rt.jar"), ClassPath());
+        }
+
+        static string[] ClassPath()
+        {
+            FieldInfo set = typeof(JavaByteCode.ByteCodeTreeBuilder).GetField("m_oClassPathSet", BindingFlags.Static | BindingFlags.NonPublic);
+            return ((System.Collections.ArrayList)set.GetValue(null)).Cast<string>().ToArray();
         }
 
         string[] Runtimes()

@@ -259,7 +259,11 @@ namespace OOJNIAddIn
             d.IsEdit = false;
             if (d.ShowDialog() == DialogResult.OK)
             {
+                bool first = checkedItem == -1;
                 Initialize();
+                // The first runtime of an empty list becomes the active one.
+                if (first && checkedItem != -1 && ItemChecked != null)
+                    ItemChecked(this, new JVMSelectedEventArgs(checkedItem));
             }
         }
 
@@ -318,6 +322,10 @@ namespace OOJNIAddIn
             // collections being kept in the same order.
             project.JVM.RemoveJVMRow(project.JVM[items[0].Index]);
             this.jvmList.Items.RemoveAt(items[0].Index);
+            // checkedItem follows the checked row: up one when a row above it goes, or when the
+            // checked row was the last one (to -1 when the list is now empty).
+            if (itemIndex < checkedItem || (currentItem && itemIndex == this.jvmList.Items.Count))
+                checkedItem--;
             if (this.jvmList.Items.Count > 0 && currentItem)
             {
                 // After RemoveAt the old index points at the next row, or one past the end if the
@@ -337,6 +345,9 @@ namespace OOJNIAddIn
                 loadJavaModules();
             }
             blockEvent = false;
+            // The dialog is told of the new active runtime as a check by the user tells it.
+            if (currentItem && checkedItem != -1 && ItemChecked != null)
+                ItemChecked(this, new JVMSelectedEventArgs(checkedItem));
         }
 
         protected override void Dispose(bool disposing)
