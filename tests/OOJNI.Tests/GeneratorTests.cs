@@ -153,6 +153,7 @@ namespace OOJNI.Tests
             CompilerResults results = CodeDOMBuiler.GetCodeDomProvider().CompileAssemblyFromFile(options, files.ToArray());
 
             Assert.Equal(new string[0], results.Errors.Cast<CompilerError>().Where(e => !e.IsWarning).Select(e => e.ToString()).ToArray());
+            Assert.Contains("public const string G = \"Gr\u00fc\u00df dich, \u72ac \ud83d\udc15\";", File.ReadAllText(Path.Combine(dir, "demo.Circle_jni.cs")));
             // demo.Base, Circle, Named, Shape, java.lang.Object, other.Circle and the stubs.
             Assert.Equal(7, files.Count);
             string stubs = File.ReadAllText(Path.Combine(dir, "ClassReferenceStubs.cs"));

@@ -108,9 +108,12 @@ namespace OOJNI.Tests
             Assert.Equal(new[] { "count I 12", "label Ljava/lang/String; 1", "radius D 2" },
                 Members(project.ThisField, "demo.Circle", "name", "signature", "modifiers"));
             Assert.Equal(new[] { "()V 1", "(D)V 1" }, Members(project.ThisConstructor, "demo.Circle", "signature", "modifiers"));
-            Assert.Equal(new[] { "area ()D 1", "draw ([Ljava/lang/String;F)V 1", "name ()Ljava/lang/String; 1",
+            Assert.Equal(new[] { "area ()D 1", "draw ([Ljava/lang/String;F)V 1", "m\u00fcde ()V 257", "name ()Ljava/lang/String; 1",
                 "nativeDraw (I)V 257", "scale (IJ)I 1", "unit ()Ldemo/Circle; 9" },
                 Members(project.ThisMethod, "demo.Circle", "name", "signature", "modifiers"));
+            // Job 20 on the name from the dataset gives what javac -h writes.
+            Assert.Equal("Java_demo_Circle_m_000fcde", NativeMthNameMangler.mangleMethod(
+                Members(project.ThisMethod, "demo.Circle", "name", "signature").Single(m => m.EndsWith(" ()V")).Split(' ')[0], "()V", "demo.Circle", false));
 
             var values = new Dictionary<string, object>();
             foreach (OOJNIProject.ThisConstantRow c in JClass2XMLCoverter.GetConstants(project, "demo.Circle"))
@@ -122,7 +125,8 @@ namespace OOJNI.Tests
             }
             Assert.Equal(new Dictionary<string, object> {
                 { "I I 3", 42L }, { "L J 5", 1234567890123L }, { "F F 4", 1.5f }, { "D D 6", 2.25 },
-                { "S Ljava/lang/String; 1", "hello" }, { "C C 3", (ushort)'x' }, { "Z Z 3", true },
+                { "S Ljava/lang/String; 1", "hello" }, { "G Ljava/lang/String; 1", "Gr\u00fc\u00df dich, \u72ac \ud83d\udc15" },
+                { "C C 3", (ushort)'x' }, { "Z Z 3", true },
                 { "B B 3", (byte)7 }, { "SH S 3", (short)-3 } }, values);
         }
 

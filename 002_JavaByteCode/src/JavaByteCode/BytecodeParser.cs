@@ -2519,8 +2519,8 @@ namespace JavaByteCode {
 	}
 	
 	/// <summary>
-	/// Each byte becomes one char. Multi-byte sequences are not combined, so only single-byte
-	/// characters come out unchanged. `length` counts bytes.
+	/// Decodes Java's modified UTF-8: one, two or three bytes per char ('\0' as C0 80, a character
+	/// beyond U+FFFF as its two surrogates, three bytes each). `length` counts bytes.
 	/// </summary>
 	private void constant_utf8_info() {
 	  returnAST = null;
@@ -2538,8 +2538,13 @@ namespace JavaByteCode {
 	    // If the input runs out early, the string is cut short and no error is raised.
 	    for (;(LA(1)==BYTE && length > 0);) {
 	      b = u1();
-	      name += (char)b;
 	      length--;
+	      // A lead byte 110xxxxx or 1110xxxx brings one or two 10xxxxxx bytes, six bits each.
+	      int more = (b >= 0xE0) ? 2 : (b >= 0xC0) ? 1 : 0;
+	      int c = (more == 0) ? b : b & (0x3F >> more);
+	      for (; more > 0 && LA(1)==BYTE && length > 0; more--, length--)
+	        c = (c << 6) | (u1() & 0x3F);
+	      name += (char)c;
 	    }
 	  }
 	  constant_utf8_info_AST = (ByteCodeAST)currentAST.root;

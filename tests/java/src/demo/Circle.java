@@ -6,6 +6,7 @@ public class Circle extends Base implements Shape {
     public static final float F = 1.5f;
     public static final double D = 2.25;
     public static final String S = "hello";
+    public static final String G = "Gr\u00fc\u00df dich, \u72ac \ud83d\udc15";
     public static final char C = 'x';
     public static final boolean Z = true;
     public static final byte B = 7;
@@ -44,4 +45,6 @@ public class Circle extends Base implements Shape {
     }
 
     public native void nativeDraw(int x);
+
+    public native void m\u00fcde();
 }
