@@ -158,6 +158,23 @@ namespace OOJNI.Tests
             Assert.Null(new ByteCodeTreeBuilder().loadClass("demo.Missing"));
         }
 
+        // Issue 14: demo.Tag brings demo.Named in first; demo.Circle, which reaches it through demo.Shape,
+        // still gets every base, and removing demo.Tag leaves what demo.Circle needs.
+        [Fact]
+        public void InterfaceAlreadyInProjectIsLinkedAndKept()
+        {
+            var project = NewProject(folder: CopyClasses());
+            foreach (string name in new[] { "demo.Tag", "demo.Circle" })
+                new JClass2XMLCoverter(project).classfile(new ByteCodeTreeBuilder().loadClass(name), null);
+            AssertCircleAndBases(project);
+            Assert.Equal(new[] { "demo.Named", "java.lang.Object" },
+                JClass2XMLCoverter.GetDerivedClasses(project, "demo.Shape").Select(d => d.name).OrderBy(n => n, StringComparer.Ordinal));
+
+            JClass2XMLCoverter.RemoveClass(project, "demo.Tag", true);
+            Assert.Equal(5, project.ClassInfo.Rows.Count);
+            AssertCircleAndBases(project);
+        }
+
         // A truncated file, a file that is no class, and a class outside its package folder give a
         // null tree (no hang); the converter handed that null tree fails with its own exception.
         [Fact]

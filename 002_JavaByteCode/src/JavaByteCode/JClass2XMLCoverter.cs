@@ -1837,10 +1837,6 @@ public 	class JClass2XMLCoverter : antlr.TreeParser
 							{
 								System.Windows.Forms.MessageBox.Show("Cannot find class: " + strClasses.Replace('/', '.'), "Class Parser Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 							}
-							// An interface already present in ClassInfo is not walked again. The
-							// superclass path above has no such check.
-							OOJNIProject.ClassInfoRow[] rowClassInfo = (OOJNIProject.ClassInfoRow[])jniProject.ClassInfo.Select("name='" + strClasses.Replace('/', '.') + "'");
-							if (rowClassInfo.Length==0)
 							{
 								string[] bytes = null;
 								JClass2XMLCoverter m_cnClassFile = new JClass2XMLCoverter(jniProject, m_nLevel+1);

@@ -1,0 +1,7 @@
+package demo;
+
+public class Tag implements Named {
+    public String name() {
+        return "tag";
+    }
+}
