@@ -162,7 +162,7 @@ namespace OOJNI.Tests
             Assert.Null(new ByteCodeTreeBuilder().loadClass("demo.Missing"));
         }
 
-        // Issue 14: demo.Tag brings demo.Named in first; demo.Circle, which reaches it through demo.Shape,
+        // demo.Tag brings demo.Named in first; demo.Circle, which reaches it through demo.Shape,
         // still gets every base, and removing demo.Tag leaves what demo.Circle needs.
         [Fact]
         public void InterfaceAlreadyInProjectIsLinkedAndKept()

@@ -32,33 +32,29 @@ namespace JavaByteCode
 
         public override byte[] bytes()
         {
-            byte[] b = new byte[count()];
-            for (int i = 0, n = 0; n < b.Length; i++)
+            System.IO.MemoryStream b = new System.IO.MemoryStream();
+            foreach (char c in val ?? "")
             {
-                char c = val[i];
                 if (c != 0 && c < 0x80)
-                    b[n++] = (byte)c;
+                    b.WriteByte((byte)c);
                 else if (c < 0x800)
                 {
-                    b[n++] = (byte)(0xC0 | (c >> 6));
-                    b[n++] = (byte)(0x80 | (c & 0x3F));
+                    b.WriteByte((byte)(0xC0 | (c >> 6)));
+                    b.WriteByte((byte)(0x80 | (c & 0x3F)));
                 }
                 else
                 {
-                    b[n++] = (byte)(0xE0 | (c >> 12));
-                    b[n++] = (byte)(0x80 | ((c >> 6) & 0x3F));
-                    b[n++] = (byte)(0x80 | (c & 0x3F));
+                    b.WriteByte((byte)(0xE0 | (c >> 12)));
+                    b.WriteByte((byte)(0x80 | ((c >> 6) & 0x3F)));
+                    b.WriteByte((byte)(0x80 | (c & 0x3F)));
                 }
             }
-            return b;
+            return b.ToArray();
         }
 
         public override int count()
         {
-            int n = 0;
-            for (int i = 0; val != null && i < val.Length; i++)
-                n += (val[i] != 0 && val[i] < 0x80) ? 1 : (val[i] < 0x800) ? 2 : 3;
-            return n;
+            return bytes().Length;
         }
 
         public override object getValue()
