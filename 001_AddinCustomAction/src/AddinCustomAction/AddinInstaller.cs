@@ -67,8 +67,8 @@ namespace AddinCustomAction
             string addinFile = assemblyName + ".Addin";
             string assemblyFile = assemblyName + ".dll";
 
-            // Any exception below ends this step without failing the install; keys not yet added
-            // to savedState are then absent for Rollback and Uninstall.
+            // Any exception below fails the install, so the installer rolls it back; keys not yet
+            // added to savedState are then absent for Rollback.
             try
             {
                 // Make sure the AddIn path exists
@@ -120,12 +120,12 @@ namespace AddinCustomAction
                 savedState.Add("AddinPath", adding);
 
                 // Both copies are recorded so Rollback and Uninstall can delete the one beside the
-                // assembly and the one in the add-in folder. Add throws on a key already present,
-                // and the catch absorbs it.
+                // assembly and the one in the add-in folder. Add throws on a key already present.
                 savedState.Add("InstallPath", addinFullPath);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                throw new InstallException(ex.Message, ex);
             }
         }
 
