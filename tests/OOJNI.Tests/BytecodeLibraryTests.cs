@@ -48,6 +48,7 @@ namespace OOJNI.Tests
         [Theory]
         [InlineData("demo/Circle")]
         [InlineData("java/lang/Object")]
+        [InlineData("demo/Hidden$1")]
         public void ParsedClassAssemblesToIdenticalBytes(string name)
         {
             ParserTests.NewProject(folder: ParserTests.Java("classes"));
@@ -74,7 +75,7 @@ namespace OOJNI.Tests
         {
             var project = ParserTests.NewProject(folder: ParserTests.Java("classes"));
             var tree = new ByteCodeTreeBuilder().loadClass("demo.Shape");
-            var implementation = new ByteCodeOfInterfaceImplementation(0);
+            var implementation = new ByteCodeOfInterfaceImplementation();
             implementation.classfile(tree);
             byte[] bytes = Assemble(implementation.getAST());
 

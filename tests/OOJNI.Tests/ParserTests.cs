@@ -152,6 +152,9 @@ namespace OOJNI.Tests
             Assert.NotNull(tree);
             Assert.Same(tree, builder.loadClass("demo/Circle"));
             AssertBasesLoaded();
+            // A class already loaded reports its own natives, not those of the class before it.
+            builder.loadClass("demo.Base");
+            Assert.False(builder.HasNatives);
             new JClass2XMLCoverter(project).classfile(tree, null);
             AssertCircleAndBases(project);
             Assert.Equal(5, project.ClassInfo.Rows.Count);
@@ -177,6 +180,43 @@ namespace OOJNI.Tests
             JClass2XMLCoverter.RemoveClass(project, "demo.Tag", true);
             Assert.Equal(5, project.ClassInfo.Rows.Count);
             AssertCircleAndBases(project);
+        }
+
+        // Paths relative to the current folder: an archive on the class path named without a
+        // folder is passed over, and a class file opened by its package-relative name parses with
+        // its bases.
+        [Fact]
+        public void RelativeArchiveAndClassFileNames()
+        {
+            NewProject(jar: "Demo.jar", folder: CopyClasses());
+            Assert.NotNull(new ByteCodeTreeBuilder().loadClass("demo.Circle"));
+
+            string cwd = Directory.GetCurrentDirectory();
+            Directory.SetCurrentDirectory(Path.Combine(temp, "Classes"));
+            try
+            {
+                var builder = new ByteCodeTreeBuilder();
+                Assert.NotNull(builder.loadClassFile(Path.Combine("demo", "Circle.class")));
+                Assert.Equal("demo/Circle", builder.ThisClass);
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(cwd);
+            }
+        }
+
+        // One parser reading two classes in a row resolves the second through its own pool.
+        [Fact]
+        public void ParserReusedForASecondClassReadsItsOwnPool()
+        {
+            NewProject();
+            byte[] both = File.ReadAllBytes(Java("classes", "demo", "Circle.class"))
+                .Concat(File.ReadAllBytes(Java("classes", "demo", "Base.class"))).ToArray();
+            var parser = new BytecodeParser(new ByteLexer(new MemoryStream(both)));
+            parser.classfile("");
+            Assert.Equal("demo/Circle", parser.ThisClass);
+            parser.classfile("");
+            Assert.Equal("demo/Base", parser.ThisClass);
         }
 
         // A truncated file, a file that is no class, and a class outside its package folder give a

@@ -230,7 +230,7 @@ namespace ByteCodeBuilder {
 				}
 			}
 		}
-public ByteCodeOfInterfaceImplementation() {
+public ByteCodeOfInterfaceImplementation() : this(0) {
 		tokenNames = tokenNames_;
 	}
 
@@ -270,6 +270,9 @@ public ByteCodeOfInterfaceImplementation() {
 		m_oCPoolItemMap.Clear();
 		m_oNewCPoolItemMap.Clear();
 		m_oMissedPoolItems.Clear();
+		// The member set shared with the nested parses starts empty for each top-level file.
+		if (m_nLevel == 0)
+			m_oAllClassMemberItemsRef.Clear();
 		strThisClass = "";
 		strBaseClass = "";
 		
@@ -1494,7 +1497,10 @@ public ByteCodeOfInterfaceImplementation() {
 				{
 					m.classfile(tree);
 				}
-				catch (ANTLRException) {}
+				catch (ANTLRException ex)
+				{
+					throw new ANTLRException("Interface " + str + ": " + ex.Message);
+				}
 			}
 			else {
 				break;

@@ -326,7 +326,7 @@ namespace ByteCodeBuilder
 		public Constant_String(Constant_String o):base(o)
 		{
 			this.string_index=o.Index;
-			this.poolItemRef=o.PoolItemRef;
+			this.poolItemRef=o.poolItemRef;
 		}
 		public Constant_String(ushort index)
 		{
@@ -351,7 +351,7 @@ namespace ByteCodeBuilder
 		}
 		public override void updateRefs()
 		{
-			this.index =  poolItemRef.Index;
+			string_index =  poolItemRef.Index;
 		}
 		public override byte Type {get{return 8;}}
 		public override antlr.collections.AST Node
@@ -373,7 +373,7 @@ namespace ByteCodeBuilder
 		public override void copy(PoolItem o)
 		{
 			this.string_index=o.Index;
-			this.poolItemRef=((Constant_String)o).PoolItemRef;
+			this.poolItemRef=((Constant_String)o).poolItemRef;
 		}
 		public override void validateRefs(System.Collections.ArrayList cp)
 		{

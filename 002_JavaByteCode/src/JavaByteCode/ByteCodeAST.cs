@@ -87,12 +87,8 @@ namespace JavaByteCode {
         public ShortAST() : base() {
         }
 
-        /// <summary>
-        /// Only the base node state is copied here; unlike initialize, this does not copy val from
-        /// t.
-        /// </summary>
         public ShortAST(AST t) {
-            base.initialize(t);
+            initialize(t);
         }
         
         public ShortAST(int type, ushort val) {

@@ -894,6 +894,8 @@ public ByteCodeAssembler() {
 				mapAttrNames["PMGClass"] = (ushort)attrCurrInex;
 			else if("Signature".CompareTo(tmp42_AST_in.getText()) == 0)
 				mapAttrNames["Signature"] = (ushort)attrCurrInex;
+			else if("EnclosingMethod".CompareTo(tmp42_AST_in.getText()) == 0)
+				mapAttrNames["EnclosingMethod"] = (ushort)attrCurrInex;
 			
 			break;
 		}

@@ -79,8 +79,8 @@ public class ByteCodeTreeBuilder
 
 		m_oClassPathSet.Clear();
 
-		// With no usable folder, falls back to JAVA_HOME plus "\jre"; with neither, the tables
-		// stay empty.
+		// With no usable folder, falls back to JAVA_HOME plus "\jre"; with neither, or no such
+		// folder, the runtime's tables stay empty.
 		if(strJreHome.Length == 0 || !System.IO.Directory.Exists(strJreHome))
 		{
 			// search for local Java JVM and find JRE
@@ -94,7 +94,7 @@ public class ByteCodeTreeBuilder
 				return;
 			}
 		}
-		if(System.IO.Directory.GetDirectories(strJreHome,"lib").Length > 0)
+		if(System.IO.Directory.Exists(strJreHome) && System.IO.Directory.GetDirectories(strJreHome,"lib").Length > 0)
 		{
 			if(System.IO.Directory.Exists(strJreHome + System.IO.Path.DirectorySeparatorChar + "lib"))
 				strJreLibs = strJreHome + System.IO.Path.DirectorySeparatorChar + "lib";
@@ -192,12 +192,17 @@ public class ByteCodeTreeBuilder
 	antlr.InputBuffer streamFromFile(string fileName) {
 		antlr.InputBuffer is1 = null;
 		if(fileName.Length > 0) {
-			System.IO.FileStream s = new System.IO.FileStream(
+			using(System.IO.FileStream s = new System.IO.FileStream(
 				fileName.Replace('/',System.IO.Path.DirectorySeparatorChar), 
 				System.IO.FileMode.Open, 
 				System.IO.FileAccess.Read, 
-				System.IO.FileShare.Read);
-			is1 = new antlr.ByteBuffer(s);
+				System.IO.FileShare.Read)) {
+				// The file is copied into memory so it is closed before the parser reads it.
+				System.IO.MemoryStream sIn = new System.IO.MemoryStream();
+				s.CopyTo(sIn);
+				sIn.Position = 0;
+				is1 = new antlr.ByteBuffer(sIn);
+			}
 		}
 		return is1;
 	}
@@ -402,6 +407,10 @@ public antlr.collections.AST loadClass(string strClassName)	{
 		antlr.collections.AST ast2 = ast;
 		while(ast2 != null && ast2.Type != JClass2XMLCoverterTokenTypes.THIS_INTERFACE) ast2 = ast2.getNextSibling();
 		isInterface = ast2 != null && ast2.Type == JClass2XMLCoverterTokenTypes.THIS_INTERFACE;
+		// The assembler without a stream only walks the tree and records the native methods.
+		ByteCodeAssembler natives = new ByteCodeAssembler();
+		natives.classfile(ast);
+		hasNatives = natives.HasNatives();
 	}
 	return ast;
 }
@@ -457,8 +466,8 @@ public antlr.InputBuffer classStream(string strClassName,string strPath)
 		int L = strPath.ToLower().LastIndexOf(JARMARKER);
 		if(M == strPath.Length - 4 || L == strPath.Length - 4) {
 			// The archive is tried only when its parent folder exists; a path with no separator
-			// makes Substring throw.
-			if(System.IO.Directory.Exists(strPath.Substring(0,strPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar)))) 
+			// has none, and is skipped.
+			if(System.IO.Directory.Exists(strPath.Substring(0,strPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar)+1))) 
 				// may be jar or zip
 				m_opInBuff = streamFromZip(strPath,strClassName);
 		} else {
@@ -488,7 +497,7 @@ public antlr.InputBuffer classStream(string strClassName,string strPath)
 			if(strLastPath == ".") strLastPath = System.IO.Directory.GetCurrentDirectory();
 			if(strLastPath.Length > 0) {
 				if(M == strLastPath.Length - 4 || L == strLastPath.Length - 4) {
-					if(System.IO.Directory.Exists(strPath1.Substring(0,strPath1.LastIndexOf(System.IO.Path.DirectorySeparatorChar)))) 
+					if(System.IO.Directory.Exists(strPath1.Substring(0,strPath1.LastIndexOf(System.IO.Path.DirectorySeparatorChar)+1))) 
 						// may be jar or zip
 						m_opInBuff = streamFromZip(strLastPath,strClassName);
 				} else {

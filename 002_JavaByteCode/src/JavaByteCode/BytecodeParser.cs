@@ -62,7 +62,8 @@ namespace JavaByteCode {
       antlr.ASTPair currentAST = new antlr.ASTPair();
       ByteCodeAST classfile_AST = null;
       // Resets the per-file state so that a reused parser does not report values from an earlier
-      // class. m_oCPNodeList is not cleared here.
+      // class.
+      m_oCPNodeList.Clear();
       strThisClass = "";
       strClassFilePath = s;
       strClassPath = "";
@@ -490,10 +491,11 @@ namespace JavaByteCode {
 		  stripPath = stripPath.ToLower();
 		  // The class path root is the part of the file path before the class's package-relative
 		  // file name. For a file path ending in "com\x\a.class" for class com/x/a, that suffix is
-		  // found and cut off. The character before the suffix, the separator, is dropped as well.
+		  // found and cut off. The character before the suffix, the separator, is dropped as well;
+		  // a path that is only "com\x\a.class" leaves an empty root.
 		  int i = strClassFilePath.ToLower().LastIndexOf(stripPath + ".class");
 		  if (i != -1) {
-		    strClassFilePath = strClassFilePath.Substring(0, i-1);
+		    strClassFilePath = strClassFilePath.Substring(0, i > 0 ? i-1 : 0);
 		    strClassPath = strClassFilePath;
 		    ByteCodeTreeBuilder.addClassPath(strClassFilePath);
 		  } else {
@@ -1721,14 +1723,14 @@ namespace JavaByteCode {
 	}
 	
 	/// <summary>
-	/// `pos` is a ushort, compared against the uint length read from the attribute header.
+	/// `pos` is a uint, compared against the uint length read from the attribute header.
 	/// </summary>
 	private void custom_attribute( uint length ) {
 	  returnAST = null;
 	  antlr.ASTPair currentAST = new antlr.ASTPair();
 	  ByteCodeAST custom_attribute_AST = null;
 	  System.IO.MemoryStream ms = new System.IO.MemoryStream();
-	  ushort pos = 0;
+	  uint pos = 0;
 	  byte b;
 	  
 	  {

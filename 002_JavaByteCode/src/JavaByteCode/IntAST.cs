@@ -16,7 +16,7 @@ namespace JavaByteCode
 
         public IntAST(AST t)
         {
-            base.initialize(t);
+            initialize(t);
         }
 
         public IntAST(int type, uint val)

@@ -324,7 +324,7 @@ public 	class JClass2XMLCoverter : antlr.TreeParser
 			}
 		OOJNIProject.ThisFieldRow[] rowThisFields = GetFields(jniProject, baseClassName);
 		// uint.MaxValue marks "no matching base field". The removal loop is skipped when nothing
-		// matched.
+		// matched, or when the class has no DerivedClass row for the base.
 		uint nThisIndex = uint.MaxValue;
 		for (int i = 0; i < rowThisFields.Length; ++i)
 			if (rowThisFields[i].name == name && rowThisFields[i].signature == signature)
@@ -332,7 +332,7 @@ public 	class JClass2XMLCoverter : antlr.TreeParser
 				nThisIndex = (uint)i;
 				break;
 			}
-		for (int i = 0; nThisIndex != uint.MaxValue && i < rowFields.Length; ++i)
+		for (int i = 0; nThisIndex != uint.MaxValue && rowFields != null && i < rowFields.Length; ++i)
 			if (rowFields[i].index == nThisIndex)
 			{
 				jniProject.Field.RemoveFieldRow(rowFields[i]);
@@ -363,7 +363,7 @@ public 	class JClass2XMLCoverter : antlr.TreeParser
 				nThisIndex = (uint)i;
 				break;
 			}
-		for (int i = 0; nThisIndex != uint.MaxValue && i < rowConstants.Length; ++i)
+		for (int i = 0; nThisIndex != uint.MaxValue && rowConstants != null && i < rowConstants.Length; ++i)
 			if (rowConstants[i].index == nThisIndex)
 			{
 				jniProject.Constant.RemoveConstantRow(rowConstants[i]);
@@ -394,7 +394,7 @@ public 	class JClass2XMLCoverter : antlr.TreeParser
 				nThisIndex = (uint)i;
 				break;
 			}
-		for (int i = 0; i < rowMethods.Length; ++i)
+		for (int i = 0; nThisIndex != uint.MaxValue && rowMethods != null && i < rowMethods.Length; ++i)
 			if (rowMethods[i].index == nThisIndex)
 			{
 				jniProject.Method.RemoveMethodRow(rowMethods[i]);
@@ -1998,9 +1998,11 @@ public 	class JClass2XMLCoverter : antlr.TreeParser
 						// inside attribute_info. Any new attribute branch has to pop once as well.
 						sizeStack.Push(tmp59);
 	
-						// Holds the value returned by the last attribute in the list.
-						// attribute_info returns 0 for every attribute other than ConstantValue.
-						constantValueIndex = attribute_info(_t);
+						// attribute_info returns 0 for every attribute other than ConstantValue,
+						// so only the ConstantValue index is kept.
+						ushort attrIndex = attribute_info(_t);
+						if (attrIndex != 0)
+							constantValueIndex = attrIndex;
 						_t = retTree_;
 						_t = __t79;
 						_t = _t.getNextSibling();
