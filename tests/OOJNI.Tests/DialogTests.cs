@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using EnvDTE80;
 using Microsoft.Win32;
 using OOJNIAddIn;
 using VisualStudio;
@@ -83,11 +84,11 @@ namespace OOJNI.Tests
             Assert.True(done());
         }
 
-        void Open()
+        void Open(DTE2 dte = null)
         {
             if (dlg != null)
                 dlg.Dispose();
-            dlg = new OOJNI_Add_InDlg(vs.Dte);
+            dlg = new OOJNI_Add_InDlg(dte ?? vs.Dte);
             dlg.Show();
             Application.DoEvents();
         }
@@ -331,6 +332,73 @@ namespace OOJNI.Tests
             Generate();
             Assert.Equal(new[] { "demo.Circle_jni.cs", "ClassReferenceStubs.cs" }, vs.Project.Removed.ToArray());
             Assert.False(File.Exists(Path.Combine(app, "demo.Circle_jni.cs")));
+        }
+
+        // No project is active any more when Generate runs: the dialog's own project gets the
+        // files and the reference, and the next run removes them from it.
+        [Fact]
+        public void GenerateWithNoActiveProjectUsesTheDialogsProject()
+        {
+            bool active = true;
+            Open(new StandIn(typeof(DTE2))
+                .On("get_ActiveSolutionProjects", a => active ? new object[] { vs.Project.Project } : new object[0])
+                .As<DTE2>());
+            AddClassFile(Path.Combine(Java, "classes", "demo", "Circle.class"));
+            active = false;
+            Generate();
+            Assert.Equal(new[] { "demo.Circle_jni.cs", "ClassReferenceStubs.cs" }, vs.Project.Added.ToArray());
+            Assert.Equal(new[] { "oojni.net20" }, vs.Project.References.ToArray());
+
+            Generate();
+            Assert.Equal(new[] { "demo.Circle_jni.cs", "ClassReferenceStubs.cs" }, vs.Project.Removed.ToArray());
+        }
+
+        // Own members that a filter hid come back in the class's own groups when it is unticked,
+        // though the base classes under Derived Members have groups of the same names.
+        [Fact]
+        public void MembersHiddenByAFilterComeBackInTheirOwnGroups()
+        {
+            Open();
+            AddClassFile(Path.Combine(Java, "classes", "demo", "Hidden.class"));
+            OOJNIAddIn.MemberFilter filter = Page<OOJNIAddIn.MemberFilter>("Class Member Filter", "memberFilter");
+            TreeView members = Get<TreeView>(filter, "treeMembers");
+            Func<string, string, bool> own = (group, key) => members.Nodes.ContainsKey(group) && members.Nodes[group].Nodes.ContainsKey(key);
+            Assert.True(own("Constants", "KI") && own("Fields", "secretI") && own("Methods", "hush()Ljava/lang/Object;"));
+
+            foreach (bool hide in new[] { true, false })
+                foreach (string box in new[] { "fldPrivateCB", "mthPrivateCB" })
+                    Get<CheckBox>(filter, box).Checked = hide;
+
+            Assert.True(own("Constants", "KI"));
+            Assert.True(own("Fields", "secretI"));
+            Assert.True(own("Methods", "hush()Ljava/lang/Object;"));
+        }
+
+        // Stored runtimes, none in use, and none in the registry: the one the user checks becomes
+        // the active runtime, and checking another moves the check.
+        [Fact]
+        public void CheckedRuntimeBecomesActiveWhenNoneWasInUse()
+        {
+            foreach (string key in created)
+                Registry.LocalMachine.DeleteSubKeyTree(key, false);
+            Assert.Null(Registry.LocalMachine.OpenSubKey(JreKey));
+            var stored = new OOJNIProject();
+            stored.ReadXml(new StringReader(OOJNIAddIn.Properties.Resources.DefJNIProject));
+            stored.JVM.AddJVMRow(false, "1.8", "Mine", "", Path.Combine(Java, "jre"), false);
+            stored.JVM.AddJVMRow(false, "1.8", "Other", "", Runtime("jre4", "other.jar"), false);
+            stored.WriteXml(Path.Combine(app, "App.jniprj"));
+            Open();
+            ListView jvms = Get<ListView>(Page<JVMInstalled>("Installed JVMs", "jvmInstalled"), "jvmList");
+            Assert.Empty(jvms.CheckedItems);
+
+            jvms.Items[1].Checked = true;
+            Application.DoEvents();
+            jvms.Items[0].Checked = true;
+            Application.DoEvents();
+            Assert.Single(jvms.CheckedItems);
+            Assert.Equal(new[] { "Mine1.8*", "Other1.8" }, Runtimes());
+            Assert.Equal(new[] { Path.Combine("lib", "rt.jar") }, SystemJars());
+            Assert.Contains(Path.Combine(Java, "jre", "lib", "rt.jar"), ClassPath());
         }
 
         [Fact]

@@ -50,8 +50,8 @@ namespace OOJNIAddIn
 
             try
             {
-                // BeginInit is paired with the EndInit further down, but that EndInit is reached
-                // only on the path where classes were selected and no step threw.
+                // BeginInit is paired with the EndInit in the finally block, which runs on every
+                // path.
                 dlg.JniProject.BeginInit();
 
                 // This requires at least one Last_Build row. With an empty table the indexer
@@ -68,9 +68,12 @@ namespace OOJNIAddIn
                 Array arrayPrj = (Array)dTEApp.ActiveSolutionProjects;
 
                 Project actPrj = null;
-                // When no project is active, actPrj stays null and the reference step is skipped.
+                // When no project is active, the dialog's own project, whose folder the files are
+                // written to, takes the reference and the files.
                 if (arrayPrj.Length > 0)
                     actPrj = arrayPrj.GetValue(0) as Project;
+                if (actPrj == null)
+                    actPrj = dlg.PrjObject;
 
                 if (actPrj != null)
                 {
@@ -924,7 +927,6 @@ namespace OOJNIAddIn
                     // Closing report: progress goes back to 0 and the last flag is set, which is
                     // the same argument shape the error path uses.
                     dlg.BeginInvoke(progressValue, new Object[] { " parsed of ", selClassRows.Length, 0, false, true });
-                    dlg.JniProject.EndInit();
                 }
 
                 // The project settings are written even when no class was selected. The name is
@@ -941,6 +943,10 @@ namespace OOJNIAddIn
                 // The progress display is reset with a total of 0 and the last flag set, matching
                 // the normal closing call.
                 dlg.BeginInvoke(progressValue, new Object[] { " parsed of ", 0, 0, false, true });
+            }
+            finally
+            {
+                dlg.JniProject.EndInit();
             }
 
         }

@@ -213,18 +213,20 @@ namespace OOJNIAddIn
         {
             if (blockEvent)
                 return;
-            // Only reacts when a different row becomes checked; unchecking is handled by
-            // ItemCheck, and the programmatic uncheck of the previous row below re-enters here but
-            // fails this test.
-            if (checkedItem != -1 && checkedItem != e.Item.Index && e.Item.Checked)
+            // Only reacts when a different row becomes checked, or any row while none is in use;
+            // unchecking is handled by ItemCheck, and the programmatic uncheck of the previous row
+            // below re-enters here but fails this test.
+            if (checkedItem != e.Item.Index && e.Item.Checked)
             {
                 int prevChecked = checkedItem;
                 checkedItem = e.Item.Index;
-                project.JVM[prevChecked].use = false;
+                if (prevChecked != -1)
+                    project.JVM[prevChecked].use = false;
                 project.JVM[checkedItem].use = true;
                 // Unchecking the old row after checkedItem was moved means ItemCheck no longer
                 // forces it back to Checked, so only one row ends up checked.
-                this.jvmList.Items[prevChecked].Checked = false;
+                if (prevChecked != -1)
+                    this.jvmList.Items[prevChecked].Checked = false;
                 // jrepath and the archive list are only refreshed when a listener is attached, so
                 // with no ItemChecked subscriber the project rows change but the archives stay
                 // those of the old runtime.

@@ -75,17 +75,19 @@ namespace OOJNIAddIn {
         }
 
         private void addBtn_Click(object sender, EventArgs e) {
+            // The project tables belong to a loader thread still parsing until it ends.
+            if (classLoader != null && classLoader.IsAlive)
+                return;
             if (addJavaModuleDlg.ShowDialog() == DialogResult.OK) {
                 ArrayList classFiles = new ArrayList();
                 foreach (string s in addJavaModuleDlg.FileNames) {
                     string ext = Path.GetExtension(s);
-                    // Only .class is compared case-insensitively; .jar and .zip must be lower case
-                    // to match the branch below.
+                    // Extensions are compared case-insensitively.
                     if (ext.ToLower() == ".class") {
                         if (!classFiles.Contains(s))
                             classFiles.Add(s);
                     }
-                    else if (ext == ".jar" || ext == ".zip") {
+                    else if (ext.ToLower() == ".jar" || ext.ToLower() == ".zip") {
                         // Embedded quotes are doubled so a path containing ' stays a valid
                         // DataTable filter literal.
                         DataRow[] jars = project.Jars.Select("path='" + EscapeFilterValue(s) + "'");
@@ -96,9 +98,7 @@ namespace OOJNIAddIn {
                             item.ImageIndex = 0;
                             javamoduleList.Items.Add(item);
                         }
-                        // Returns as soon as the first .jar or .zip is handled, so any later files
-                        // in the same selection are ignored and no class loader thread starts.
-                        return;
+                        continue;
                     }
                 }
                 string[] fileNames = new string[classFiles.Count];
@@ -192,6 +192,8 @@ namespace OOJNIAddIn {
         }
 
         private void removeBtn_Click(object sender, EventArgs e) {
+            if (classLoader != null && classLoader.IsAlive)
+                return;
             ListView.SelectedListViewItemCollection selItem = javamoduleList.SelectedItems;
             int index = -1;
             // Iterates backwards because removing items shifts the indices of the selected entries
@@ -205,7 +207,7 @@ namespace OOJNIAddIn {
                     // Drops the extension and turns backslashes into dots, so "a\b\C.class"
                     // becomes the class name "a.b.C" used by ClassInfo.
                     selFile = selFile.Substring(0, selFile.LastIndexOf('.'));
-                    DataRow[] classFiles = project.ClassFile.Select("name = '" + selItem[i].Text + "'");
+                    DataRow[] classFiles = project.ClassFile.Select("name = '" + selItem[i].Text + "' AND path = '" + EscapeFilterValue(selItem[i].SubItems[1].Text) + "'");
                     if (classFiles.Length > 0)
                         project.ClassFile.RemoveClassFileRow((OOJNIProject.ClassFileRow) classFiles[0]); 
                     OOJNIProject.ClassInfoRow[] classInfos = (OOJNIProject.ClassInfoRow[]) project.ClassInfo.Select("name = '" + selFile.Replace(Path.DirectorySeparatorChar, '.') + "'");
@@ -213,7 +215,7 @@ namespace OOJNIAddIn {
                         JClass2XMLCoverter.RemoveClass(project, selFile.Replace(Path.DirectorySeparatorChar, '.'), true);
                     javamoduleList.Items.RemoveAt(selItem[i].Index);
                 }
-                else if (ext == ".jar" || ext == ".zip") {
+                else if (ext.ToLower() == ".jar" || ext.ToLower() == ".zip") {
                     ListViewItem item = selItem[i];
                     // Rebuilds the full path from the Path column and the name, matching how the
                     // jar was stored when it was added.

@@ -385,9 +385,9 @@ namespace OOJNIAddIn
             OOJNIProject.ThisConstantRow[] cntnodes = (OOJNIProject.ThisConstantRow[])(project.ThisConstant.Select("className='" + clazz + "'"));
             if (cntnodes.Length > 0)
             {
-                // Find searches the whole tree, so a node named "Constants" inside Derived Members
-                // could match. Here the top-level group is added before Derived Members is built.
-                TreeNode[] parentNodes = treeMembers.Nodes.Find(strConstants, true);
+                // Only the top level is searched: the groups of each base class inside Derived
+                // Members have the same names.
+                TreeNode[] parentNodes = treeMembers.Nodes.Find(strConstants, false);
                 TreeNode nodeConstants;
                 if (parentNodes.Length > 0)
                     nodeConstants = parentNodes[0];
@@ -449,7 +449,7 @@ namespace OOJNIAddIn
             removeNodes.Clear();
             if (fldnodes.Length > 0)
             {
-                TreeNode[] parentNodes = treeMembers.Nodes.Find(strFields, true);
+                TreeNode[] parentNodes = treeMembers.Nodes.Find(strFields, false);
                 TreeNode nodeFields;
                 if (parentNodes.Length > 0)
                     nodeFields = parentNodes[0];
@@ -557,7 +557,7 @@ namespace OOJNIAddIn
             removeNodes.Clear();
             if (mthnodes.Length > 0)
             {
-                TreeNode[] parentNodes = treeMembers.Nodes.Find(strMethods, true);
+                TreeNode[] parentNodes = treeMembers.Nodes.Find(strMethods, false);
                 TreeNode nodeMethods;
                 if (parentNodes.Length > 0)
                     nodeMethods = parentNodes[0];

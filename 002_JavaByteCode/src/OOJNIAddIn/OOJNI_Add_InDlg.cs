@@ -284,9 +284,15 @@ namespace OOJNIAddIn
 					xmlReader = XmlReader.Create(new MemoryStream(new UTF8Encoding().GetBytes(OOJNIAddIn.Properties.Resources.DefJNIProject)), xmlValidatorSettings);
 				else
 					xmlReader = XmlReader.Create(Path.Combine(PrjPath, PrjName + OOJNI_Add_InDlg.jniProjExt), xmlValidatorSettings);
-				jniProject.ReadXml(xmlReader);
-				xmlReader.Close();
-				xsdReader.Close();
+				try
+				{
+					jniProject.ReadXml(xmlReader);
+				}
+				finally
+				{
+					xmlReader.Close();
+					xsdReader.Close();
+				}
 											
 				// The stored runtimes whose folders still exist keep their "use" choice; the
 				// registry's runtimes are merged in, each provider's once.
@@ -371,7 +377,9 @@ namespace OOJNIAddIn
 								}
 								jvmTable.AddJVMRow(flag, subKeyNames[i], provider, jdkpath, jrepath, true);
 							}
+							jreSubKey.Close();
 						}
+						if(jdkSubKey!=null) jdkSubKey.Close();
 					}
 				jniProject.JVM.Clear();
 				for(i=0; i<jvmTable.Count; i++)
@@ -390,7 +398,9 @@ namespace OOJNIAddIn
 					curJVMIndex = 0;
 					curJVMFlag = true;
 				}
+				jreKey.Close();
 			}
+			if(jdkKey!=null) jdkKey.Close();
 		}
 		
 		/// <summary>
@@ -439,6 +449,9 @@ namespace OOJNIAddIn
 				Project prj = null;
 				if(projs.Length>0)
 					prj = projs.GetValue(0) as Project;
+				// With no active project, the files were added to the dialog's own project.
+				if(prj == null)
+					prj = PrjObject;
 				ArrayList filesToRemove = new ArrayList();
 				OOJNIProject.OldClassRow [] oldClassRows = JniProject.Last_Build[0].GetOldClassRows();
 				foreach(OOJNIProject.OldClassRow ocRow in oldClassRows)
