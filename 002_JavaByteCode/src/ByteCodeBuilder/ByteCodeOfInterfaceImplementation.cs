@@ -2487,25 +2487,10 @@ public ByteCodeOfInterfaceImplementation() {
 		}
 		case ITEM_UNINITIALIZEDTHIS:
 		{
-			AST __t337 = _t;
-			
 			JavaByteCode.ByteCodeAST tmp102_AST = null;
 			tmp102_AST = (JavaByteCode.ByteCodeAST)astFactory.create(_t);
 			astFactory.addASTChild(currentAST, tmp102_AST);
-			ASTPair __currentAST337 = currentAST.copy();
-			currentAST.root = currentAST.child;
-			currentAST.child = null;
 			match(_t,ITEM_UNINITIALIZEDTHIS);
-			_t = _t.getFirstChild();
-			
-			JavaByteCode.ByteCodeAST tmp103_AST = null;
-			tmp103_AST = (JavaByteCode.ByteCodeAST)astFactory.create(_t);
-			astFactory.addASTChild(currentAST, tmp103_AST);
-			match(_t,INDEX);
-			_t = _t.getNextSibling();
-			ASTPair.PutInstance(currentAST);
-			currentAST = __currentAST337;
-			_t = __t337;
 			_t = _t.getNextSibling();
 			stackmap_type_AST = (JavaByteCode.ByteCodeAST)currentAST.root;
 			break;
@@ -2522,25 +2507,10 @@ public ByteCodeOfInterfaceImplementation() {
 		}
 		case ITEM_UNINITIALIZED:
 		{
-			AST __t339 = _t;
-			
 			JavaByteCode.ByteCodeAST tmp105_AST = null;
 			tmp105_AST = (JavaByteCode.ByteCodeAST)astFactory.create(_t);
 			astFactory.addASTChild(currentAST, tmp105_AST);
-			ASTPair __currentAST339 = currentAST.copy();
-			currentAST.root = currentAST.child;
-			currentAST.child = null;
 			match(_t,ITEM_UNINITIALIZED);
-			_t = _t.getFirstChild();
-			
-			JavaByteCode.ByteCodeAST tmp106_AST = null;
-			tmp106_AST = (JavaByteCode.ByteCodeAST)astFactory.create(_t);
-			astFactory.addASTChild(currentAST, tmp106_AST);
-			match(_t,INDEX);
-			_t = _t.getNextSibling();
-			ASTPair.PutInstance(currentAST);
-			currentAST = __currentAST339;
-			_t = __t339;
 			_t = _t.getNextSibling();
 			stackmap_type_AST = (JavaByteCode.ByteCodeAST)currentAST.root;
 			break;

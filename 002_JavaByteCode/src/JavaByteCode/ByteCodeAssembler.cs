@@ -2110,9 +2110,8 @@ public ByteCodeAssembler() {
 }
 	
 	/// <summary>
-	/// Writes a one-byte verification type tag from 0 to 8. Only the uninitialized-this and
-	/// uninitialized items carry extra bytes here, taken from their INDEX child. The object item
-	/// writes only its tag.
+	/// Writes a one-byte verification type tag from 0 to 8. Only the object and uninitialized items
+	/// carry extra bytes here, their node's own two-byte value.
 	/// </summary>
 	public void stackmap_type(antlr.collections.AST _t) //throws RecognitionException
 {
@@ -2186,21 +2185,11 @@ public ByteCodeAssembler() {
 		}
 		case ITEM_UNINITIALIZEDTHIS:
 		{
-			antlr.collections.AST __t124 = _t;
 			ByteCodeAST tmp128_AST_in = (_t == ASTNULL) ? null : (ByteCodeAST)_t;
 			match(_t,ITEM_UNINITIALIZEDTHIS);
-			_t = _t.getFirstChild();
-			ByteCodeAST tmp129_AST_in = (_t == ASTNULL) ? null : (ByteCodeAST)_t;
-			match(_t,INDEX);
-			_t = _t.getNextSibling();
-			_t = __t124;
 			_t = _t.getNextSibling();
 			
-			if(os != null)
-			{
-				os.WriteByte((byte)6);
-				os.Write(tmp129_AST_in.bytes(), 0, tmp129_AST_in.count());
-			}
+			if(os != null) os.WriteByte((byte)6);
 			
 			break;
 		}
@@ -2210,26 +2199,24 @@ public ByteCodeAssembler() {
 			match(_t,ITEM_OBJECT);
 			_t = _t.getNextSibling();
 			
-			if(os != null) os.WriteByte((byte)7);
+			if(os != null)
+			{
+				os.WriteByte((byte)7);
+				os.Write(tmp130_AST_in.bytes(), 0, tmp130_AST_in.count());
+			}
 			
 			break;
 		}
 		case ITEM_UNINITIALIZED:
 		{
-			antlr.collections.AST __t125 = _t;
 			ByteCodeAST tmp131_AST_in = (_t == ASTNULL) ? null : (ByteCodeAST)_t;
 			match(_t,ITEM_UNINITIALIZED);
-			_t = _t.getFirstChild();
-			ByteCodeAST tmp132_AST_in = (_t == ASTNULL) ? null : (ByteCodeAST)_t;
-			match(_t,INDEX);
-			_t = _t.getNextSibling();
-			_t = __t125;
 			_t = _t.getNextSibling();
 			
 			if(os != null)
 			{
 				os.WriteByte((byte)8);
-				os.Write(tmp132_AST_in.bytes(), 0, tmp132_AST_in.count());
+				os.Write(tmp131_AST_in.bytes(), 0, tmp131_AST_in.count());
 			}
 			
 			break;

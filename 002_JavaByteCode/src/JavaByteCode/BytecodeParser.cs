@@ -2263,8 +2263,8 @@ namespace JavaByteCode {
 	}
 	
 	/// <summary>
-	/// Reads one verification type tag. The uninitialized kinds carry an extra u2. The other known
-	/// tags are mapped to marker nodes.
+	/// Reads one verification type tag. The object and uninitialized kinds carry an extra u2, kept
+	/// as the node's value. The other known tags are mapped to marker nodes.
 	/// </summary>
 	private void stackmap_type() {
 	  returnAST = null;
@@ -2282,15 +2282,15 @@ namespace JavaByteCode {
 	  // value.
 	  attr = new ShortAST(TYPE, (ushort)tag);
 	  
-	  // Only ITEM_Uninitialized and ITEM_UninitializedThis have a two-byte operand after the tag.
+	  // Only ITEM_Object and ITEM_Uninitialized have a two-byte operand after the tag.
 	  if (LA(1)==BYTE && (tag == ITEM_Uninitialized ||
-	        tag == ITEM_UninitializedThis)) {
+	        tag == ITEM_Object)) {
 	    {
 	      cvalue = u2();
 	      astFactory.addASTChild(currentAST, returnAST);
 	      cvalue = EndianConverter.ChangeEndian(cvalue);
-	      if (tag == ITEM_UninitializedThis)
-	        attr = new ShortAST(ITEM_UNINITIALIZEDTHIS, cvalue);
+	      if (tag == ITEM_Object)
+	        attr = new ShortAST(ITEM_OBJECT, cvalue);
 	      else
 	        attr = new ShortAST(ITEM_UNINITIALIZED, cvalue);
 	    }
@@ -2302,7 +2302,7 @@ namespace JavaByteCode {
 	    else if (tag == ITEM_Double)  attr = new StringAST(ITEM_DOUBLE);
 	    else if (tag == ITEM_Long)    attr = new StringAST(ITEM_LONG);
 	    else if (tag == ITEM_Null)    attr = new StringAST(ITEM_NULL);
-	    else if (tag == ITEM_Object)  attr = new StringAST(ITEM_OBJECT);
+	    else if (tag == ITEM_UninitializedThis) attr = new StringAST(ITEM_UNINITIALIZEDTHIS);
 	  }
 	  else {
 	    throw new antlr.NoViableAltException(LT(1), getFilename());
@@ -2707,8 +2707,8 @@ namespace JavaByteCode {
 	  factory.setTokenTypeASTNodeType(ITEM_DOUBLE, "JavaByteCode.StringAST");
 	  factory.setTokenTypeASTNodeType(ITEM_LONG, "JavaByteCode.StringAST");
 	  factory.setTokenTypeASTNodeType(ITEM_NULL, "JavaByteCode.StringAST");
-	  factory.setTokenTypeASTNodeType(ITEM_UNINITIALIZEDTHIS, "JavaByteCode.ShortAST");
-	  factory.setTokenTypeASTNodeType(ITEM_OBJECT, "JavaByteCode.StringAST");
+	  factory.setTokenTypeASTNodeType(ITEM_UNINITIALIZEDTHIS, "JavaByteCode.StringAST");
+	  factory.setTokenTypeASTNodeType(ITEM_OBJECT, "JavaByteCode.ShortAST");
 	  factory.setTokenTypeASTNodeType(ITEM_UNINITIALIZED, "JavaByteCode.ShortAST");
 	  factory.setTokenTypeASTNodeType(CONSTANT_CONTINUED, "JavaByteCode.StringAST");
 	  factory.setTokenTypeASTNodeType(DEBUG_ATTRIBUTES, "JavaByteCode.ShortAST");

@@ -2737,16 +2737,9 @@ public 	class JClass2XMLCoverter : antlr.TreeParser
 			}
 			case ITEM_UNINITIALIZEDTHIS:
 			{
-				antlr.collections.AST __t149 = _t;
 				ByteCodeAST tmp117_AST = null;
 				tmp117_AST = (_t == ASTNULL) ? null : (ByteCodeAST)_t;
 				match(_t,ITEM_UNINITIALIZEDTHIS);
-				_t = _t.getFirstChild();
-				ByteCodeAST tmp118_AST = null;
-				tmp118_AST = (_t == ASTNULL) ? null : (ByteCodeAST)_t;
-				match(_t,INDEX);
-				_t = _t.getNextSibling();
-				_t = __t149;
 				_t = _t.getNextSibling();
 				break;
 			}
@@ -2760,16 +2753,9 @@ public 	class JClass2XMLCoverter : antlr.TreeParser
 			}
 			case ITEM_UNINITIALIZED:
 			{
-				antlr.collections.AST __t150 = _t;
 				ByteCodeAST tmp120_AST = null;
 				tmp120_AST = (_t == ASTNULL) ? null : (ByteCodeAST)_t;
 				match(_t,ITEM_UNINITIALIZED);
-				_t = _t.getFirstChild();
-				ByteCodeAST tmp121_AST = null;
-				tmp121_AST = (_t == ASTNULL) ? null : (ByteCodeAST)_t;
-				match(_t,INDEX);
-				_t = _t.getNextSibling();
-				_t = __t150;
 				_t = _t.getNextSibling();
 				break;
 			}
