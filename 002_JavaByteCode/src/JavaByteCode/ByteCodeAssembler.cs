@@ -2004,9 +2004,9 @@ public ByteCodeAssembler() {
 }
 	
 	/// <summary>
-	/// Writes the number of locals as a big-endian ushort from the child count, then each
-	/// verification type. The range check relies on the ITEM_* token numbers being contiguous from
-	/// ITEM_BOGUS to ITEM_UNINITIALIZED.
+	/// Writes the frame's bytecode offset (the node's value), then the number of locals as a
+	/// big-endian ushort from the child count, then each verification type. The range check relies
+	/// on the ITEM_* token numbers being contiguous from ITEM_BOGUS to ITEM_UNINITIALIZED.
 	/// </summary>
 	public void stack_locals(antlr.collections.AST _t) //throws RecognitionException
 {
@@ -2021,6 +2021,7 @@ public ByteCodeAssembler() {
 		
 		if(os != null)
 		{
+			os.Write(tmp118_AST_in.bytes(), 0, tmp118_AST_in.count());
 			ushort tmp119_count = (ushort)tmp118_AST_in.getNumberOfChildren();
 			tmp119_count = EndianConverter.ChangeEndian(tmp119_count);
 			byte[] tmp119_length = BitConverter.GetBytes(tmp119_count);
@@ -2058,7 +2059,7 @@ public ByteCodeAssembler() {
 }
 	
 	/// <summary>
-	/// Same layout as stack_locals, for the operand stack items.
+	/// Same layout as stack_locals without the offset, for the operand stack items.
 	/// </summary>
 	public void stack_items(antlr.collections.AST _t) //throws RecognitionException
 {
