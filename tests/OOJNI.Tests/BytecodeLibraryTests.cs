@@ -48,11 +48,13 @@ namespace OOJNI.Tests
         [Theory]
         [InlineData("demo/Circle")]
         [InlineData("java/lang/Object")]
+        [InlineData("demo/Frames")]
         public void ParsedClassAssemblesToIdenticalBytes(string name)
         {
-            ParserTests.NewProject(folder: ParserTests.Java("classes"));
+            var project = ParserTests.NewProject(folder: ParserTests.Java("classes"));
             var tree = new ByteCodeTreeBuilder().loadClass(name);
             Assert.NotNull(tree);
+            new JClass2XMLCoverter(project).classfile(tree, null);
             byte[] expected;
             if (name.StartsWith("demo/"))
                 expected = File.ReadAllBytes(ParserTests.Java("classes", name + ".class"));
