@@ -49,11 +49,13 @@ namespace OOJNI.Tests
         [InlineData("demo/Circle")]
         [InlineData("java/lang/Object")]
         [InlineData("demo/Hidden$1")]
+        [InlineData("demo/Frames")]
         public void ParsedClassAssemblesToIdenticalBytes(string name)
         {
-            ParserTests.NewProject(folder: ParserTests.Java("classes"));
+            var project = ParserTests.NewProject(folder: ParserTests.Java("classes"));
             var tree = new ByteCodeTreeBuilder().loadClass(name);
             Assert.NotNull(tree);
+            new JClass2XMLCoverter(project).classfile(tree, null);
             byte[] expected;
             if (name.StartsWith("demo/"))
                 expected = File.ReadAllBytes(ParserTests.Java("classes", name + ".class"));

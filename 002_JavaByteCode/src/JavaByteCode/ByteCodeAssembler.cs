@@ -2006,9 +2006,9 @@ public ByteCodeAssembler() {
 }
 	
 	/// <summary>
-	/// Writes the number of locals as a big-endian ushort from the child count, then each
-	/// verification type. The range check relies on the ITEM_* token numbers being contiguous from
-	/// ITEM_BOGUS to ITEM_UNINITIALIZED.
+	/// Writes the frame's bytecode offset (the node's value), then the number of locals as a
+	/// big-endian ushort from the child count, then each verification type. The range check relies
+	/// on the ITEM_* token numbers being contiguous from ITEM_BOGUS to ITEM_UNINITIALIZED.
 	/// </summary>
 	public void stack_locals(antlr.collections.AST _t) //throws RecognitionException
 {
@@ -2023,6 +2023,7 @@ public ByteCodeAssembler() {
 		
 		if(os != null)
 		{
+			os.Write(tmp118_AST_in.bytes(), 0, tmp118_AST_in.count());
 			ushort tmp119_count = (ushort)tmp118_AST_in.getNumberOfChildren();
 			tmp119_count = EndianConverter.ChangeEndian(tmp119_count);
 			byte[] tmp119_length = BitConverter.GetBytes(tmp119_count);
@@ -2060,7 +2061,7 @@ public ByteCodeAssembler() {
 }
 	
 	/// <summary>
-	/// Same layout as stack_locals, for the operand stack items.
+	/// Same layout as stack_locals without the offset, for the operand stack items.
 	/// </summary>
 	public void stack_items(antlr.collections.AST _t) //throws RecognitionException
 {
@@ -2112,9 +2113,8 @@ public ByteCodeAssembler() {
 }
 	
 	/// <summary>
-	/// Writes a one-byte verification type tag from 0 to 8. Only the uninitialized-this and
-	/// uninitialized items carry extra bytes here, taken from their INDEX child. The object item
-	/// writes only its tag.
+	/// Writes a one-byte verification type tag from 0 to 8. Only the object and uninitialized items
+	/// carry extra bytes here, their node's own two-byte value.
 	/// </summary>
 	public void stackmap_type(antlr.collections.AST _t) //throws RecognitionException
 {
@@ -2188,21 +2188,11 @@ public ByteCodeAssembler() {
 		}
 		case ITEM_UNINITIALIZEDTHIS:
 		{
-			antlr.collections.AST __t124 = _t;
 			ByteCodeAST tmp128_AST_in = (_t == ASTNULL) ? null : (ByteCodeAST)_t;
 			match(_t,ITEM_UNINITIALIZEDTHIS);
-			_t = _t.getFirstChild();
-			ByteCodeAST tmp129_AST_in = (_t == ASTNULL) ? null : (ByteCodeAST)_t;
-			match(_t,INDEX);
-			_t = _t.getNextSibling();
-			_t = __t124;
 			_t = _t.getNextSibling();
 			
-			if(os != null)
-			{
-				os.WriteByte((byte)6);
-				os.Write(tmp129_AST_in.bytes(), 0, tmp129_AST_in.count());
-			}
+			if(os != null) os.WriteByte((byte)6);
 			
 			break;
 		}
@@ -2212,26 +2202,24 @@ public ByteCodeAssembler() {
 			match(_t,ITEM_OBJECT);
 			_t = _t.getNextSibling();
 			
-			if(os != null) os.WriteByte((byte)7);
+			if(os != null)
+			{
+				os.WriteByte((byte)7);
+				os.Write(tmp130_AST_in.bytes(), 0, tmp130_AST_in.count());
+			}
 			
 			break;
 		}
 		case ITEM_UNINITIALIZED:
 		{
-			antlr.collections.AST __t125 = _t;
 			ByteCodeAST tmp131_AST_in = (_t == ASTNULL) ? null : (ByteCodeAST)_t;
 			match(_t,ITEM_UNINITIALIZED);
-			_t = _t.getFirstChild();
-			ByteCodeAST tmp132_AST_in = (_t == ASTNULL) ? null : (ByteCodeAST)_t;
-			match(_t,INDEX);
-			_t = _t.getNextSibling();
-			_t = __t125;
 			_t = _t.getNextSibling();
 			
 			if(os != null)
 			{
 				os.WriteByte((byte)8);
-				os.Write(tmp132_AST_in.bytes(), 0, tmp132_AST_in.count());
+				os.Write(tmp131_AST_in.bytes(), 0, tmp131_AST_in.count());
 			}
 			
 			break;
