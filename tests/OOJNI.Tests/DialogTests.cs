@@ -123,6 +123,24 @@ namespace OOJNI.Tests
             Pump(() => Get<ListView>(modules, "javamoduleList").Items.Count > 0 && modules.addBtn.Enabled);
         }
 
+        // Answers the file box that the next Add click on Java Modules opens, with several files
+        // (through the parts of Mono's file dialog).
+        static void Choose(JavaModules modules, params string[] files)
+        {
+            OpenFileDialog box = Get<OpenFileDialog>(modules, "addJavaModuleDlg");
+            Func<string, object> part = n => typeof(FileDialog).GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                if (!((Form)part("form")).Visible)
+                    return;
+                timer.Stop();
+                ((ComboBox)part("fileNameComboBox")).Text = string.Join(" ", files.Select(f => "\"" + f + "\""));
+                ((Button)part("openSaveButton")).PerformClick();
+            };
+            timer.Start();
+        }
+
         void AddClassByName(string name)
         {
             SelectClasses select = Page<SelectClasses>("Select Class", "selectClasses");
@@ -274,6 +292,20 @@ namespace OOJNI.Tests
             select.removeBtn.PerformClick();
             Assert.Null(Selected("demo.Named"));
             Assert.Equal(new[] { "demo.Circle" }, list.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray());
+        }
+
+        // Java Modules' Add button with an archive and a class file chosen together adds both.
+        [Fact]
+        public void ArchiveAndClassFileChosenTogetherAreBothAdded()
+        {
+            Open();
+            JavaModules modules = Page<JavaModules>("Java Modules", "javaModules");
+            Choose(modules, Path.Combine(Java, "demo.jar"), Path.Combine(Java, "classes", "demo", "Base.class"));
+            modules.addBtn.PerformClick();
+            ListView list = Get<ListView>(modules, "javamoduleList");
+            Pump(() => list.Items.Count == 2 && modules.addBtn.Enabled);
+            Assert.Contains(Project.Jars.Rows.Cast<OOJNIProject.JarsRow>(), r => r.path == Path.Combine(Java, "demo.jar"));
+            Assert.NotNull(Selected("demo.Base"));
         }
 
         [Fact]
