@@ -35,13 +35,13 @@ namespace OOJNI.Tests
         }
 
         // A project with the test runtime checked, and a user jar or class folder on its class path.
-        internal static OOJNIProject NewProject(string jar = null, string folder = null)
+        internal static OOJNIProject NewProject(string jar = null, string folder = null, string jre = null)
         {
             var project = new OOJNIProject();
             project.Classes.Rows.Add(project.Classes.NewRow());
             var module = (OOJNIProject.ModulesRow)project.Modules.NewRow();
             project.Modules.Rows.Add(module);
-            project.JVM.AddJVMRow(true, "1.8", "SUN", "", Java("jre"), true);
+            project.JVM.AddJVMRow(true, "1.8", "SUN", "", jre ?? Java("jre"), true);
             if (jar != null) project.Jars.AddJarsRow(false, jar, module);
             if (folder != null) project.ClassFile.AddClassFileRow(false, false, "demo\\Circle.class", folder, module);
             ByteCodeTreeBuilder.initialize(project);
@@ -202,6 +202,26 @@ namespace OOJNI.Tests
             finally
             {
                 Directory.SetCurrentDirectory(cwd);
+            }
+        }
+
+        // The runtime's folder is gone and JAVA_HOME names a JDK with no jre folder: the class path
+        // has no runtime archives, and the project's own classes still load.
+        [Fact]
+        public void GoneRuntimeAndJavaHomeWithoutJreLeaveOnlyTheProjectsClasses()
+        {
+            string javaHome = Environment.GetEnvironmentVariable("JAVA_HOME");
+            Directory.CreateDirectory(temp);
+            Environment.SetEnvironmentVariable("JAVA_HOME", temp);
+            try
+            {
+                NewProject(folder: CopyClasses(), jre: Path.Combine(temp, "gone"));
+                Assert.NotNull(new ByteCodeTreeBuilder().loadClass("demo.Circle"));
+                Assert.Null(new ByteCodeTreeBuilder().loadClass("java.lang.Object"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("JAVA_HOME", javaHome);
             }
         }
 
