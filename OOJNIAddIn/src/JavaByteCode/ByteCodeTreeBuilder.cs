@@ -43,23 +43,23 @@ public class ByteCodeTreeBuilder
 	/// </summary>
 	public static void initialize(OOJNIProject jniProject)
 	{
-		IEnumerator iv = jniProject.JVM.Rows.GetEnumerator();
-		while(iv.MoveNext())
+		IEnumerator rows = jniProject.JVM.Rows.GetEnumerator();
+		while(rows.MoveNext())
 		{
-			OOJNIProject.JVMRow row = (OOJNIProject.JVMRow)iv.Current;
+			OOJNIProject.JVMRow row = (OOJNIProject.JVMRow)rows.Current;
 			if(row.use) initialize(row.jrepath);
 		}
-		iv = jniProject.Jars.GetEnumerator();
-		while(iv.MoveNext()) 
+		rows = jniProject.Jars.GetEnumerator();
+		while(rows.MoveNext()) 
 		{
-			if(!((OOJNIProject.JarsRow)iv.Current).system)
-				addClassPath( ((OOJNIProject.JarsRow)iv.Current).path );
+			if(!((OOJNIProject.JarsRow)rows.Current).system)
+				addClassPath( ((OOJNIProject.JarsRow)rows.Current).path );
 		}
-		iv = jniProject.ClassFile.GetEnumerator();
-		while(iv.MoveNext()) 
+		rows = jniProject.ClassFile.GetEnumerator();
+		while(rows.MoveNext()) 
 		{
-			if(!((OOJNIProject.ClassFileRow)iv.Current).system)
-				addClassPath( ((OOJNIProject.ClassFileRow)iv.Current).path );
+			if(!((OOJNIProject.ClassFileRow)rows.Current).system)
+				addClassPath( ((OOJNIProject.ClassFileRow)rows.Current).path );
 		}
 	}
 
@@ -190,7 +190,7 @@ public class ByteCodeTreeBuilder
 	/// Returns null for an empty name; a missing file makes the FileStream constructor throw.
 	/// </summary>
 	antlr.InputBuffer streamFromFile(string fileName) {
-		antlr.InputBuffer is1 = null;
+		antlr.InputBuffer buffer = null;
 		if(fileName.Length > 0) {
 			using(System.IO.FileStream s = new System.IO.FileStream(
 				fileName.Replace('/',System.IO.Path.DirectorySeparatorChar), 
@@ -201,10 +201,10 @@ public class ByteCodeTreeBuilder
 				System.IO.MemoryStream sIn = new System.IO.MemoryStream();
 				s.CopyTo(sIn);
 				sIn.Position = 0;
-				is1 = new antlr.ByteBuffer(sIn);
+				buffer = new antlr.ByteBuffer(sIn);
 			}
 		}
-		return is1;
+		return buffer;
 	}
 
 	antlr.InputBuffer streamFromZip(string strZipFile,string className) {
@@ -217,12 +217,12 @@ public class ByteCodeTreeBuilder
 		string strZipPath = strZipFile;
 		strZipFile = strZipFile.ToLower();
 		if(strZipFile.Length > 0) {
-			int N = strZipFile.LastIndexOf(CLASSMARKER);
-			int M = strZipFile.LastIndexOf(ZIPMARKER);
-			int L = strZipFile.LastIndexOf(JARMARKER);
+			int classPos = strZipFile.LastIndexOf(CLASSMARKER);
+			int zipPos = strZipFile.LastIndexOf(ZIPMARKER);
+			int jarPos = strZipFile.LastIndexOf(JARMARKER);
 			// Accepts names ending in ".class" (6 chars) or ".zip"/".jar" (4 chars); e.g. "rt.jar"
 			// has length 6 and ".jar" at 2.
-			if(N == strZipFile.Length - 6 || M == strZipFile.Length - 4 || L == strZipFile.Length - 4) {
+			if(classPos == strZipFile.Length - 6 || zipPos == strZipFile.Length - 4 || jarPos == strZipFile.Length - 4) {
 				m_strClassPath = strZipFile;
 				className = className.Replace('.','/');
 				// Archive entries use "/" separators, e.g. "java.lang.String" becomes
@@ -253,28 +253,28 @@ public class ByteCodeTreeBuilder
 	/// Lists entry names ending in ".class", still in "a/b/C.class" form.
 	/// </summary>
 	public static System.Collections.ArrayList getNamesFromZip(string strZipFile) {
-		System.Collections.ArrayList aList = new System.Collections.ArrayList();
+		System.Collections.ArrayList entryNames = new System.Collections.ArrayList();
 		const string ZIPMARKER = ".zip";
 		const string JARMARKER = ".jar";
 		const string CLASSMARKER = ".class";
 		string strZipPath = strZipFile;
 		strZipFile = strZipFile.ToLower();
 		if(strZipFile.Length > 0) {
-			int M = strZipFile.LastIndexOf(ZIPMARKER);
-			int L = strZipFile.LastIndexOf(JARMARKER);
-			if(M == strZipFile.Length - 4 || L == strZipFile.Length - 4) {
+			int zipPos = strZipFile.LastIndexOf(ZIPMARKER);
+			int jarPos = strZipFile.LastIndexOf(JARMARKER);
+			if(zipPos == strZipFile.Length - 4 || jarPos == strZipFile.Length - 4) {
 				using(ICSharpCode.SharpZipLib.Zip.ZipFile zip = new ICSharpCode.SharpZipLib.Zip.ZipFile(strZipPath)) {
 					foreach(ICSharpCode.SharpZipLib.Zip.ZipEntry e in zip) {
 						if(e.IsFile) {
 							int lastClassMarker = e.Name.LastIndexOf(CLASSMARKER);
 							if(lastClassMarker == e.Name.Length - 6)
-								aList.Add(e.Name);
+								entryNames.Add(e.Name);
 						}
 					} // foreach
 				} //using
 			}
 		}
-		return aList;
+		return entryNames;
 	}
 
 	public byte[] getVersion() {
@@ -404,9 +404,9 @@ public antlr.collections.AST loadClass(string strClassName)	{
 	} else {
 		ast = (antlr.collections.AST)m_oLoadedClasses[strClassName];
 		strCurrThisClass = getClassNameFromClassInfo(ast);
-		antlr.collections.AST ast2 = ast;
-		while(ast2 != null && ast2.Type != JClass2XMLCoverterTokenTypes.THIS_INTERFACE) ast2 = ast2.getNextSibling();
-		isInterface = ast2 != null && ast2.Type == JClass2XMLCoverterTokenTypes.THIS_INTERFACE;
+		antlr.collections.AST interfaceNode = ast;
+		while(interfaceNode != null && interfaceNode.Type != JClass2XMLCoverterTokenTypes.THIS_INTERFACE) interfaceNode = interfaceNode.getNextSibling();
+		isInterface = interfaceNode != null && interfaceNode.Type == JClass2XMLCoverterTokenTypes.THIS_INTERFACE;
 		// The assembler without a stream only walks the tree and records the native methods.
 		ByteCodeAssembler natives = new ByteCodeAssembler();
 		natives.classfile(ast);
@@ -461,10 +461,10 @@ public antlr.InputBuffer classStream(string strClassName,string strPath)
 	if(strPath.Length > 0) {
 		addClassPath(strPath);
 		// here we search in the one given path
-		int N = strPath.ToLower().LastIndexOf(CLASSMARKER);
-		int M = strPath.ToLower().LastIndexOf(ZIPMARKER);
-		int L = strPath.ToLower().LastIndexOf(JARMARKER);
-		if(M == strPath.Length - 4 || L == strPath.Length - 4) {
+		int classPos = strPath.ToLower().LastIndexOf(CLASSMARKER);
+		int zipPos = strPath.ToLower().LastIndexOf(ZIPMARKER);
+		int jarPos = strPath.ToLower().LastIndexOf(JARMARKER);
+		if(zipPos == strPath.Length - 4 || jarPos == strPath.Length - 4) {
 			// The archive is tried only when its parent folder exists; a path with no separator
 			// has none, and is skipped.
 			if(System.IO.Directory.Exists(strPath.Substring(0,strPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar)+1))) 
@@ -490,13 +490,13 @@ public antlr.InputBuffer classStream(string strClassName,string strPath)
 		// here we search in all possible paths (what in fact Java does)
 		foreach (string strPath1 in m_oClassPathSet)
 		{
-			int N = strPath1.LastIndexOf(CLASSMARKER);
-			int M = strPath1.LastIndexOf(ZIPMARKER);
-			int L = strPath1.LastIndexOf(JARMARKER);
+			int classPos = strPath1.LastIndexOf(CLASSMARKER);
+			int zipPos = strPath1.LastIndexOf(ZIPMARKER);
+			int jarPos = strPath1.LastIndexOf(JARMARKER);
 			string strLastPath = strPath1;
 			if(strLastPath == ".") strLastPath = System.IO.Directory.GetCurrentDirectory();
 			if(strLastPath.Length > 0) {
-				if(M == strLastPath.Length - 4 || L == strLastPath.Length - 4) {
+				if(zipPos == strLastPath.Length - 4 || jarPos == strLastPath.Length - 4) {
 					if(System.IO.Directory.Exists(strPath1.Substring(0,strPath1.LastIndexOf(System.IO.Path.DirectorySeparatorChar)+1))) 
 						// may be jar or zip
 						m_opInBuff = streamFromZip(strLastPath,strClassName);
