@@ -143,13 +143,13 @@ public 	class ByteCodeAssembler : antlr.TreeParser
 		/// Index of the pool entry being walked, starting at 1 because pool indices are 1-based. It
 		/// is set only here and in the stream constructor, not in classfile.
 		/// </summary>
-		private ushort attrCurrInex = 1;
+		private ushort currPoolIndex = 1;
 
 		public  ByteCodeAssembler(System.IO.Stream f): this()
 		{
 			os = f;
 			// Restart numbering at 1 for this stream.
-			attrCurrInex = 1;
+			currPoolIndex = 1;
 		}
 
 		/// <summary>
@@ -329,7 +329,7 @@ public ByteCodeAssembler() {
 				// Count every entry, including CONSTANT_CONTINUED, which writes no bytes but still
 				// takes an index slot. This keeps later indices in mapCPool and mapAttrNames
 				// aligned with the pool numbering.
-				attrCurrInex++;
+				currPoolIndex++;
 				
 			}
 			else
@@ -858,7 +858,7 @@ public ByteCodeAssembler() {
 				// count of 4 becomes bytes 00 04. A count above 65535 wraps when cast.
 				ushort tmp42_count = EndianConverter.ChangeEndian((ushort)tmp42_AST_in.count());
 				// Record the index even when nothing is written, so a dry run still fills the map.
-				mapCPool[tmp42_AST_in.getText()] = (ushort)attrCurrInex;
+				mapCPool[tmp42_AST_in.getText()] = (ushort)currPoolIndex;
 			
 			if(os != null)
 			{
@@ -871,31 +871,31 @@ public ByteCodeAssembler() {
 			// Exact, ordinal-style text matches on well-known attribute names. If a name appears
 			// more than once, the last index wins.
 			if("Code".CompareTo(tmp42_AST_in.getText()) == 0)
-				mapAttrNames["Code"] = (ushort)attrCurrInex;
+				mapAttrNames["Code"] = (ushort)currPoolIndex;
 			else if("ConstantValue".CompareTo(tmp42_AST_in.getText()) == 0)
-				mapAttrNames["ConstantValue"] = (ushort)attrCurrInex;
+				mapAttrNames["ConstantValue"] = (ushort)currPoolIndex;
 			else if("Exceptions".CompareTo(tmp42_AST_in.getText()) == 0)
-				mapAttrNames["Exceptions"] = (ushort)attrCurrInex;
+				mapAttrNames["Exceptions"] = (ushort)currPoolIndex;
 			else if("LineNumberTable".CompareTo(tmp42_AST_in.getText()) == 0)
-				mapAttrNames["LineNumberTable"] = (ushort)attrCurrInex;
+				mapAttrNames["LineNumberTable"] = (ushort)currPoolIndex;
 			else if("LocalVariableTable".CompareTo(tmp42_AST_in.getText()) == 0)
-				mapAttrNames["LocalVariableTable"] = (ushort)attrCurrInex;
+				mapAttrNames["LocalVariableTable"] = (ushort)currPoolIndex;
 			else if("SourceFile".CompareTo(tmp42_AST_in.getText()) == 0)
-				mapAttrNames["SourceFile"] = (ushort)attrCurrInex;
+				mapAttrNames["SourceFile"] = (ushort)currPoolIndex;
 			else if("StackMap".CompareTo(tmp42_AST_in.getText()) == 0)
-				mapAttrNames["StackMap"] = (ushort)attrCurrInex;
+				mapAttrNames["StackMap"] = (ushort)currPoolIndex;
 			else if("InnerClasses".CompareTo(tmp42_AST_in.getText()) == 0)
-				mapAttrNames["InnerClasses"] = (ushort)attrCurrInex;
+				mapAttrNames["InnerClasses"] = (ushort)currPoolIndex;
 			else if("Synthetic".CompareTo(tmp42_AST_in.getText()) == 0)
-				mapAttrNames["Synthetic"] = (ushort)attrCurrInex;
+				mapAttrNames["Synthetic"] = (ushort)currPoolIndex;
 			else if("Deprecated".CompareTo(tmp42_AST_in.getText()) == 0)
-				mapAttrNames["Deprecated"] = (ushort)attrCurrInex;
+				mapAttrNames["Deprecated"] = (ushort)currPoolIndex;
 			else if("PMGClass".CompareTo(tmp42_AST_in.getText()) == 0)
-				mapAttrNames["PMGClass"] = (ushort)attrCurrInex;
+				mapAttrNames["PMGClass"] = (ushort)currPoolIndex;
 			else if("Signature".CompareTo(tmp42_AST_in.getText()) == 0)
-				mapAttrNames["Signature"] = (ushort)attrCurrInex;
+				mapAttrNames["Signature"] = (ushort)currPoolIndex;
 			else if("EnclosingMethod".CompareTo(tmp42_AST_in.getText()) == 0)
-				mapAttrNames["EnclosingMethod"] = (ushort)attrCurrInex;
+				mapAttrNames["EnclosingMethod"] = (ushort)currPoolIndex;
 			
 			break;
 		}

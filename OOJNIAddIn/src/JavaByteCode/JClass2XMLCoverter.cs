@@ -126,7 +126,7 @@ public 	class JClass2XMLCoverter : antlr.TreeParser
 	private System.Collections.Hashtable mapCPool = new System.Collections.Hashtable();
 	private System.Collections.Hashtable mapAttrNames = new System.Collections.Hashtable();
 	private System.Collections.Stack sizeStack = new System.Collections.Stack();
-	private ushort attrCurrInex = 1;
+	private ushort currPoolIndex = 1;
 	
 	/// <summary>
 	/// Returns the ClassInfo rows under the first Classes row, which is the one AddClass attaches
@@ -1060,7 +1060,7 @@ public 	class JClass2XMLCoverter : antlr.TreeParser
 		mapAttrNames["EnclosingMethod"] = (ushort)0;
 		
 		// Pool numbering restarts at 1 for every file.
-		attrCurrInex = 1;
+		currPoolIndex = 1;
 
 		hasNatives = false;		
 		
@@ -1177,10 +1177,10 @@ public 	class JClass2XMLCoverter : antlr.TreeParser
 				{
 					cp_entry(_t);
 					_t = retTree_;
-					// Counts in step with the pool. While cp_entry runs for an entry, attrCurrInex
+					// Counts in step with the pool. While cp_entry runs for an entry, currPoolIndex
 					// equals that entry's pool index, because it starts at 1 and rises only after
 					// each entry is added.
-					++attrCurrInex;
+					++currPoolIndex;
 				}
 				else
 				{
@@ -1717,34 +1717,34 @@ public 	class JClass2XMLCoverter : antlr.TreeParser
 
 				// Maps the UTF8 text to its pool index. If the same text appears twice, the later
 				// index overwrites the earlier one.
-				mapCPool[((antlr.BaseAST)tmp46_AST).getText()] = attrCurrInex;
+				mapCPool[((antlr.BaseAST)tmp46_AST).getText()] = currPoolIndex;
 
 			    // Records the pool index of each known attribute name. An entry left at 0 in
 			    // mapAttrNames means that name does not occur in this class's pool.
 			    if ("Code".CompareTo(((antlr.BaseAST)tmp46_AST).getText()) == 0)
-					mapAttrNames["Code"] = attrCurrInex;
+					mapAttrNames["Code"] = currPoolIndex;
 			    else if ("ConstantValue".CompareTo(((antlr.BaseAST)tmp46_AST).getText()) == 0)
-					mapAttrNames["ConstantValue"] = attrCurrInex;
+					mapAttrNames["ConstantValue"] = currPoolIndex;
 			    else if ("Exceptions".CompareTo(((antlr.BaseAST)tmp46_AST).getText()) == 0)
-					mapAttrNames["Exceptions"] = attrCurrInex;
+					mapAttrNames["Exceptions"] = currPoolIndex;
 			    else if ("LineNumberTable".CompareTo(((antlr.BaseAST)tmp46_AST).getText()) == 0)
-					mapAttrNames["LineNumberTable"] = attrCurrInex;
+					mapAttrNames["LineNumberTable"] = currPoolIndex;
 			    else if ("LocalVariableTable".CompareTo(((antlr.BaseAST)tmp46_AST).getText()) == 0)
-					mapAttrNames["LocalVariableTable"] = attrCurrInex;
+					mapAttrNames["LocalVariableTable"] = currPoolIndex;
 				else if ("SourceFile".CompareTo(((antlr.BaseAST)tmp46_AST).getText()) == 0)
-					mapAttrNames["SourceFile"] = attrCurrInex;
+					mapAttrNames["SourceFile"] = currPoolIndex;
 				else if ("StackMap".CompareTo(((antlr.BaseAST)tmp46_AST).getText()) == 0)
-					mapAttrNames["StackMap"] = attrCurrInex;
+					mapAttrNames["StackMap"] = currPoolIndex;
 				else if ("InnerClasses".CompareTo(((antlr.BaseAST)tmp46_AST).getText()) == 0)
-					mapAttrNames["InnerClasses"] = attrCurrInex;
+					mapAttrNames["InnerClasses"] = currPoolIndex;
 				else if ("Synthetic".CompareTo(((antlr.BaseAST)tmp46_AST).getText()) == 0)
-					mapAttrNames["Synthetic"] = attrCurrInex;
+					mapAttrNames["Synthetic"] = currPoolIndex;
 				else if ("Deprecated".CompareTo(((antlr.BaseAST)tmp46_AST).getText()) == 0)
-					mapAttrNames["Deprecated"] = attrCurrInex;
+					mapAttrNames["Deprecated"] = currPoolIndex;
 				else if ("PMGClass".CompareTo(((antlr.BaseAST)tmp46_AST).getText()) == 0)
-					mapAttrNames["PMGClass"] = attrCurrInex;
+					mapAttrNames["PMGClass"] = currPoolIndex;
 				else if ("Signature".CompareTo(((antlr.BaseAST)tmp46_AST).getText()) == 0)
-					mapAttrNames["Signature"] = attrCurrInex;
+					mapAttrNames["Signature"] = currPoolIndex;
 				
 				break;
 			}
