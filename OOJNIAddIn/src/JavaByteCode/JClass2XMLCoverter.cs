@@ -779,10 +779,10 @@ public 	class JClass2XMLCoverter : antlr.TreeParser
 		{
 			string type = "";
 			int nArrayLevel = 0;
-			int tmp;
+			int offset;
 	
-			if ((tmp = parameters.Substring(i).IndexOf('[')) == 0)
-    	    	while (parameters[i + tmp++] == '[')
+			if ((offset = parameters.Substring(i).IndexOf('[')) == 0)
+    	    	while (parameters[i + offset++] == '[')
 					++nArrayLevel;
 			i += nArrayLevel;
 			       
@@ -1232,8 +1232,8 @@ public 	class JClass2XMLCoverter : antlr.TreeParser
 				// value is the index of the UTF8 name. Two lookups are therefore needed. Example:
 				// CLASS_INFO 7 → entry 7 holds 12 → entry 12 holds "java/lang/Object".
 				ushort thisClassIndex = (ushort)tmp10_AST.getValue();
-				ByteCodeAST tmp1 = (ByteCodeAST)cPoolEntries[thisClassIndex];
-				strThisClass = (string)((ByteCodeAST)cPoolEntries[(ushort)tmp1.getValue()]).getValue();
+				ByteCodeAST thisClassEntry = (ByteCodeAST)cPoolEntries[thisClassIndex];
+				strThisClass = (string)((ByteCodeAST)cPoolEntries[(ushort)thisClassEntry.getValue()]).getValue();
 				// Both directory separators and '/' become '.', so the name is stored as
 				// "java.lang.Object". Every Select on ClassInfo.name expects this dotted form.
 				strThisClass = strThisClass.Replace(System.IO.Path.DirectorySeparatorChar, '.').Replace('/', '.');
@@ -1263,31 +1263,31 @@ public 	class JClass2XMLCoverter : antlr.TreeParser
 					match(_t,CLASS_INFO);
 					_t = _t.getNextSibling();
 
-					ushort attrClassIndex = (ushort)tmp13_AST.getValue();
+					ushort superClassIndex = (ushort)tmp13_AST.getValue();
 					// A superclass index of 0 means the class has no superclass. In that case
 					// nothing further is loaded.
-					if (attrClassIndex > 0)
+					if (superClassIndex > 0)
 					{
-						ByteCodeAST tmp14 = (ByteCodeAST)cPoolEntries[attrClassIndex];
-						tmp14 = (ByteCodeAST)cPoolEntries[(ushort)tmp14.getValue()];
-						string strClasses = (string)tmp14.getValue();
+						ByteCodeAST superClassEntry = (ByteCodeAST)cPoolEntries[superClassIndex];
+						superClassEntry = (ByteCodeAST)cPoolEntries[(ushort)superClassEntry.getValue()];
+						string superClassName = (string)superClassEntry.getValue();
 						
 						ByteCodeTreeBuilder loadedClass = new ByteCodeTreeBuilder();
-						ByteCodeAST classAST = (ByteCodeAST)loadedClass.loadClass(strClasses);
+						ByteCodeAST classAST = (ByteCodeAST)loadedClass.loadClass(superClassName);
 						// When the class file cannot be found, the user is shown a message. The
 						// nested walk still runs with a null tree, and any ANTLR exception from it
 						// is discarded, so parsing of the current class continues.
 						if (classAST == null)
 						{
-							System.Windows.Forms.MessageBox.Show("Cannot find Class: " + strClasses.Replace('/', '.'), "Class Parser Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+							System.Windows.Forms.MessageBox.Show("Cannot find Class: " + superClassName.Replace('/', '.'), "Class Parser Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 						}
 						
 						// The nested walker gets level + 1, so everything it adds is unselected.
 						// The shared ParentClasses stack is assigned before classfile runs.
-						JClass2XMLCoverter m_cnClassFile = new JClass2XMLCoverter(jniProject, m_nLevel+1);
+						JClass2XMLCoverter nestedWalker = new JClass2XMLCoverter(jniProject, m_nLevel+1);
 						try {      // for error handling
-							m_cnClassFile.ParentClasses = strParentClasses;
-							m_cnClassFile.classfile(classAST, null);
+							nestedWalker.ParentClasses = strParentClasses;
+							nestedWalker.classfile(classAST, null);
 						}
 						catch (antlr.ANTLRException) {
 						}
@@ -1327,8 +1327,8 @@ public 	class JClass2XMLCoverter : antlr.TreeParser
 
 				isInterface = true;
 				ushort thisInterfaceIndex = (ushort)tmp16_AST.getValue();
-				ByteCodeAST tmp2 = (ByteCodeAST)cPoolEntries[thisInterfaceIndex];
-				strThisClass = (string)((ByteCodeAST)cPoolEntries[(ushort)tmp2.getValue()]).getValue();
+				ByteCodeAST thisInterfaceEntry = (ByteCodeAST)cPoolEntries[thisInterfaceIndex];
+				strThisClass = (string)((ByteCodeAST)cPoolEntries[(ushort)thisInterfaceEntry.getValue()]).getValue();
 				strThisClass = strThisClass.Replace(System.IO.Path.DirectorySeparatorChar, '.').Replace('/', '.');
 				
 				strParentClasses.Push(strThisClass);
@@ -1356,26 +1356,26 @@ public 	class JClass2XMLCoverter : antlr.TreeParser
 					match(_t,CLASS_INFO);
 					_t = _t.getNextSibling();
 
-					ushort attrClassIndex = (ushort)tmp19_AST.getValue();
-					if (attrClassIndex > 0)
+					ushort superClassIndex = (ushort)tmp19_AST.getValue();
+					if (superClassIndex > 0)
 					{
-						ByteCodeAST tmp20 = (ByteCodeAST)cPoolEntries[attrClassIndex];
-						tmp20 = (ByteCodeAST)cPoolEntries[(ushort)tmp20.getValue()];
-						string strClasses = (string)tmp20.getValue();
+						ByteCodeAST superClassEntry = (ByteCodeAST)cPoolEntries[superClassIndex];
+						superClassEntry = (ByteCodeAST)cPoolEntries[(ushort)superClassEntry.getValue()];
+						string superClassName = (string)superClassEntry.getValue();
 						
 						ByteCodeTreeBuilder loadedClass = new ByteCodeTreeBuilder();
-						ByteCodeAST classAST = (ByteCodeAST)loadedClass.loadClass(strClasses);
+						ByteCodeAST classAST = (ByteCodeAST)loadedClass.loadClass(superClassName);
 						if (classAST == null)
 						{
 							// The same recovery applies as for a missing superclass: a message is
 							// shown and the walk continues.
-							System.Windows.Forms.MessageBox.Show("Cannot find Interface: " + strClasses.Replace('/', '.'), "Class Parser Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+							System.Windows.Forms.MessageBox.Show("Cannot find Interface: " + superClassName.Replace('/', '.'), "Class Parser Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 						}
 						
-						JClass2XMLCoverter m_cnClassFile = new JClass2XMLCoverter(jniProject, m_nLevel+1);
+						JClass2XMLCoverter nestedWalker = new JClass2XMLCoverter(jniProject, m_nLevel+1);
 						try {      // for error handling
-							m_cnClassFile.ParentClasses = strParentClasses;
-							m_cnClassFile.classfile(classAST, null);
+							nestedWalker.ParentClasses = strParentClasses;
+							nestedWalker.classfile(classAST, null);
 						}
 						catch (antlr.ANTLRException) {
 						}
@@ -1524,8 +1524,8 @@ public 	class JClass2XMLCoverter : antlr.TreeParser
 						tmp24_AST = (_t == ASTNULL) ? null : (ByteCodeAST)_t;
 						match(_t,ATTRIBUTE_INFO_LENGTH);
 						_t = _t.getFirstChild();
-						uint tmp26 = (uint)((ByteCodeAST)tmp24_AST).getValue();
-						sizeStack.Push(tmp26);
+						uint size = (uint)((ByteCodeAST)tmp24_AST).getValue();
+						sizeStack.Push(size);
 						
 						attribute_info(_t);
 						_t = retTree_;
@@ -1825,24 +1825,24 @@ public 	class JClass2XMLCoverter : antlr.TreeParser
 						tmp51_AST = (_t == ASTNULL) ? null : (ByteCodeAST)_t;
 						match(_t,CLASS_INFO);
 						_t = _t.getNextSibling();
-						ushort attrClassIndex = (ushort)tmp51_AST.getValue();
-						if (attrClassIndex > 0)
+						ushort interfaceIndex = (ushort)tmp51_AST.getValue();
+						if (interfaceIndex > 0)
 						{
-							ByteCodeAST tmp17 = (ByteCodeAST)cPoolEntries[attrClassIndex];
-							tmp17 = (ByteCodeAST)cPoolEntries[(ushort)tmp17.getValue()];
-							string strClasses = (string)tmp17.getValue();
+							ByteCodeAST interfaceEntry = (ByteCodeAST)cPoolEntries[interfaceIndex];
+							interfaceEntry = (ByteCodeAST)cPoolEntries[(ushort)interfaceEntry.getValue()];
+							string interfaceName = (string)interfaceEntry.getValue();
 							ByteCodeTreeBuilder loadedClass = new ByteCodeTreeBuilder();
-							ByteCodeAST classAST = (ByteCodeAST)loadedClass.loadClass(strClasses);
+							ByteCodeAST classAST = (ByteCodeAST)loadedClass.loadClass(interfaceName);
 							if (classAST == null)
 							{
-								System.Windows.Forms.MessageBox.Show("Cannot find class: " + strClasses.Replace('/', '.'), "Class Parser Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+								System.Windows.Forms.MessageBox.Show("Cannot find class: " + interfaceName.Replace('/', '.'), "Class Parser Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 							}
 							{
 								string[] bytes = null;
-								JClass2XMLCoverter m_cnClassFile = new JClass2XMLCoverter(jniProject, m_nLevel+1);
+								JClass2XMLCoverter nestedWalker = new JClass2XMLCoverter(jniProject, m_nLevel+1);
 								try {      // for error handling
-									m_cnClassFile.ParentClasses = strParentClasses;
-									m_cnClassFile.classfile(classAST, bytes);
+									nestedWalker.ParentClasses = strParentClasses;
+									nestedWalker.classfile(classAST, bytes);
 								}
 								catch (antlr.ANTLRException) {
 								}
@@ -1873,7 +1873,7 @@ public 	class JClass2XMLCoverter : antlr.TreeParser
 		
 		ByteCodeAST field_info_AST_in = (ByteCodeAST)_t;
 
-		ushort flags = 0;
+		ushort constantValueIndex = 0;
 		bool skip = true;
 		
 		try {      // for error handling
@@ -1907,7 +1907,7 @@ public 	class JClass2XMLCoverter : antlr.TreeParser
 			
 			// field_attributes must run even for a skipped field. It advances the tree and pops
 			// the sizeStack entries that were pushed for this field's attributes.
-			flags = field_attributes(_t);
+			constantValueIndex = field_attributes(_t);
 			_t = retTree_;
 			
 			if (skip == false)
@@ -1916,35 +1916,35 @@ public 	class JClass2XMLCoverter : antlr.TreeParser
 				// 0x18 is the static and final access flags together. Only a field with both flags
 				// and a non-zero ConstantValue index is stored as a constant. Every other field
 				// becomes a plain field row.
-				if ((flags != 0) && ((access_flags & 0x18) == 0x18))
+				if ((constantValueIndex != 0) && ((access_flags & 0x18) == 0x18))
             {
-					// flags here is the pool index returned by the ConstantValue attribute, not
+					// constantValueIndex is the ConstantValue attribute's pool index, not
 					// access flags.
-					ByteCodeAST tmp33 = (ByteCodeAST)cPoolEntries[flags];
-					switch (tmp33.Type)
+					ByteCodeAST constantEntry = (ByteCodeAST)cPoolEntries[constantValueIndex];
+					switch (constantEntry.Type)
 					{
 					case CONSTANT_INTEGER:
-						consAttr = new ConstantAttribute((uint)tmp33.getValue());
+						consAttr = new ConstantAttribute((uint)constantEntry.getValue());
 						break;
 					case CONSTANT_FLOAT:
-						consAttr = new ConstantAttribute((float)tmp33.getValue());
+						consAttr = new ConstantAttribute((float)constantEntry.getValue());
 						break;
 					case CONSTANT_LONG:
-						consAttr = new ConstantAttribute((ulong)tmp33.getValue());
+						consAttr = new ConstantAttribute((ulong)constantEntry.getValue());
 						break;
 					case CONSTANT_DOUBLE:
-						consAttr = new ConstantAttribute((double)tmp33.getValue());
+						consAttr = new ConstantAttribute((double)constantEntry.getValue());
 						break;
 					case CONSTANT_STRING:
-						ushort attrClassIndex = (ushort)((ByteCodeAST)tmp33.getFirstChild()).getValue();
-						if (attrClassIndex > 0)
+						ushort stringIndex = (ushort)((ByteCodeAST)constantEntry.getFirstChild()).getValue();
+						if (stringIndex > 0)
 						{
-							tmp33 = (ByteCodeAST)cPoolEntries[attrClassIndex];
-							consAttr = new ConstantAttribute((string)tmp33.getValue());
+							constantEntry = (ByteCodeAST)cPoolEntries[stringIndex];
+							consAttr = new ConstantAttribute((string)constantEntry.getValue());
 						}
 						break;
 					case CONSTANT_UNICODE:
-						consAttr = new ConstantAttribute((string)tmp33.getValue(), true);
+						consAttr = new ConstantAttribute((string)constantEntry.getValue(), true);
 						break;
 					}
 				}
@@ -1993,10 +1993,10 @@ public 	class JClass2XMLCoverter : antlr.TreeParser
 						tmp57_AST = (_t == ASTNULL) ? null : (ByteCodeAST)_t;
 						match(_t,ATTRIBUTE_INFO_LENGTH);
 						_t = _t.getFirstChild();
-						uint tmp59 = (uint)((ByteCodeAST)tmp57_AST).getValue();
+						uint size = (uint)((ByteCodeAST)tmp57_AST).getValue();
 						// Every ATTRIBUTE_INFO_LENGTH push must be matched by exactly one Pop
 						// inside attribute_info. Any new attribute branch has to pop once as well.
-						sizeStack.Push(tmp59);
+						sizeStack.Push(size);
 	
 						// attribute_info returns 0 for every attribute other than ConstantValue,
 						// so only the ConstantValue index is kept.
@@ -2440,10 +2440,10 @@ public 	class JClass2XMLCoverter : antlr.TreeParser
 			tmp91_AST = (_t == ASTNULL) ? null : (ByteCodeAST)_t;
 			match(_t,ATTRIBUTE_INFO_LENGTH);
 			_t = _t.getFirstChild();
-			uint tmp93 = (uint)((ByteCodeAST)tmp91_AST).getValue();
+			uint size = (uint)((ByteCodeAST)tmp91_AST).getValue();
 			// Pushes the nested attribute's length so that the matching attribute_info branch can
 			// pop it.
-			sizeStack.Push(tmp93);
+			sizeStack.Push(size);
 	
 			attribute_info(_t);
 			_t = retTree_;
@@ -2860,8 +2860,8 @@ public 	class JClass2XMLCoverter : antlr.TreeParser
 						tmp127_AST = (_t == ASTNULL) ? null : (ByteCodeAST)_t;
 						match(_t,ATTRIBUTE_INFO_LENGTH);
 						_t = _t.getFirstChild();
-						uint tmp129 = (uint)((ByteCodeAST)tmp127_AST).getValue();
-						sizeStack.Push(tmp129);
+						uint size = (uint)((ByteCodeAST)tmp127_AST).getValue();
+						sizeStack.Push(size);
 	
 						attribute_info(_t);
 						_t = retTree_;
