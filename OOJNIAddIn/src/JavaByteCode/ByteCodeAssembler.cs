@@ -858,7 +858,7 @@ public ByteCodeAssembler() {
 				// count of 4 becomes bytes 00 04. A count above 65535 wraps when cast.
 				ushort tmp42_count = EndianConverter.ChangeEndian((ushort)tmp42_AST_in.count());
 				// Record the index even when nothing is written, so a dry run still fills the map.
-				mapCPool[tmp42_AST_in.getText()] = (ushort)currPoolIndex;
+				mapCPool[tmp42_AST_in.getText()] = currPoolIndex;
 			
 			if(os != null)
 			{
@@ -871,31 +871,31 @@ public ByteCodeAssembler() {
 			// Exact, ordinal-style text matches on well-known attribute names. If a name appears
 			// more than once, the last index wins.
 			if("Code".CompareTo(tmp42_AST_in.getText()) == 0)
-				mapAttrNames["Code"] = (ushort)currPoolIndex;
+				mapAttrNames["Code"] = currPoolIndex;
 			else if("ConstantValue".CompareTo(tmp42_AST_in.getText()) == 0)
-				mapAttrNames["ConstantValue"] = (ushort)currPoolIndex;
+				mapAttrNames["ConstantValue"] = currPoolIndex;
 			else if("Exceptions".CompareTo(tmp42_AST_in.getText()) == 0)
-				mapAttrNames["Exceptions"] = (ushort)currPoolIndex;
+				mapAttrNames["Exceptions"] = currPoolIndex;
 			else if("LineNumberTable".CompareTo(tmp42_AST_in.getText()) == 0)
-				mapAttrNames["LineNumberTable"] = (ushort)currPoolIndex;
+				mapAttrNames["LineNumberTable"] = currPoolIndex;
 			else if("LocalVariableTable".CompareTo(tmp42_AST_in.getText()) == 0)
-				mapAttrNames["LocalVariableTable"] = (ushort)currPoolIndex;
+				mapAttrNames["LocalVariableTable"] = currPoolIndex;
 			else if("SourceFile".CompareTo(tmp42_AST_in.getText()) == 0)
-				mapAttrNames["SourceFile"] = (ushort)currPoolIndex;
+				mapAttrNames["SourceFile"] = currPoolIndex;
 			else if("StackMap".CompareTo(tmp42_AST_in.getText()) == 0)
-				mapAttrNames["StackMap"] = (ushort)currPoolIndex;
+				mapAttrNames["StackMap"] = currPoolIndex;
 			else if("InnerClasses".CompareTo(tmp42_AST_in.getText()) == 0)
-				mapAttrNames["InnerClasses"] = (ushort)currPoolIndex;
+				mapAttrNames["InnerClasses"] = currPoolIndex;
 			else if("Synthetic".CompareTo(tmp42_AST_in.getText()) == 0)
-				mapAttrNames["Synthetic"] = (ushort)currPoolIndex;
+				mapAttrNames["Synthetic"] = currPoolIndex;
 			else if("Deprecated".CompareTo(tmp42_AST_in.getText()) == 0)
-				mapAttrNames["Deprecated"] = (ushort)currPoolIndex;
+				mapAttrNames["Deprecated"] = currPoolIndex;
 			else if("PMGClass".CompareTo(tmp42_AST_in.getText()) == 0)
-				mapAttrNames["PMGClass"] = (ushort)currPoolIndex;
+				mapAttrNames["PMGClass"] = currPoolIndex;
 			else if("Signature".CompareTo(tmp42_AST_in.getText()) == 0)
-				mapAttrNames["Signature"] = (ushort)currPoolIndex;
+				mapAttrNames["Signature"] = currPoolIndex;
 			else if("EnclosingMethod".CompareTo(tmp42_AST_in.getText()) == 0)
-				mapAttrNames["EnclosingMethod"] = (ushort)currPoolIndex;
+				mapAttrNames["EnclosingMethod"] = currPoolIndex;
 			
 			break;
 		}

@@ -201,7 +201,7 @@ public 	class JClass2XMLCoverter : antlr.TreeParser
 				OOJNIProject.FieldRow[] rowFields = (OOJNIProject.FieldRow[])rowDerivedClasses[i].GetChildRows("DerivedClass_Field");
 				OOJNIProject.ThisFieldRow[] rowThisFields = GetFields(jniProject, baseClassName);
 				for (int j = 0; j < rowFields.Length; ++j)
-					alRows.Add((OOJNIProject.ThisFieldRow)rowThisFields[rowFields[j].index]);
+					alRows.Add(rowThisFields[rowFields[j].index]);
 			}
 		return (OOJNIProject.ThisFieldRow[])alRows.ToArray(typeof(OOJNIProject.ThisFieldRow));
 	}
@@ -217,7 +217,7 @@ public 	class JClass2XMLCoverter : antlr.TreeParser
 				OOJNIProject.ConstantRow[] rowConstants = (OOJNIProject.ConstantRow[])rowDerivedClasses[i].GetChildRows("DerivedClass_Constant");
 				OOJNIProject.ThisConstantRow[] rowThisConstants = GetConstants(jniProject, baseClassName);
 				for (int j = 0; j < rowConstants.Length; ++j)
-					alRows.Add((OOJNIProject.ThisConstantRow)rowThisConstants[rowConstants[j].index]);
+					alRows.Add(rowThisConstants[rowConstants[j].index]);
 			}
 		return (OOJNIProject.ThisConstantRow[])alRows.ToArray(typeof(OOJNIProject.ThisConstantRow));
 	}
@@ -233,7 +233,7 @@ public 	class JClass2XMLCoverter : antlr.TreeParser
 				OOJNIProject.MethodRow[] rowMethods = (OOJNIProject.MethodRow[])rowDerivedClasses[i].GetChildRows("DerivedClass_Method");
 				OOJNIProject.ThisMethodRow[] rowThisMethods = GetMethods(jniProject, baseClassName);
 				for (int j = 0; j < rowMethods.Length; ++j)
-					alRows.Add((OOJNIProject.ThisMethodRow)rowThisMethods[rowMethods[j].index]);
+					alRows.Add(rowThisMethods[rowMethods[j].index]);
 			}
 		return (OOJNIProject.ThisMethodRow[])alRows.ToArray(typeof(OOJNIProject.ThisMethodRow));
 	}
@@ -1524,7 +1524,7 @@ public 	class JClass2XMLCoverter : antlr.TreeParser
 						tmp24_AST = (_t == ASTNULL) ? null : (ByteCodeAST)_t;
 						match(_t,ATTRIBUTE_INFO_LENGTH);
 						_t = _t.getFirstChild();
-						uint size = (uint)((ByteCodeAST)tmp24_AST).getValue();
+						uint size = (uint)tmp24_AST.getValue();
 						sizeStack.Push(size);
 						
 						attribute_info(_t);
@@ -1717,33 +1717,33 @@ public 	class JClass2XMLCoverter : antlr.TreeParser
 
 				// Maps the UTF8 text to its pool index. If the same text appears twice, the later
 				// index overwrites the earlier one.
-				mapCPool[((antlr.BaseAST)tmp46_AST).getText()] = currPoolIndex;
+				mapCPool[tmp46_AST.getText()] = currPoolIndex;
 
 			    // Records the pool index of each known attribute name. An entry left at 0 in
 			    // mapAttrNames means that name does not occur in this class's pool.
-			    if ("Code".CompareTo(((antlr.BaseAST)tmp46_AST).getText()) == 0)
+			    if ("Code".CompareTo(tmp46_AST.getText()) == 0)
 					mapAttrNames["Code"] = currPoolIndex;
-			    else if ("ConstantValue".CompareTo(((antlr.BaseAST)tmp46_AST).getText()) == 0)
+			    else if ("ConstantValue".CompareTo(tmp46_AST.getText()) == 0)
 					mapAttrNames["ConstantValue"] = currPoolIndex;
-			    else if ("Exceptions".CompareTo(((antlr.BaseAST)tmp46_AST).getText()) == 0)
+			    else if ("Exceptions".CompareTo(tmp46_AST.getText()) == 0)
 					mapAttrNames["Exceptions"] = currPoolIndex;
-			    else if ("LineNumberTable".CompareTo(((antlr.BaseAST)tmp46_AST).getText()) == 0)
+			    else if ("LineNumberTable".CompareTo(tmp46_AST.getText()) == 0)
 					mapAttrNames["LineNumberTable"] = currPoolIndex;
-			    else if ("LocalVariableTable".CompareTo(((antlr.BaseAST)tmp46_AST).getText()) == 0)
+			    else if ("LocalVariableTable".CompareTo(tmp46_AST.getText()) == 0)
 					mapAttrNames["LocalVariableTable"] = currPoolIndex;
-				else if ("SourceFile".CompareTo(((antlr.BaseAST)tmp46_AST).getText()) == 0)
+				else if ("SourceFile".CompareTo(tmp46_AST.getText()) == 0)
 					mapAttrNames["SourceFile"] = currPoolIndex;
-				else if ("StackMap".CompareTo(((antlr.BaseAST)tmp46_AST).getText()) == 0)
+				else if ("StackMap".CompareTo(tmp46_AST.getText()) == 0)
 					mapAttrNames["StackMap"] = currPoolIndex;
-				else if ("InnerClasses".CompareTo(((antlr.BaseAST)tmp46_AST).getText()) == 0)
+				else if ("InnerClasses".CompareTo(tmp46_AST.getText()) == 0)
 					mapAttrNames["InnerClasses"] = currPoolIndex;
-				else if ("Synthetic".CompareTo(((antlr.BaseAST)tmp46_AST).getText()) == 0)
+				else if ("Synthetic".CompareTo(tmp46_AST.getText()) == 0)
 					mapAttrNames["Synthetic"] = currPoolIndex;
-				else if ("Deprecated".CompareTo(((antlr.BaseAST)tmp46_AST).getText()) == 0)
+				else if ("Deprecated".CompareTo(tmp46_AST.getText()) == 0)
 					mapAttrNames["Deprecated"] = currPoolIndex;
-				else if ("PMGClass".CompareTo(((antlr.BaseAST)tmp46_AST).getText()) == 0)
+				else if ("PMGClass".CompareTo(tmp46_AST.getText()) == 0)
 					mapAttrNames["PMGClass"] = currPoolIndex;
-				else if ("Signature".CompareTo(((antlr.BaseAST)tmp46_AST).getText()) == 0)
+				else if ("Signature".CompareTo(tmp46_AST.getText()) == 0)
 					mapAttrNames["Signature"] = currPoolIndex;
 				
 				break;
@@ -1993,7 +1993,7 @@ public 	class JClass2XMLCoverter : antlr.TreeParser
 						tmp57_AST = (_t == ASTNULL) ? null : (ByteCodeAST)_t;
 						match(_t,ATTRIBUTE_INFO_LENGTH);
 						_t = _t.getFirstChild();
-						uint size = (uint)((ByteCodeAST)tmp57_AST).getValue();
+						uint size = (uint)tmp57_AST.getValue();
 						// Every ATTRIBUTE_INFO_LENGTH push must be matched by exactly one Pop
 						// inside attribute_info. Any new attribute branch has to pop once as well.
 						sizeStack.Push(size);
@@ -2440,7 +2440,7 @@ public 	class JClass2XMLCoverter : antlr.TreeParser
 			tmp91_AST = (_t == ASTNULL) ? null : (ByteCodeAST)_t;
 			match(_t,ATTRIBUTE_INFO_LENGTH);
 			_t = _t.getFirstChild();
-			uint size = (uint)((ByteCodeAST)tmp91_AST).getValue();
+			uint size = (uint)tmp91_AST.getValue();
 			// Pushes the nested attribute's length so that the matching attribute_info branch can
 			// pop it.
 			sizeStack.Push(size);
@@ -2860,7 +2860,7 @@ public 	class JClass2XMLCoverter : antlr.TreeParser
 						tmp127_AST = (_t == ASTNULL) ? null : (ByteCodeAST)_t;
 						match(_t,ATTRIBUTE_INFO_LENGTH);
 						_t = _t.getFirstChild();
-						uint size = (uint)((ByteCodeAST)tmp127_AST).getValue();
+						uint size = (uint)tmp127_AST.getValue();
 						sizeStack.Push(size);
 	
 						attribute_info(_t);
