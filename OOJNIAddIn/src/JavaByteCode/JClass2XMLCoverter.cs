@@ -1838,11 +1838,10 @@ public 	class JClass2XMLCoverter : antlr.TreeParser
 								System.Windows.Forms.MessageBox.Show("Cannot find class: " + interfaceName.Replace('/', '.'), "Class Parser Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 							}
 							{
-								string[] bytes = null;
 								JClass2XMLCoverter nestedWalker = new JClass2XMLCoverter(jniProject, m_nLevel+1);
 								try {      // for error handling
 									nestedWalker.ParentClasses = strParentClasses;
-									nestedWalker.classfile(classAST, bytes);
+									nestedWalker.classfile(classAST, null);
 								}
 								catch (antlr.ANTLRException) {
 								}
