@@ -665,7 +665,7 @@ public ByteCodeAssembler() {
 			if(os != null)
 			{
 				// Tag byte for a class entry, followed by its name index.
-				os.WriteByte((byte)7);
+				os.WriteByte(BytecodeParser.CONSTANT_Class);
 				os.Write(tmp23_AST_in.bytes(), 0, tmp23_AST_in.count());
 			}
 			
@@ -690,7 +690,7 @@ public ByteCodeAssembler() {
 			{
 				// The field, method and interface-method reference entries share a layout and
 				// differ only in the tag.
-				os.WriteByte((byte)9);
+				os.WriteByte(BytecodeParser.CONSTANT_Fieldref);
 				os.Write(tmp25_AST_in.bytes(), 0, tmp25_AST_in.count());
 				os.Write(tmp26_AST_in.bytes(), 0, tmp26_AST_in.count());
 			}
@@ -714,7 +714,7 @@ public ByteCodeAssembler() {
 			
 			if(os != null)
 			{
-				os.WriteByte((byte)10);
+				os.WriteByte(BytecodeParser.CONSTANT_Methodref);
 				os.Write(tmp28_AST_in.bytes(), 0, tmp28_AST_in.count());
 				os.Write(tmp29_AST_in.bytes(), 0, tmp29_AST_in.count());
 			}
@@ -738,7 +738,7 @@ public ByteCodeAssembler() {
 			
 			if(os != null)
 			{
-				os.WriteByte((byte)11);
+				os.WriteByte(BytecodeParser.CONSTANT_InterfaceMethodref);
 				os.Write(tmp31_AST_in.bytes(), 0, tmp31_AST_in.count());
 				os.Write(tmp32_AST_in.bytes(), 0, tmp32_AST_in.count());
 			}
@@ -759,7 +759,7 @@ public ByteCodeAssembler() {
 			
 			if(os != null)
 			{
-				os.WriteByte((byte)8);
+				os.WriteByte(BytecodeParser.CONSTANT_String);
 				os.Write(tmp34_AST_in.bytes(), 0, tmp34_AST_in.count());
 			}
 			
@@ -773,7 +773,7 @@ public ByteCodeAssembler() {
 			
 			if(os != null)
 			{
-				os.WriteByte((byte)3);
+				os.WriteByte(BytecodeParser.CONSTANT_Integer);
 				// Numeric constants copy their bytes as already encoded. Long and double entries
 				// are followed in the tree by a CONSTANT_CONTINUED node for their second slot.
 				os.Write(tmp35_AST_in.bytes(), 0, tmp35_AST_in.count());
@@ -789,7 +789,7 @@ public ByteCodeAssembler() {
 			
 			if(os != null)
 			{
-				os.WriteByte((byte)4);
+				os.WriteByte(BytecodeParser.CONSTANT_Float);
 				os.Write(tmp36_AST_in.bytes(), 0, tmp36_AST_in.count());		
 			}
 			
@@ -803,7 +803,7 @@ public ByteCodeAssembler() {
 			
 			if(os != null)
 			{
-				os.WriteByte((byte)5);
+				os.WriteByte(BytecodeParser.CONSTANT_Long);
 				os.Write(tmp37_AST_in.bytes(), 0, tmp37_AST_in.count());		
 			}
 			
@@ -817,7 +817,7 @@ public ByteCodeAssembler() {
 			
 			if(os != null)
 			{
-				os.WriteByte((byte)6);
+				os.WriteByte(BytecodeParser.CONSTANT_Double);
 				os.Write(tmp38_AST_in.bytes(), 0, tmp38_AST_in.count());		
 			}
 			
@@ -840,7 +840,7 @@ public ByteCodeAssembler() {
 			
 			if(os != null)
 			{
-				os.WriteByte((byte)12);
+				os.WriteByte(BytecodeParser.CONSTANT_NameAndType);
 				os.Write(tmp40_AST_in.bytes(), 0, tmp40_AST_in.count());
 				os.Write(tmp41_AST_in.bytes(), 0, tmp41_AST_in.count());		
 			}
@@ -862,7 +862,7 @@ public ByteCodeAssembler() {
 			
 			if(os != null)
 			{
-				os.WriteByte((byte)1);
+				os.WriteByte(BytecodeParser.CONSTANT_Utf8);
 				byte[] tmp42_length = BitConverter.GetBytes(tmp42_count);
 				os.Write(tmp42_length, 0, tmp42_length.Length);
 				os.Write(tmp42_AST_in.bytes(), 0, tmp42_AST_in.count());
@@ -910,7 +910,7 @@ public ByteCodeAssembler() {
 				// Same length prefix as UTF8, but taken from the WStringAST count. The node must
 				// be of that type, or the cast throws.
 				ushort tmp43_count = EndianConverter.ChangeEndian((ushort)((WStringAST)tmp43_AST_in).count());
-				os.WriteByte((byte)2);
+				os.WriteByte(BytecodeParser.CONSTANT_Unicode);
 				byte[] tmp43_length = BitConverter.GetBytes(tmp43_count);
 				os.Write(tmp43_length, 0, tmp43_length.Length);
 				os.Write(tmp43_AST_in.bytes(), 0, tmp43_AST_in.count());
@@ -2132,7 +2132,7 @@ public ByteCodeAssembler() {
 			match(_t,ITEM_BOGUS);
 			_t = _t.getNextSibling();
 			
-			if(os != null) os.WriteByte((byte)0);
+			if(os != null) os.WriteByte(BytecodeParser.ITEM_Bogus);
 			
 			break;
 		}
@@ -2142,7 +2142,7 @@ public ByteCodeAssembler() {
 			match(_t,ITEM_INTEGER);
 			_t = _t.getNextSibling();
 			
-			if(os != null) os.WriteByte((byte)1);
+			if(os != null) os.WriteByte(BytecodeParser.ITEM_Integer);
 			
 			break;
 		}
@@ -2152,7 +2152,7 @@ public ByteCodeAssembler() {
 			match(_t,ITEM_FLOAT);
 			_t = _t.getNextSibling();
 			
-			if(os != null) os.WriteByte((byte)2);
+			if(os != null) os.WriteByte(BytecodeParser.ITEM_Float);
 			
 			break;
 		}
@@ -2162,7 +2162,7 @@ public ByteCodeAssembler() {
 			match(_t,ITEM_DOUBLE);
 			_t = _t.getNextSibling();
 			
-			if(os != null) os.WriteByte((byte)3);
+			if(os != null) os.WriteByte(BytecodeParser.ITEM_Double);
 			
 			break;
 		}
@@ -2172,7 +2172,7 @@ public ByteCodeAssembler() {
 			match(_t,ITEM_LONG);
 			_t = _t.getNextSibling();
 			
-			if(os != null) os.WriteByte((byte)4);
+			if(os != null) os.WriteByte(BytecodeParser.ITEM_Long);
 			
 			break;
 		}
@@ -2182,7 +2182,7 @@ public ByteCodeAssembler() {
 			match(_t,ITEM_NULL);
 			_t = _t.getNextSibling();
 			
-			if(os != null) os.WriteByte((byte)5);
+			if(os != null) os.WriteByte(BytecodeParser.ITEM_Null);
 			
 			break;
 		}
@@ -2192,7 +2192,7 @@ public ByteCodeAssembler() {
 			match(_t,ITEM_UNINITIALIZEDTHIS);
 			_t = _t.getNextSibling();
 			
-			if(os != null) os.WriteByte((byte)6);
+			if(os != null) os.WriteByte(BytecodeParser.ITEM_UninitializedThis);
 			
 			break;
 		}
@@ -2204,7 +2204,7 @@ public ByteCodeAssembler() {
 			
 			if(os != null)
 			{
-				os.WriteByte((byte)7);
+				os.WriteByte(BytecodeParser.ITEM_Object);
 				os.Write(tmp130_AST_in.bytes(), 0, tmp130_AST_in.count());
 			}
 			
@@ -2218,7 +2218,7 @@ public ByteCodeAssembler() {
 			
 			if(os != null)
 			{
-				os.WriteByte((byte)8);
+				os.WriteByte(BytecodeParser.ITEM_Uninitialized);
 				os.Write(tmp131_AST_in.bytes(), 0, tmp131_AST_in.count());
 			}
 			
@@ -2262,7 +2262,7 @@ public ByteCodeAssembler() {
 		
 		// 0x0100 is the native access bit. The flags node's value is tested before its bytes are
 		// written, so the flag is set even on a dry run.
-		if (hasNatives == false && (((ushort)tmp134_AST_in.getValue()) & 0x0100) != 0) hasNatives = true;
+		if (hasNatives == false && (((ushort)tmp134_AST_in.getValue()) & BytecodeParser.ACC_NATIVE) != 0) hasNatives = true;
 		
 		if(os != null)
 		{

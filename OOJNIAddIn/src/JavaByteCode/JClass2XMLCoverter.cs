@@ -867,15 +867,15 @@ public 	class JClass2XMLCoverter : antlr.TreeParser
 		string ret = "";
 		// The values are JVM access flags: 8 static, 0x10 final, 0x0100 native, 0x20 synchronized,
 		// 0x0400 abstract.
-		if ((mth.modifiers & 8) != 0)
+		if ((mth.modifiers & BytecodeParser.ACC_STATIC) != 0)
 			ret += "static ";
-		if ((mth.modifiers & 0x10) != 0)
+		if ((mth.modifiers & BytecodeParser.ACC_FINAL) != 0)
 			ret += "final ";
-		if ((mth.modifiers & 0x0100) != 0)
+		if ((mth.modifiers & BytecodeParser.ACC_NATIVE) != 0)
 			ret += "native ";
-		if ((mth.modifiers & 0x20) != 0)
+		if ((mth.modifiers & BytecodeParser.ACC_SYNCHRONIZED) != 0)
 			ret += "synchronized ";
-		if ((mth.modifiers & 0x0400) != 0)
+		if ((mth.modifiers & BytecodeParser.ACC_ABSTRACT) != 0)
 			ret += "abstract ";
 		
 		ret += DecompileRetVal(mth.signature) + " " + mth.name + "(";
@@ -901,15 +901,15 @@ public 	class JClass2XMLCoverter : antlr.TreeParser
 		OOJNIProject.ThisMethodRow mth = methodRows[rowMethod.index];
 		
 		string ret = "";
-		if ((mth.modifiers & 8) != 0)
+		if ((mth.modifiers & BytecodeParser.ACC_STATIC) != 0)
 			ret += "static ";
-		if ((mth.modifiers & 0x10) != 0)
+		if ((mth.modifiers & BytecodeParser.ACC_FINAL) != 0)
 			ret += "final ";
-		if ((mth.modifiers & 0x0100) != 0)
+		if ((mth.modifiers & BytecodeParser.ACC_NATIVE) != 0)
 			ret += "native ";
-		if ((mth.modifiers & 0x20) != 0)
+		if ((mth.modifiers & BytecodeParser.ACC_SYNCHRONIZED) != 0)
 			ret += "synchronized ";
-		if ((mth.modifiers & 0x0400) != 0)
+		if ((mth.modifiers & BytecodeParser.ACC_ABSTRACT) != 0)
 			ret += "abstract ";
 		
 		ret += DecompileRetVal(mth.signature) + " " + mth.name + "(";
@@ -953,9 +953,9 @@ public 	class JClass2XMLCoverter : antlr.TreeParser
 	{
 		string ret = "";
 		// Only the static (8) and final (0x10) flags are shown for fields.
-		if ((fld.modifiers & 8) != 0)
+		if ((fld.modifiers & BytecodeParser.ACC_STATIC) != 0)
 			ret += "static ";
-		if ((fld.modifiers & 0x10) != 0)
+		if ((fld.modifiers & BytecodeParser.ACC_FINAL) != 0)
 			ret += "final ";
 		ret += GetTypeDecompiled(fld.signature);
 		ret += fld.name;
@@ -971,9 +971,9 @@ public 	class JClass2XMLCoverter : antlr.TreeParser
 		OOJNIProject.ThisFieldRow fld = fieldRows[rowField.index];
 		
 		string ret = "";
-		if ((fld.modifiers & 8) != 0)
+		if ((fld.modifiers & BytecodeParser.ACC_STATIC) != 0)
 			ret += "static ";
-		if ((fld.modifiers & 0x10) != 0)
+		if ((fld.modifiers & BytecodeParser.ACC_FINAL) != 0)
 			ret += "final ";
 		ret += GetTypeDecompiled(fld.signature);
 		ret += fld.name;
@@ -1486,7 +1486,7 @@ public 	class JClass2XMLCoverter : antlr.TreeParser
 			// A class with no recorded constructor gets a default one, with descriptor "()V" and
 			// modifiers 1, the public flag. Interfaces never get one.
 			if (!isInterface && rowThisConstructor.Length == 0)
-				AddConstructor(jniProject, false, strThisClass, 1, "()V");
+				AddConstructor(jniProject, false, strThisClass, BytecodeParser.ACC_PUBLIC, "()V");
 			
 			_t = __t63;
 			_t = _t.getNextSibling();
@@ -2801,7 +2801,7 @@ public 	class JClass2XMLCoverter : antlr.TreeParser
 
 			// 0x0100 is the native flag. The first native method found marks the ClassInfo row,
 			// and hasNatives stops later methods from repeating the lookup.
-			if (!hasNatives && ((ushort)tmp123_AST.getValue() & 0x0100) != 0)
+			if (!hasNatives && ((ushort)tmp123_AST.getValue() & BytecodeParser.ACC_NATIVE) != 0)
 			{
 				OOJNIProject.ClassInfoRow[] rowClassInfo = (OOJNIProject.ClassInfoRow[])jniProject.ClassInfo.Select("name = '" + strThisClass + "'");
 				rowClassInfo[0].hasNatives = hasNatives = true;
