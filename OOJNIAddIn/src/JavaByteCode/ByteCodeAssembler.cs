@@ -145,9 +145,9 @@ public 	class ByteCodeAssembler : antlr.TreeParser
 		/// </summary>
 		private ushort currPoolIndex = 1;
 
-		public  ByteCodeAssembler(System.IO.Stream f): this()
+		public  ByteCodeAssembler(System.IO.Stream stream): this()
 		{
-			os = f;
+			os = stream;
 			// Restart numbering at 1 for this stream.
 			currPoolIndex = 1;
 		}
