@@ -143,13 +143,13 @@ public 	class ByteCodeAssembler : antlr.TreeParser
 		/// Index of the pool entry being walked, starting at 1 because pool indices are 1-based. It
 		/// is set only here and in the stream constructor, not in classfile.
 		/// </summary>
-		private ushort attrCurrInex = 1;
+		private ushort currPoolIndex = 1;
 
-		public  ByteCodeAssembler(System.IO.Stream f): this()
+		public  ByteCodeAssembler(System.IO.Stream stream): this()
 		{
-			os = f;
+			os = stream;
 			// Restart numbering at 1 for this stream.
-			attrCurrInex = 1;
+			currPoolIndex = 1;
 		}
 
 		/// <summary>
@@ -329,7 +329,7 @@ public ByteCodeAssembler() {
 				// Count every entry, including CONSTANT_CONTINUED, which writes no bytes but still
 				// takes an index slot. This keeps later indices in mapCPool and mapAttrNames
 				// aligned with the pool numbering.
-				attrCurrInex++;
+				currPoolIndex++;
 				
 			}
 			else
@@ -665,7 +665,7 @@ public ByteCodeAssembler() {
 			if(os != null)
 			{
 				// Tag byte for a class entry, followed by its name index.
-				os.WriteByte((byte)7);
+				os.WriteByte(BytecodeParser.CONSTANT_Class);
 				os.Write(tmp23_AST_in.bytes(), 0, tmp23_AST_in.count());
 			}
 			
@@ -690,7 +690,7 @@ public ByteCodeAssembler() {
 			{
 				// The field, method and interface-method reference entries share a layout and
 				// differ only in the tag.
-				os.WriteByte((byte)9);
+				os.WriteByte(BytecodeParser.CONSTANT_Fieldref);
 				os.Write(tmp25_AST_in.bytes(), 0, tmp25_AST_in.count());
 				os.Write(tmp26_AST_in.bytes(), 0, tmp26_AST_in.count());
 			}
@@ -714,7 +714,7 @@ public ByteCodeAssembler() {
 			
 			if(os != null)
 			{
-				os.WriteByte((byte)10);
+				os.WriteByte(BytecodeParser.CONSTANT_Methodref);
 				os.Write(tmp28_AST_in.bytes(), 0, tmp28_AST_in.count());
 				os.Write(tmp29_AST_in.bytes(), 0, tmp29_AST_in.count());
 			}
@@ -738,7 +738,7 @@ public ByteCodeAssembler() {
 			
 			if(os != null)
 			{
-				os.WriteByte((byte)11);
+				os.WriteByte(BytecodeParser.CONSTANT_InterfaceMethodref);
 				os.Write(tmp31_AST_in.bytes(), 0, tmp31_AST_in.count());
 				os.Write(tmp32_AST_in.bytes(), 0, tmp32_AST_in.count());
 			}
@@ -759,7 +759,7 @@ public ByteCodeAssembler() {
 			
 			if(os != null)
 			{
-				os.WriteByte((byte)8);
+				os.WriteByte(BytecodeParser.CONSTANT_String);
 				os.Write(tmp34_AST_in.bytes(), 0, tmp34_AST_in.count());
 			}
 			
@@ -773,7 +773,7 @@ public ByteCodeAssembler() {
 			
 			if(os != null)
 			{
-				os.WriteByte((byte)3);
+				os.WriteByte(BytecodeParser.CONSTANT_Integer);
 				// Numeric constants copy their bytes as already encoded. Long and double entries
 				// are followed in the tree by a CONSTANT_CONTINUED node for their second slot.
 				os.Write(tmp35_AST_in.bytes(), 0, tmp35_AST_in.count());
@@ -789,7 +789,7 @@ public ByteCodeAssembler() {
 			
 			if(os != null)
 			{
-				os.WriteByte((byte)4);
+				os.WriteByte(BytecodeParser.CONSTANT_Float);
 				os.Write(tmp36_AST_in.bytes(), 0, tmp36_AST_in.count());		
 			}
 			
@@ -803,7 +803,7 @@ public ByteCodeAssembler() {
 			
 			if(os != null)
 			{
-				os.WriteByte((byte)5);
+				os.WriteByte(BytecodeParser.CONSTANT_Long);
 				os.Write(tmp37_AST_in.bytes(), 0, tmp37_AST_in.count());		
 			}
 			
@@ -817,7 +817,7 @@ public ByteCodeAssembler() {
 			
 			if(os != null)
 			{
-				os.WriteByte((byte)6);
+				os.WriteByte(BytecodeParser.CONSTANT_Double);
 				os.Write(tmp38_AST_in.bytes(), 0, tmp38_AST_in.count());		
 			}
 			
@@ -840,7 +840,7 @@ public ByteCodeAssembler() {
 			
 			if(os != null)
 			{
-				os.WriteByte((byte)12);
+				os.WriteByte(BytecodeParser.CONSTANT_NameAndType);
 				os.Write(tmp40_AST_in.bytes(), 0, tmp40_AST_in.count());
 				os.Write(tmp41_AST_in.bytes(), 0, tmp41_AST_in.count());		
 			}
@@ -858,11 +858,11 @@ public ByteCodeAssembler() {
 				// count of 4 becomes bytes 00 04. A count above 65535 wraps when cast.
 				ushort tmp42_count = EndianConverter.ChangeEndian((ushort)tmp42_AST_in.count());
 				// Record the index even when nothing is written, so a dry run still fills the map.
-				mapCPool[tmp42_AST_in.getText()] = (ushort)attrCurrInex;
+				mapCPool[tmp42_AST_in.getText()] = currPoolIndex;
 			
 			if(os != null)
 			{
-				os.WriteByte((byte)1);
+				os.WriteByte(BytecodeParser.CONSTANT_Utf8);
 				byte[] tmp42_length = BitConverter.GetBytes(tmp42_count);
 				os.Write(tmp42_length, 0, tmp42_length.Length);
 				os.Write(tmp42_AST_in.bytes(), 0, tmp42_AST_in.count());
@@ -871,31 +871,31 @@ public ByteCodeAssembler() {
 			// Exact, ordinal-style text matches on well-known attribute names. If a name appears
 			// more than once, the last index wins.
 			if("Code".CompareTo(tmp42_AST_in.getText()) == 0)
-				mapAttrNames["Code"] = (ushort)attrCurrInex;
+				mapAttrNames["Code"] = currPoolIndex;
 			else if("ConstantValue".CompareTo(tmp42_AST_in.getText()) == 0)
-				mapAttrNames["ConstantValue"] = (ushort)attrCurrInex;
+				mapAttrNames["ConstantValue"] = currPoolIndex;
 			else if("Exceptions".CompareTo(tmp42_AST_in.getText()) == 0)
-				mapAttrNames["Exceptions"] = (ushort)attrCurrInex;
+				mapAttrNames["Exceptions"] = currPoolIndex;
 			else if("LineNumberTable".CompareTo(tmp42_AST_in.getText()) == 0)
-				mapAttrNames["LineNumberTable"] = (ushort)attrCurrInex;
+				mapAttrNames["LineNumberTable"] = currPoolIndex;
 			else if("LocalVariableTable".CompareTo(tmp42_AST_in.getText()) == 0)
-				mapAttrNames["LocalVariableTable"] = (ushort)attrCurrInex;
+				mapAttrNames["LocalVariableTable"] = currPoolIndex;
 			else if("SourceFile".CompareTo(tmp42_AST_in.getText()) == 0)
-				mapAttrNames["SourceFile"] = (ushort)attrCurrInex;
+				mapAttrNames["SourceFile"] = currPoolIndex;
 			else if("StackMap".CompareTo(tmp42_AST_in.getText()) == 0)
-				mapAttrNames["StackMap"] = (ushort)attrCurrInex;
+				mapAttrNames["StackMap"] = currPoolIndex;
 			else if("InnerClasses".CompareTo(tmp42_AST_in.getText()) == 0)
-				mapAttrNames["InnerClasses"] = (ushort)attrCurrInex;
+				mapAttrNames["InnerClasses"] = currPoolIndex;
 			else if("Synthetic".CompareTo(tmp42_AST_in.getText()) == 0)
-				mapAttrNames["Synthetic"] = (ushort)attrCurrInex;
+				mapAttrNames["Synthetic"] = currPoolIndex;
 			else if("Deprecated".CompareTo(tmp42_AST_in.getText()) == 0)
-				mapAttrNames["Deprecated"] = (ushort)attrCurrInex;
+				mapAttrNames["Deprecated"] = currPoolIndex;
 			else if("PMGClass".CompareTo(tmp42_AST_in.getText()) == 0)
-				mapAttrNames["PMGClass"] = (ushort)attrCurrInex;
+				mapAttrNames["PMGClass"] = currPoolIndex;
 			else if("Signature".CompareTo(tmp42_AST_in.getText()) == 0)
-				mapAttrNames["Signature"] = (ushort)attrCurrInex;
+				mapAttrNames["Signature"] = currPoolIndex;
 			else if("EnclosingMethod".CompareTo(tmp42_AST_in.getText()) == 0)
-				mapAttrNames["EnclosingMethod"] = (ushort)attrCurrInex;
+				mapAttrNames["EnclosingMethod"] = currPoolIndex;
 			
 			break;
 		}
@@ -910,7 +910,7 @@ public ByteCodeAssembler() {
 				// Same length prefix as UTF8, but taken from the WStringAST count. The node must
 				// be of that type, or the cast throws.
 				ushort tmp43_count = EndianConverter.ChangeEndian((ushort)((WStringAST)tmp43_AST_in).count());
-				os.WriteByte((byte)2);
+				os.WriteByte(BytecodeParser.CONSTANT_Unicode);
 				byte[] tmp43_length = BitConverter.GetBytes(tmp43_count);
 				os.Write(tmp43_length, 0, tmp43_length.Length);
 				os.Write(tmp43_AST_in.bytes(), 0, tmp43_AST_in.count());
@@ -2132,7 +2132,7 @@ public ByteCodeAssembler() {
 			match(_t,ITEM_BOGUS);
 			_t = _t.getNextSibling();
 			
-			if(os != null) os.WriteByte((byte)0);
+			if(os != null) os.WriteByte(BytecodeParser.ITEM_Bogus);
 			
 			break;
 		}
@@ -2142,7 +2142,7 @@ public ByteCodeAssembler() {
 			match(_t,ITEM_INTEGER);
 			_t = _t.getNextSibling();
 			
-			if(os != null) os.WriteByte((byte)1);
+			if(os != null) os.WriteByte(BytecodeParser.ITEM_Integer);
 			
 			break;
 		}
@@ -2152,7 +2152,7 @@ public ByteCodeAssembler() {
 			match(_t,ITEM_FLOAT);
 			_t = _t.getNextSibling();
 			
-			if(os != null) os.WriteByte((byte)2);
+			if(os != null) os.WriteByte(BytecodeParser.ITEM_Float);
 			
 			break;
 		}
@@ -2162,7 +2162,7 @@ public ByteCodeAssembler() {
 			match(_t,ITEM_DOUBLE);
 			_t = _t.getNextSibling();
 			
-			if(os != null) os.WriteByte((byte)3);
+			if(os != null) os.WriteByte(BytecodeParser.ITEM_Double);
 			
 			break;
 		}
@@ -2172,7 +2172,7 @@ public ByteCodeAssembler() {
 			match(_t,ITEM_LONG);
 			_t = _t.getNextSibling();
 			
-			if(os != null) os.WriteByte((byte)4);
+			if(os != null) os.WriteByte(BytecodeParser.ITEM_Long);
 			
 			break;
 		}
@@ -2182,7 +2182,7 @@ public ByteCodeAssembler() {
 			match(_t,ITEM_NULL);
 			_t = _t.getNextSibling();
 			
-			if(os != null) os.WriteByte((byte)5);
+			if(os != null) os.WriteByte(BytecodeParser.ITEM_Null);
 			
 			break;
 		}
@@ -2192,7 +2192,7 @@ public ByteCodeAssembler() {
 			match(_t,ITEM_UNINITIALIZEDTHIS);
 			_t = _t.getNextSibling();
 			
-			if(os != null) os.WriteByte((byte)6);
+			if(os != null) os.WriteByte(BytecodeParser.ITEM_UninitializedThis);
 			
 			break;
 		}
@@ -2204,7 +2204,7 @@ public ByteCodeAssembler() {
 			
 			if(os != null)
 			{
-				os.WriteByte((byte)7);
+				os.WriteByte(BytecodeParser.ITEM_Object);
 				os.Write(tmp130_AST_in.bytes(), 0, tmp130_AST_in.count());
 			}
 			
@@ -2218,7 +2218,7 @@ public ByteCodeAssembler() {
 			
 			if(os != null)
 			{
-				os.WriteByte((byte)8);
+				os.WriteByte(BytecodeParser.ITEM_Uninitialized);
 				os.Write(tmp131_AST_in.bytes(), 0, tmp131_AST_in.count());
 			}
 			
@@ -2262,7 +2262,7 @@ public ByteCodeAssembler() {
 		
 		// 0x0100 is the native access bit. The flags node's value is tested before its bytes are
 		// written, so the flag is set even on a dry run.
-		if (hasNatives == false && (((ushort)tmp134_AST_in.getValue()) & 0x0100) != 0) hasNatives = true;
+		if (hasNatives == false && (((ushort)tmp134_AST_in.getValue()) & BytecodeParser.ACC_NATIVE) != 0) hasNatives = true;
 		
 		if(os != null)
 		{
