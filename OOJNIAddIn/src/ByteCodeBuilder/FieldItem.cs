@@ -7,9 +7,9 @@ namespace ByteCodeBuilder {
 	public class FieldItem : ClassMember 
 	{			
     //token type of the field type index node
-    private const int FieldTypeToken = 29;
+    private const int FieldTypeToken = TYPE;
     //token type of the field attributes count node
-    private const int FieldAttributesCountToken = 33;
+    private const int FieldAttributesCountToken = FIELD_ATTRIBUTES;
     //ref pointed to java type
 		private ushort type_index = 0;
 		private PoolItem reftype_index = null;

@@ -8,9 +8,9 @@ namespace ByteCodeBuilder {
     //JNI native method prefix
     private const string strNativePref = "native0";
     //token type of the method signature index node
-    private const int MethodSignatureToken = 38;
+    private const int MethodSignatureToken = SIGNATURE;
     //token type of the method attributes count node
-    private const int MethodAttributesCountToken = 37;
+    private const int MethodAttributesCountToken = METHOD_ATTRIBUTES;
 		private ushort signature_index = 0;
     private ushort base_signature_index = 0;
     private PoolItem refsignature_index = null;
