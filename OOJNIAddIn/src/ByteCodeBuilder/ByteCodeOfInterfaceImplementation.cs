@@ -355,7 +355,7 @@ public ByteCodeOfInterfaceImplementation() : this(0) {
 			PoolItem pi = (PoolItem)o;
 			if (pi != null) {
 				pi.Index = a;
-				if (pi.Type == 1)
+				if (pi.Type == JavaByteCode.BytecodeParser.CONSTANT_Utf8)
 					m_oCPoolItemMap[((Constant_UTF8)pi).Name] = a-1;
 			}
 			a++;

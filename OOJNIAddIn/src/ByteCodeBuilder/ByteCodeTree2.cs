@@ -60,7 +60,7 @@ namespace ByteCodeBuilder
 		{
 			this.bytes=bytes;
 		}
-		public override byte Type {get{return 1;}}
+		public override byte Type {get{return JavaByteCode.BytecodeParser.CONSTANT_Utf8;}}
 		public override bool isUTF8{get{return true;}}
 		public override antlr.collections.AST Node
 		{
@@ -97,7 +97,7 @@ namespace ByteCodeBuilder
 			this.bytes=bytes;
 		}
 
-		public override byte Type {get{return 2;}}
+		public override byte Type {get{return JavaByteCode.BytecodeParser.CONSTANT_Unicode;}}
 
 		public override antlr.collections.AST Node{
 			get{
@@ -150,7 +150,7 @@ namespace ByteCodeBuilder
 		{
 			this.bytes=bytes;
 		}
-		public override byte Type {get{return 3;}}
+		public override byte Type {get{return JavaByteCode.BytecodeParser.CONSTANT_Integer;}}
 
 		public override antlr.collections.AST Node{
 			get{
@@ -178,7 +178,7 @@ namespace ByteCodeBuilder
 			this.bytes=bytes;
 		}
 
-		public override byte Type {get{return 4;}}
+		public override byte Type {get{return JavaByteCode.BytecodeParser.CONSTANT_Float;}}
 
 		public override antlr.collections.AST Node{
 			get{
@@ -209,7 +209,7 @@ namespace ByteCodeBuilder
 		{
 			this.bytes=bytes;
 		}
-		public override byte Type {get{return 5;}}
+		public override byte Type {get{return JavaByteCode.BytecodeParser.CONSTANT_Long;}}
 		public override antlr.collections.AST Node{
 			get{
 				if(node == null){
@@ -235,7 +235,7 @@ namespace ByteCodeBuilder
 		{
 			this.bytes=bytes;
 		}
-		public override byte Type {get{return 6;}}
+		public override byte Type {get{return JavaByteCode.BytecodeParser.CONSTANT_Double;}}
 
 		public override antlr.collections.AST Node{
 			get{
@@ -295,7 +295,7 @@ namespace ByteCodeBuilder
 		{
 			name_index =  poolItemRef.Index;
 		}
-		public override byte Type {get{return 7;}}
+		public override byte Type {get{return JavaByteCode.BytecodeParser.CONSTANT_Class;}}
 		public override antlr.collections.AST Node
 		{
 			get
@@ -353,7 +353,7 @@ namespace ByteCodeBuilder
 		{
 			string_index =  poolItemRef.Index;
 		}
-		public override byte Type {get{return 8;}}
+		public override byte Type {get{return JavaByteCode.BytecodeParser.CONSTANT_String;}}
 		public override antlr.collections.AST Node
 		{
 			get
@@ -437,7 +437,7 @@ namespace ByteCodeBuilder
 			name_index = refname_index.Index;
 			descriptor_index = refdescriptor_index.Index;
 		}
-		public override byte Type {get{return 12;}}
+		public override byte Type {get{return JavaByteCode.BytecodeParser.CONSTANT_NameAndType;}}
 		public override antlr.collections.AST Node
 		{
 			get
@@ -559,7 +559,7 @@ namespace ByteCodeBuilder
 		/// Tags 9, 10 and 11 differ only in Type and node token; layout and resolution are all in
 		/// ConstantCP.
 		/// </summary>
-		public override byte Type {get{return 9;}}
+		public override byte Type {get{return JavaByteCode.BytecodeParser.CONSTANT_Fieldref;}}
 		public override antlr.collections.AST Node
 		{
 			get
@@ -584,7 +584,7 @@ namespace ByteCodeBuilder
 		public Constant_Methodref(PoolItem class_index,PoolItem name_and_type_index):
 			base(class_index, name_and_type_index)
 		{}
-		public override byte Type {get{return 10;}}
+		public override byte Type {get{return JavaByteCode.BytecodeParser.CONSTANT_Methodref;}}
 		public override antlr.collections.AST Node
 		{
 			get
@@ -610,7 +610,7 @@ namespace ByteCodeBuilder
 		public Constant_InterfaceMethodref(PoolItem class_index,PoolItem name_and_type_index):
 			base(class_index, name_and_type_index)
 		{}
-		public override byte Type {get{return 11;}}
+		public override byte Type {get{return JavaByteCode.BytecodeParser.CONSTANT_InterfaceMethodref;}}
 		public override antlr.collections.AST Node
 		{
 			get
