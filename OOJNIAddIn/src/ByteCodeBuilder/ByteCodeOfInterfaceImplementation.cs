@@ -899,7 +899,7 @@ public ByteCodeOfInterfaceImplementation() : this(0) {
 		// Adds a constructor item with access value 1 ahead of the methods that are read. Keyed as
 		// "<init>()V", it joins the shared map like any other method.
 		ClassMember cm = new MethodItem(m_oConstantPoolItems
-										, (ushort)1
+										, JavaByteCode.BytecodeParser.ACC_PUBLIC
 										, (PoolItem)pn
 										, (PoolItem)pn1
 		);

@@ -179,7 +179,7 @@ namespace ByteCodeBuilder {
 
       //clear the abstract flag (0x0400) and set the native flag (0x0100)
       return new MethodItem(constanPoolContainer,
-        (ushort)((access & (~0x0400)) | 0x0100),
+        (ushort)((access & (~BytecodeParser.ACC_ABSTRACT)) | BytecodeParser.ACC_NATIVE),
         (PoolItem)cp[(int)oUTFRefs[strNativeName]],
         (PoolItem)cp[(int)oUTFRefs[strNativeSig]]
        );
@@ -192,7 +192,7 @@ namespace ByteCodeBuilder {
     //oFieldRef: the peer object's Field reference
     public void makeMethodWithCode(bool isConstructor, ArrayList oConstantPool, PoolItem oNativeMethodref, PoolItem refImplementingClass, ClassMember oFieldRef){
       //clear the abstract flag (0x0400)
-      access = (ushort)((access & (~0x0400)));
+      access = (ushort)((access & (~BytecodeParser.ACC_ABSTRACT)));
       // The access flag is rewritten before the code is generated, but Node is cached, so this
       // only takes effect if Node has not been built yet.
       astCode = new CodeAttribute(isConstructor).getImplemenantionNode(oConstantPool, oNativeMethodref, oFieldRef);
