@@ -315,7 +315,7 @@ public ByteCodeOfInterfaceImplementation() : this(0) {
 		{
 			PoolItem pi = (PoolItem)o;
 			if (pi != null)
-				pi.Index = (ushort)(a++);
+				pi.Index = a++;
 			else
 				a++;
 		}
@@ -900,8 +900,8 @@ public ByteCodeOfInterfaceImplementation() : this(0) {
 		// "<init>()V", it joins the shared map like any other method.
 		ClassMember cm = new MethodItem(m_oConstantPoolItems
 										, JavaByteCode.BytecodeParser.ACC_PUBLIC
-										, (PoolItem)pn
-										, (PoolItem)pn1
+										, pn
+										, pn1
 		);
 		cm.ThisRef = refImplementingClass;
 		cm.updateRefs();
@@ -1388,7 +1388,7 @@ public ByteCodeOfInterfaceImplementation() : this(0) {
 			
 			// The first occurrence of a string wins, and the value is 0-based.
 			if (!m_oCPoolItemMap.ContainsKey(strA))
-				m_oCPoolItemMap[strA] = (int)(index-1);
+				m_oCPoolItemMap[strA] = index-1;
 			
 			cp_entry_AST = (JavaByteCode.ByteCodeAST)currentAST.root;
 			break;
