@@ -515,7 +515,6 @@ public ByteCodeOfInterfaceImplementation() : this(0) {
 				astConstantPool.addChild(pi.Node);
 			}
 			
-			ushort amh = (ushort)((JavaByteCode.ShortAST)methods_AST).getValue();
 			((JavaByteCode.ShortAST)methods_AST).setValue(amc);
 			((JavaByteCode.ShortAST)cp_AST).setValue((ushort)(m_oNewConstantPoolItems.Count+1));
 			// Any class attributes that were read are replaced by a fresh ATTRIBUTES node with
@@ -691,9 +690,8 @@ public ByteCodeOfInterfaceImplementation() : this(0) {
 			// Prefixes the last path segment with strJClassPref and keeps the package path. For
 			// example, "a/b/Foo" becomes "a/b/JNIImplementationOfFoo", and a name with no '/' just
 			// gets the prefix.
-			string str = strBaseClass;
 			string straNew = "";
-			string[] arr = str.Split(new char[]{'/'});
+			string[] arr = strBaseClass.Split(new char[]{'/'});
 			ushort i = 0;
 			foreach (string s in arr)
 			{
@@ -855,7 +853,6 @@ public ByteCodeOfInterfaceImplementation() : this(0) {
 		returnAST = null;
 		ASTPair currentAST = ASTPair.GetInstance();
 		JavaByteCode.ByteCodeAST m_AST = null;
-		MethodItem mmi = null;
 		
 		AST __t224 = _t;
 		AST tmp11_AST_in = (_t == ASTNULL) ? null : (JavaByteCode.ByteCodeAST)_t;

@@ -245,8 +245,7 @@ namespace ByteCodeBuilder {
 		private string methodType(){
       string strType = ((Constant_UTF8)m_oRefConstantPool[((Constant_NameAndType)m_oRefConstantPool[m_oMethodRef.NameAndTypeIndex - 1]).DescriptorIndex - 1]).Name;
       // For "(IJ)D" this gives "D".
-      strType = strType.Substring(strType.IndexOf(")") + 1);
-      return strType;
+      return strType.Substring(strType.IndexOf(")") + 1);
 		}
 
     //split the method's parameters

@@ -154,8 +154,6 @@ namespace ByteCodeBuilder {
 
       // base_signature_index is one-based, so the list slot is index minus one; it must be
       // non-zero, which only holds after Move or updateRefs set a base signature.
-      PoolItem refSigIndex = (PoolItem)cp[base_signature_index - 1];
-
       // The native copy takes a long (the peer handle) as its first parameter: "(I)V" becomes
       // "(JI)V".
       string strNativeSig = "(J" + ((Constant_UTF8)cp[base_signature_index - 1]).Name.Substring(1);
