@@ -119,13 +119,13 @@ namespace ByteCodeBuilder
 			{
 				bv = new System.Text.UnicodeEncoding().GetBytes(bytes);
 				for(long n=0;n<bv.Length;n+=2){
-					byte[] u;
+					byte[] swapped;
 					byte[] bt=new byte[2];
 					bt[0]=bv[n];
 					bt[1]=bv[n+1];
-					u = System.BitConverter.GetBytes(JavaByteCode.EndianConverter.ChangeEndian(System.BitConverter.ToUInt16(bt,0)));
-					bv[n]=u[0];
-					bv[n+1]=u[1];
+					swapped = System.BitConverter.GetBytes(JavaByteCode.EndianConverter.ChangeEndian(System.BitConverter.ToUInt16(bt,0)));
+					bv[n]=swapped[0];
+					bv[n+1]=swapped[1];
 				}
 			}
 			return bv;

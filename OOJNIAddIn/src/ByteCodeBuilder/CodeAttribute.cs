@@ -34,8 +34,8 @@ namespace ByteCodeBuilder {
 		}
 		//creator: to tell if the method to be is a constructor.
 		//since the structure of constructor byte code is slightly different
-		public CodeAttribute(bool b){
-			isConstructor = b;
+		public CodeAttribute(bool isConstructor){
+			this.isConstructor = isConstructor;
 		}
 		//java AST node of byte code 
 		public AST getImplemenantionNode(ArrayList constantPool, PoolItem methodRef, ClassMember peerFieldRef){
@@ -136,31 +136,31 @@ namespace ByteCodeBuilder {
   	private int xload(char type, int n) {
 			pushStack();
 			local(n);
-			byte aload, loadBase;
+			byte loadOpcode, loadBase;
  
 			switch (type) {
 			case 'A':
-				aload =		JVM_ALOAD;
+				loadOpcode =		JVM_ALOAD;
 				loadBase =	JVM_ALOAD_0;
 				break;
 			case 'D':
-				aload =		JVM_DLOAD;
+				loadOpcode =		JVM_DLOAD;
 				loadBase =	JVM_DLOAD_0;
 				pushStack();
 				local(n+1);
 				break;
 			case 'F':
-				aload =		JVM_FLOAD;
+				loadOpcode =		JVM_FLOAD;
 				loadBase =	JVM_FLOAD_0;
 				break;
 			case 'J':
-				aload =		JVM_LLOAD;
+				loadOpcode =		JVM_LLOAD;
 				loadBase =	JVM_LLOAD_0;
 				pushStack();
 				local(n+1);
 				break;
 			default:
-				aload =		JVM_ILOAD;
+				loadOpcode =		JVM_ILOAD;
 				loadBase =	JVM_ILOAD_0;
 				break;
 			}
@@ -170,7 +170,7 @@ namespace ByteCodeBuilder {
    		if ( n > -1 && n < 4) {
 				appendByte((byte)(loadBase + n));
 			} else if (isByteSized(n)) {
-				appendByte(aload);
+				appendByte(loadOpcode);
 				appendByte((byte)n);
 			} else {
 				throw new System.Exception("not implemented yet");
@@ -229,7 +229,7 @@ namespace ByteCodeBuilder {
 
     //generate the getfield instruction
 		private void getfield(Constant_Fieldref oFieldRef){
-		  ushort byte1 = oFieldRef.Index;//it would be 2 bytes index, fieldrefindex1, fieldrefindex2
+		  ushort fieldRefIndex = oFieldRef.Index;//it would be 2 bytes index, fieldrefindex1, fieldrefindex2
 		  ushort NAT_index = oFieldRef.NameAndTypeIndex;//get name and type index
 		  //get field type
       string type = ((Constant_UTF8)m_oRefConstantPool[((Constant_NameAndType)m_oRefConstantPool[NAT_index - 1]).DescriptorIndex - 1]).Name;
@@ -238,7 +238,7 @@ namespace ByteCodeBuilder {
 					pushStack();
 			}
 			appendByte(JVM_GETFIELD);
-      appendShort(byte1);
+      appendShort(fieldRefIndex);
 		}
 		
     //get the method's type
@@ -251,33 +251,33 @@ namespace ByteCodeBuilder {
     //split the method's parameters
 		private string[] splitParameters(){
       string strType = ((Constant_UTF8)m_oRefConstantPool[((Constant_NameAndType)m_oRefConstantPool[m_oMethodRef.NameAndTypeIndex - 1]).DescriptorIndex - 1]).Name;
-      ArrayList vectorc = new ArrayList();
+      ArrayList descriptors = new ArrayList();
       int offset = 1;
       int length;
 
-      int s = strType.IndexOf(')');
+      int closeParen = strType.IndexOf(')');
       int arraySize = 0;
       // Parsing starts after '(' and takes one descriptor per pass: "(I[JLjava/lang/String;)V"
       // gives "I", "[J" and "Ljava/lang/String;".
-      while (s != -1 && (strType[offset] != ')')) {
+      while (closeParen != -1 && (strType[offset] != ')')) {
         while (strType[offset + arraySize] == '[') {
             arraySize++;
 			  }
-        string ss;
+        string descriptor;
         if (strType[offset + arraySize] == 'L') {
-          ss = strType.Substring(offset, strType.IndexOf(';', offset) - offset + 1);
-          length = ss.Length;
+          descriptor = strType.Substring(offset, strType.IndexOf(';', offset) - offset + 1);
+          length = descriptor.Length;
           } else {
           // An array of primitives is its brackets plus a one-letter type, so "[[I" is three
           // characters.
-          ss = strType.Substring(offset, arraySize + 1);
-          length = ss.Length;
+          descriptor = strType.Substring(offset, arraySize + 1);
+          length = descriptor.Length;
           }
-        vectorc.Add(ss);
+        descriptors.Add(descriptor);
         offset += length;
         arraySize = 0;
         }
-      return (string[])vectorc.ToArray(typeof(System.String));
+      return (string[])descriptors.ToArray(typeof(System.String));
 		}
 		
     //generate java byte code
@@ -383,16 +383,16 @@ namespace ByteCodeBuilder {
     private void invokevirtual(int popcount) { 
       shrinkStack(popcount);
       // The operand is the one-based pool index of the Methodref, written high byte first.
-      ushort byte1 = m_oMethodRef.Index;
+      ushort methodRefIndex = m_oMethodRef.Index;
       appendByte(JVM_INVOKEVIRTUAL); 
-      appendShort(byte1);
+      appendShort(methodRefIndex);
     }
     //invoke special instruction
     private void invokespecial(int popcount) {
       shrinkStack(popcount);
-      ushort byte1 = m_oMethodRef.Index;
+      ushort methodRefIndex = m_oMethodRef.Index;
       appendByte(JVM_INVOKESPECIAL); 
-      appendShort(byte1);
+      appendShort(methodRefIndex);
     }
     #endregion byte code generating rules
 	}

@@ -22,7 +22,7 @@ namespace ByteCodeBuilder
 		{
 			get
 			{
-				ArrayList l=new ArrayList();
+				ArrayList lines=new ArrayList();
 				string bs="";
 				for(int i=0;i<this.bytes.Length;i++)
 				{
@@ -30,13 +30,13 @@ namespace ByteCodeBuilder
 					{
 						// A new line starts every 15th byte, with no trailing comma; an empty
 						// buffer still returns one empty string.
-						if(i%splitBy==0){l.Add(bs);bs="";}
+						if(i%splitBy==0){lines.Add(bs);bs="";}
 						else bs+=",";
 					}
 					bs+="0x"+this.bytes[i].ToString("X2");
 				}
-				l.Add(bs);
-				return (string[])l.ToArray(typeof(string));
+				lines.Add(bs);
+				return (string[])lines.ToArray(typeof(string));
 			}
 		}
 	}

@@ -132,10 +132,10 @@ namespace ByteCodeBuilder {
             AST attributes;
   					// The last child is the attributes-count node; the walk steps there and
   					// increments it from 0 to 1 before hanging the Code attribute under it.
-  					int nam = node.getNumberOfChildren();
+  					int childCount = node.getNumberOfChildren();
   					int j = 0;
   					attributes = node.getFirstChild();
-  					for( ; j < nam - 1; j++)
+  					for( ; j < childCount - 1; j++)
   						attributes = attributes.getNextSibling();
  						((ShortAST)attributes).setValue((ushort)((ushort)((ShortAST)attributes).getValue() + 1));
   					attributes.addChild(astCode);
