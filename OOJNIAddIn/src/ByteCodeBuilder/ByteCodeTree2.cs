@@ -403,10 +403,10 @@ namespace ByteCodeBuilder
 		/// Both referenced items must already have their final indexes; they are read here and
 		/// again by updateRefs.
 		/// </summary>
-		public Constant_NameAndType(PoolItem name_index,PoolItem descriptor_index)
+		public Constant_NameAndType(PoolItem nameRef,PoolItem descriptorRef)
 		{
-			refname_index = name_index;
-			refdescriptor_index = descriptor_index;
+			refname_index = nameRef;
+			refdescriptor_index = descriptorRef;
 			this.name_index = refname_index.Index;
 			this.descriptor_index = refdescriptor_index.Index;
 		}
@@ -486,17 +486,17 @@ namespace ByteCodeBuilder
 			this.class_index = class_index;
 			this.name_and_type_index = name_and_type_index;
 		}
-		public ConstantCP(PoolItem class_index,PoolItem name_and_type_index)
+		public ConstantCP(PoolItem classRef,PoolItem nameAndTypeRef)
 		{
 			//因为是以按定义的先后次序排的，按理说要先定义refname_and_type_index，再定义refclass_index，
 			//这样可以保证后续的CP对象引用前项时，能马上得到其索引值，自增产生的索引与最后validateRefs产生的应该一致
 			//但基于某些内部结构的限制，实际上并不能保证这一点，因此需要先创建refclass_index再创建refname_and_type_index
-			this.class_index=class_index.Index;
+			this.class_index=classRef.Index;
 			// Indexes are copied now as well as the references, so Node works before updateRefs
 			// runs; they are only correct if the referenced items were numbered first.
-			this.name_and_type_index=name_and_type_index.Index;
-			this.refclass_index=class_index;//实际
-			this.refname_and_type_index=name_and_type_index;//实际
+			this.name_and_type_index=nameAndTypeRef.Index;
+			this.refclass_index=classRef;//实际
+			this.refname_and_type_index=nameAndTypeRef;//实际
 			
 		}
 		public PoolItem ClassRef
@@ -552,8 +552,8 @@ namespace ByteCodeBuilder
 		public Constant_Fieldref(ushort class_index,ushort name_and_type_index):
 			base(class_index, name_and_type_index)
 		{}
-		public Constant_Fieldref(PoolItem class_index,PoolItem name_and_type_index):
-			base(class_index, name_and_type_index)
+		public Constant_Fieldref(PoolItem classRef,PoolItem nameAndTypeRef):
+			base(classRef, nameAndTypeRef)
 		{}
 		/// <summary>
 		/// Tags 9, 10 and 11 differ only in Type and node token; layout and resolution are all in
@@ -581,8 +581,8 @@ namespace ByteCodeBuilder
 		public Constant_Methodref(ushort class_index,ushort name_and_type_index):
 			base(class_index, name_and_type_index)
 		{}
-		public Constant_Methodref(PoolItem class_index,PoolItem name_and_type_index):
-			base(class_index, name_and_type_index)
+		public Constant_Methodref(PoolItem classRef,PoolItem nameAndTypeRef):
+			base(classRef, nameAndTypeRef)
 		{}
 		public override byte Type {get{return JavaByteCode.BytecodeParser.CONSTANT_Methodref;}}
 		public override antlr.collections.AST Node
@@ -607,8 +607,8 @@ namespace ByteCodeBuilder
 		public Constant_InterfaceMethodref(ushort class_index,ushort name_and_type_index):
 			base(class_index, name_and_type_index)
 		{}
-		public Constant_InterfaceMethodref(PoolItem class_index,PoolItem name_and_type_index):
-			base(class_index, name_and_type_index)
+		public Constant_InterfaceMethodref(PoolItem classRef,PoolItem nameAndTypeRef):
+			base(classRef, nameAndTypeRef)
 		{}
 		public override byte Type {get{return JavaByteCode.BytecodeParser.CONSTANT_InterfaceMethodref;}}
 		public override antlr.collections.AST Node
