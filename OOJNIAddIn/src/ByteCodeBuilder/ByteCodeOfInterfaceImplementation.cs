@@ -210,11 +210,11 @@ namespace ByteCodeBuilder {
 				MethodItem mi = (MethodItem)o;
 				if ((mi.AccessType & 24) == 0)
 				{
-					string str = mi.NameIndexRef.Name;
+					string strName = mi.NameIndexRef.Name;
 					string strSignature = mi.MethodSignatureIndexRef.Name;
 					// The key is name plus descriptor, so a method declared in several interfaces
 					// is kept once, and the last level to store it wins.
-					m_oAllClassMemberItemsRef[str + strSignature] = mi;
+					m_oAllClassMemberItemsRef[strName + strSignature] = mi;
 				}
 			}
 			// Only the top level replaces its own methods with the merged set, so the generated
@@ -309,15 +309,15 @@ public ByteCodeOfInterfaceImplementation() : this(0) {
 		astFactory.addASTChild(currentAST, returnAST);
 		// First numbering pass. A null slot still uses up an index, so the entry after a long or
 		// double lands two positions later: a long at 5 leaves 6 empty and the next entry is 7.
-		ushort a = 1;
+		ushort poolIndex = 1;
 		
 		foreach (object o in m_oConstantPoolItems)
 		{
 			PoolItem pi = (PoolItem)o;
 			if (pi != null)
-				pi.Index = a++;
+				pi.Index = poolIndex++;
 			else
-				a++;
+				poolIndex++;
 		}
 		
 		// updateRefs must follow the numbering, because items store the indexes of the items they
@@ -348,17 +348,17 @@ public ByteCodeOfInterfaceImplementation() : this(0) {
 		_t = retTree_;
 
 		// Second numbering pass. type_definition and methods appended new entries, so indexes and
-		// the UTF8 name map are rebuilt. The map stores a-1, a 0-based list position.
-		a = 1;
+		// the UTF8 name map are rebuilt. The map stores poolIndex-1, a 0-based list position.
+		poolIndex = 1;
 		foreach (object o in m_oConstantPoolItems)
 		{
 			PoolItem pi = (PoolItem)o;
 			if (pi != null) {
-				pi.Index = a;
+				pi.Index = poolIndex;
 				if (pi.Type == JavaByteCode.BytecodeParser.CONSTANT_Utf8)
-					m_oCPoolItemMap[((Constant_UTF8)pi).Name] = a-1;
+					m_oCPoolItemMap[((Constant_UTF8)pi).Name] = poolIndex-1;
 			}
-			a++;
+			poolIndex++;
 		}
 
 		foreach (object o in m_oConstantPoolItems)
@@ -432,9 +432,9 @@ public ByteCodeOfInterfaceImplementation() : this(0) {
 			
 			// Adds a "Code" UTF8 name for the attributes of the generated methods. Its Index
 			// follows the same Count rule.
-			Constant_UTF8 refTmpName = new Constant_UTF8("Code");
-			m_oNewConstantPoolItems.Add(refTmpName);
-			refTmpName.Index = (ushort)m_oNewConstantPoolItems.Count;
+			Constant_UTF8 refCodeName = new Constant_UTF8("Code");
+			m_oNewConstantPoolItems.Add(refCodeName);
+			refCodeName.Index = (ushort)m_oNewConstantPoolItems.Count;
 			
 			// Adds the handle field "peer" with descriptor "J", which is a long in the class file
 			// type notation. The field count is then forced to 1 because this is the only field
@@ -682,20 +682,20 @@ public ByteCodeOfInterfaceImplementation() : this(0) {
 			_t = _t.getNextSibling();
 			
 			((BaseAST)tmp6_AST).Type=THIS_CLASS;
-			ushort tmp = (ushort)((JavaByteCode.ShortAST)tmp7_AST).getValue();
-			ushort index0 = ((Constant_Class)m_oConstantPoolItems[(ushort)((JavaByteCode.ShortAST)tmp7_AST).getValue() - 1]).ClassIndex;
-			refImplementedClass = ((Constant_Class)m_oConstantPoolItems[tmp-1]);
-			strBaseClass = ((Constant_UTF8)m_oConstantPoolItems[index0-1]).Name;
+			ushort interfaceIndex = (ushort)((JavaByteCode.ShortAST)tmp7_AST).getValue();
+			ushort interfaceNameIndex = ((Constant_Class)m_oConstantPoolItems[(ushort)((JavaByteCode.ShortAST)tmp7_AST).getValue() - 1]).ClassIndex;
+			refImplementedClass = ((Constant_Class)m_oConstantPoolItems[interfaceIndex-1]);
+			strBaseClass = ((Constant_UTF8)m_oConstantPoolItems[interfaceNameIndex-1]).Name;
 
 			// Prefixes the last path segment with strJClassPref and keeps the package path. For
 			// example, "a/b/Foo" becomes "a/b/JNIImplementationOfFoo", and a name with no '/' just
 			// gets the prefix.
 			string straNew = "";
-			string[] arr = strBaseClass.Split(new char[]{'/'});
+			string[] segments = strBaseClass.Split(new char[]{'/'});
 			ushort i = 0;
-			foreach (string s in arr)
+			foreach (string s in segments)
 			{
-				if (i != arr.Length-1)
+				if (i != segments.Length-1)
 				{
 					straNew += s;
 					straNew += "/";
@@ -744,18 +744,18 @@ public ByteCodeOfInterfaceImplementation() : this(0) {
 				match(_t,CLASS_INFO);
 				_t = _t.getNextSibling();
 				astExtendsClassInfo = tmp9_AST;
-				ushort index1 = (ushort)((JavaByteCode.ShortAST)tmp9_AST).getValue();
+				ushort superClassIndex = (ushort)((JavaByteCode.ShortAST)tmp9_AST).getValue();
 				// 0 means no superclass, and refExtendedClass then stays null.
-				if (index1 > 0)
+				if (superClassIndex > 0)
 				{
-					refExtendedClass = (Constant_Class)m_oConstantPoolItems[index1-1];
+					refExtendedClass = (Constant_Class)m_oConstantPoolItems[superClassIndex-1];
 					if (refExtendedClass == null)
 					{
 						Constant_UTF8 refUTF8 = new Constant_UTF8("");
-						index1 = (ushort)m_oConstantPoolItems.Count;
-						refUTF8.Index = index1;
+						superClassIndex = (ushort)m_oConstantPoolItems.Count;
+						refUTF8.Index = superClassIndex;
 						m_oConstantPoolItems.Add(refUTF8);
-						refExtendedClass = (Constant_Class)m_oConstantPoolItems[index1-1];
+						refExtendedClass = (Constant_Class)m_oConstantPoolItems[superClassIndex-1];
 					}
 				}
 				break;
@@ -866,39 +866,39 @@ public ByteCodeOfInterfaceImplementation() : this(0) {
 		_t = _t.getFirstChild();
 		methods_AST = tmp11_AST;
 		// The map values are 0-based list positions, and a missing key becomes 0.
-		ushort n = (m_oCPoolItemMap.ContainsKey("<init>") ? (ushort)(int)m_oCPoolItemMap["<init>"] : (ushort)0);
-		ushort n1 = (m_oCPoolItemMap.ContainsKey("()V") ? (ushort)(int)m_oCPoolItemMap["()V"] : (ushort)0);
-		PoolItem pn = null;
-		PoolItem pn1 = null;
+		ushort initNameSlot = (m_oCPoolItemMap.ContainsKey("<init>") ? (ushort)(int)m_oCPoolItemMap["<init>"] : (ushort)0);
+		ushort initSigSlot = (m_oCPoolItemMap.ContainsKey("()V") ? (ushort)(int)m_oCPoolItemMap["()V"] : (ushort)0);
+		PoolItem refInitName = null;
+		PoolItem refInitSig = null;
 		// Makes sure the "<init>" and "()V" UTF8 entries exist. The constructor that is always
 		// added below refers to both.
-		if (n == 0)
+		if (initNameSlot == 0)
 		{
 			m_oCPoolItemMap["<init>"] = m_oConstantPoolItems.Count;
 			Constant_UTF8 initName = new Constant_UTF8("<init>");
-			pn = initName;
+			refInitName = initName;
 			m_oConstantPoolItems.Add(initName);
-			pn.Index = (ushort)(m_oConstantPoolItems.Count);
+			refInitName.Index = (ushort)(m_oConstantPoolItems.Count);
 		}
 		else
-			pn = (PoolItem)m_oConstantPoolItems[(int)n];
-		if (n1 == 0)
+			refInitName = (PoolItem)m_oConstantPoolItems[(int)initNameSlot];
+		if (initSigSlot == 0)
 		{
 			m_oCPoolItemMap["()V"] = m_oConstantPoolItems.Count;
 			Constant_UTF8 initSignature = new Constant_UTF8("()V");
-			pn1 = initSignature;
+			refInitSig = initSignature;
 			m_oConstantPoolItems.Add(initSignature);
-			pn1.Index = (ushort)(m_oConstantPoolItems.Count);
+			refInitSig.Index = (ushort)(m_oConstantPoolItems.Count);
 		}
 		else
-			pn1 = (PoolItem)m_oConstantPoolItems[(int)n1];
+			refInitSig = (PoolItem)m_oConstantPoolItems[(int)initSigSlot];
 		
 		// Adds a constructor item with access value 1 ahead of the methods that are read. Keyed as
 		// "<init>()V", it joins the shared map like any other method.
 		ClassMember cm = new MethodItem(m_oConstantPoolItems
 										, JavaByteCode.BytecodeParser.ACC_PUBLIC
-										, pn
-										, pn1
+										, refInitName
+										, refInitSig
 		);
 		cm.ThisRef = refImplementingClass;
 		cm.updateRefs();
@@ -1009,15 +1009,15 @@ public ByteCodeOfInterfaceImplementation() : this(0) {
 			match(_t,CONSTANT_CLASS);
 			_t = _t.getNextSibling();
 			
-			ushort tmp = (ushort)((JavaByteCode.ShortAST)tmp15_AST).getValue();
+			ushort nameIndex = (ushort)((JavaByteCode.ShortAST)tmp15_AST).getValue();
 			PoolItem pi;
 			// A reference to an index not read yet is stored raw and resolved later by
 			// validateRefs. The same rule is used for Fieldref, Methodref, InterfaceMethodref,
 			// String and NameAndType.
-			if ((ushort)m_oConstantPoolItems.Count < tmp)
-				m_oConstantPoolItems.Add(new Constant_Class(tmp));
+			if ((ushort)m_oConstantPoolItems.Count < nameIndex)
+				m_oConstantPoolItems.Add(new Constant_Class(nameIndex));
 			else
-				m_oConstantPoolItems.Add(new Constant_Class((PoolItem)m_oConstantPoolItems[tmp-1]));
+				m_oConstantPoolItems.Add(new Constant_Class((PoolItem)m_oConstantPoolItems[nameIndex-1]));
 			
 			pi = (PoolItem)m_oConstantPoolItems[m_oConstantPoolItems.Count-1];
 			pi.Index = index;
@@ -1480,23 +1480,23 @@ public ByteCodeOfInterfaceImplementation() : this(0) {
 				astFactory.addASTChild(currentAST, tmp39_AST);
 				match(_t,CLASS_INFO);
 				_t = _t.getNextSibling();
-				ushort i = (ushort)((JavaByteCode.ShortAST)tmp39_AST).getValue();
+				ushort classInfoIndex = (ushort)((JavaByteCode.ShortAST)tmp39_AST).getValue();
 				// CLASS_INFO is a 1-based index to a Class entry, whose ClassIndex is a 1-based
 				// index to the name.
-				string str = ((PoolItem)m_oConstantPoolItems[((Constant_Class)m_oConstantPoolItems[i-1]).ClassIndex-1]).Name;
+				string strInterfaceName = ((PoolItem)m_oConstantPoolItems[((Constant_Class)m_oConstantPoolItems[classInfoIndex-1]).ClassIndex-1]).Name;
 				JavaByteCode.ByteCodeTreeBuilder treebuilder = new JavaByteCode.ByteCodeTreeBuilder();
-				AST tree = treebuilder.loadClass(str);
+				AST tree = treebuilder.loadClass(strInterfaceName);
 				ASTFactory factory = new ASTFactory();
-				ByteCodeOfInterfaceImplementation m = new ByteCodeOfInterfaceImplementation((ushort)(m_nLevel+1), m_oConstantPoolStackRef, m_oAllClassMemberItemsRef);
+				ByteCodeOfInterfaceImplementation nestedWalker = new ByteCodeOfInterfaceImplementation((ushort)(m_nLevel+1), m_oConstantPoolStackRef, m_oAllClassMemberItemsRef);
 				initializeASTFactory(factory);
-				m.setASTFactory(factory);
+				nestedWalker.setASTFactory(factory);
 				try
 				{
-					m.classfile(tree);
+					nestedWalker.classfile(tree);
 				}
 				catch (ANTLRException ex)
 				{
-					throw new ANTLRException("Interface " + str + ": " + ex.Message);
+					throw new ANTLRException("Interface " + strInterfaceName + ": " + ex.Message);
 				}
 			}
 			else {
