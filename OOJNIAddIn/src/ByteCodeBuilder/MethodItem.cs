@@ -8,9 +8,9 @@ namespace ByteCodeBuilder {
     //JNI native method prefix
     private const string strNativePref = "native0";
     //token type of the method signature index node
-    private const int MethodSignatureToken = 38;
+    private const int MethodSignatureToken = SIGNATURE;
     //token type of the method attributes count node
-    private const int MethodAttributesCountToken = 37;
+    private const int MethodAttributesCountToken = METHOD_ATTRIBUTES;
 		private ushort signature_index = 0;
     private ushort base_signature_index = 0;
     private PoolItem refsignature_index = null;
@@ -132,10 +132,10 @@ namespace ByteCodeBuilder {
             AST attributes;
   					// The last child is the attributes-count node; the walk steps there and
   					// increments it from 0 to 1 before hanging the Code attribute under it.
-  					int nam = node.getNumberOfChildren();
+  					int childCount = node.getNumberOfChildren();
   					int j = 0;
   					attributes = node.getFirstChild();
-  					for( ; j < nam - 1; j++)
+  					for( ; j < childCount - 1; j++)
   						attributes = attributes.getNextSibling();
  						((ShortAST)attributes).setValue((ushort)((ushort)((ShortAST)attributes).getValue() + 1));
   					attributes.addChild(astCode);
@@ -154,8 +154,6 @@ namespace ByteCodeBuilder {
 
       // base_signature_index is one-based, so the list slot is index minus one; it must be
       // non-zero, which only holds after Move or updateRefs set a base signature.
-      PoolItem refSigIndex = (PoolItem)cp[base_signature_index - 1];
-
       // The native copy takes a long (the peer handle) as its first parameter: "(I)V" becomes
       // "(JI)V".
       string strNativeSig = "(J" + ((Constant_UTF8)cp[base_signature_index - 1]).Name.Substring(1);
@@ -179,7 +177,7 @@ namespace ByteCodeBuilder {
 
       //clear the abstract flag (0x0400) and set the native flag (0x0100)
       return new MethodItem(constanPoolContainer,
-        (ushort)((access & (~0x0400)) | 0x0100),
+        (ushort)((access & (~BytecodeParser.ACC_ABSTRACT)) | BytecodeParser.ACC_NATIVE),
         (PoolItem)cp[(int)oUTFRefs[strNativeName]],
         (PoolItem)cp[(int)oUTFRefs[strNativeSig]]
        );
@@ -192,7 +190,7 @@ namespace ByteCodeBuilder {
     //oFieldRef: the peer object's Field reference
     public void makeMethodWithCode(bool isConstructor, ArrayList oConstantPool, PoolItem oNativeMethodref, PoolItem refImplementingClass, ClassMember oFieldRef){
       //clear the abstract flag (0x0400)
-      access = (ushort)((access & (~0x0400)));
+      access = (ushort)((access & (~BytecodeParser.ACC_ABSTRACT)));
       // The access flag is rewritten before the code is generated, but Node is cached, so this
       // only takes effect if Node has not been built yet.
       astCode = new CodeAttribute(isConstructor).getImplemenantionNode(oConstantPool, oNativeMethodref, oFieldRef);
