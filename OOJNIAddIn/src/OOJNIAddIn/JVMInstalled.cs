@@ -59,9 +59,9 @@ namespace OOJNIAddIn
             for (int i = 0; i < project.JVM.Count; ++i)
             {
                 OOJNIProject.JVMRow row = project.JVM[i];
-                string[] s = { row.provider + row.version, 
+                string[] columns = { row.provider + row.version, 
                                 row.jrepath, row.jdkpath };
-                ListViewItem item = new ListViewItem(s);
+                ListViewItem item = new ListViewItem(columns);
                 // The last row with use set becomes checkedItem and supplies jrepath.
                 item.Checked = row.use;
                 if (row.use)
@@ -147,9 +147,9 @@ namespace OOJNIAddIn
             // system are dropped, user-added archives are kept.
             for (int i = project.Jars.Count - 1; i >= 0; --i)
             {
-                OOJNIProject.JarsRow j = project.Jars[i];
-                if (j.system)
-                    project.Jars.RemoveJarsRow(j);
+                OOJNIProject.JarsRow row = project.Jars[i];
+                if (row.system)
+                    project.Jars.RemoveJarsRow(row);
             }
             if (Directory.Exists(libpath))
             {
@@ -255,11 +255,11 @@ namespace OOJNIAddIn
 
         private void addBtn_Click(object sender, EventArgs e)
         {
-            AddEditJvmDlg d = new AddEditJvmDlg();
-            d.Text = "Add JVM";
-            d.Project = project;
-            d.IsEdit = false;
-            if (d.ShowDialog() == DialogResult.OK)
+            AddEditJvmDlg dlg = new AddEditJvmDlg();
+            dlg.Text = "Add JVM";
+            dlg.Project = project;
+            dlg.IsEdit = false;
+            if (dlg.ShowDialog() == DialogResult.OK)
             {
                 bool first = checkedItem == -1;
                 Initialize();
@@ -271,22 +271,22 @@ namespace OOJNIAddIn
 
         private void editBtn_Click(object sender, EventArgs e)
         {
-            AddEditJvmDlg d = new AddEditJvmDlg();
-            d.Text = "Edit JVM Info";
+            AddEditJvmDlg dlg = new AddEditJvmDlg();
+            dlg.Text = "Edit JVM Info";
             ListView.SelectedListViewItemCollection items
                 = this.jvmList.SelectedItems;
-            d.JvmName = items[0].SubItems[0].Text;
-            d.JRE = items[0].SubItems[1].Text;
-            d.JDK = items[0].SubItems[2].Text;
-            d.Project = project;
-            d.IsEdit = true;
-            if (d.ShowDialog() == DialogResult.OK)
+            dlg.JvmName = items[0].SubItems[0].Text;
+            dlg.JRE = items[0].SubItems[1].Text;
+            dlg.JDK = items[0].SubItems[2].Text;
+            dlg.Project = project;
+            dlg.IsEdit = true;
+            if (dlg.ShowDialog() == DialogResult.OK)
             {
                 // Writes to the checked row, which is the selected one since Edit is only enabled
                 // on a checked row. An empty JRE falls back to the JDK path for the JRE column.
-                this.jvmList.CheckedItems[0].SubItems[0].Text = d.JvmName;
-                this.jvmList.CheckedItems[0].SubItems[1].Text = d.JRE.Length == 0 ? d.JDK : d.JRE;
-                this.jvmList.CheckedItems[0].SubItems[2].Text = d.JDK;
+                this.jvmList.CheckedItems[0].SubItems[0].Text = dlg.JvmName;
+                this.jvmList.CheckedItems[0].SubItems[1].Text = dlg.JRE.Length == 0 ? dlg.JDK : dlg.JRE;
+                this.jvmList.CheckedItems[0].SubItems[2].Text = dlg.JDK;
                 ItemChecked(this, new JVMSelectedEventArgs(this.jvmList.CheckedItems[0].Index));
             }
         }
@@ -319,16 +319,16 @@ namespace OOJNIAddIn
             ListView.SelectedListViewItemCollection items 
                     = this.jvmList.SelectedItems;
             int itemIndex = items[0].Index;
-            bool currentItem = items[0].Checked;
+            bool wasChecked = items[0].Checked;
             // The project row and the list item are removed at the same index, relying on both
             // collections being kept in the same order.
             project.JVM.RemoveJVMRow(project.JVM[items[0].Index]);
             this.jvmList.Items.RemoveAt(items[0].Index);
             // checkedItem follows the checked row: up one when a row above it goes, or when the
             // checked row was the last one (to -1 when the list is now empty).
-            if (itemIndex < checkedItem || (currentItem && itemIndex == this.jvmList.Items.Count))
+            if (itemIndex < checkedItem || (wasChecked && itemIndex == this.jvmList.Items.Count))
                 checkedItem--;
-            if (this.jvmList.Items.Count > 0 && currentItem)
+            if (this.jvmList.Items.Count > 0 && wasChecked)
             {
                 // After RemoveAt the old index points at the next row, or one past the end if the
                 // last row went. With 3 rows and index 2 removed, Count is 2, so row 1 gets the
@@ -348,7 +348,7 @@ namespace OOJNIAddIn
             }
             blockEvent = false;
             // The dialog is told of the new active runtime as a check by the user tells it.
-            if (currentItem && checkedItem != -1 && ItemChecked != null)
+            if (wasChecked && checkedItem != -1 && ItemChecked != null)
                 ItemChecked(this, new JVMSelectedEventArgs(checkedItem));
         }
 
