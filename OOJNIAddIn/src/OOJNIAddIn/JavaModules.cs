@@ -148,12 +148,12 @@ namespace OOJNIAddIn {
                 mainDlg.BeginInvoke(progressValue, new Object[]{" parsed of ", classes.Length, value, true, false});
                 foreach (String file in classes) {
                     String ext = Path.GetExtension(file);
-                    antlr.collections.AST t = null;
+                    antlr.collections.AST tree = null;
                     ByteCodeTreeBuilder builder = new ByteCodeTreeBuilder();
                     try {
-                        t = builder.loadClassFile(file);
+                        tree = builder.loadClassFile(file);
                         JClass2XMLCoverter parser = new JClass2XMLCoverter(project);
-                        parser.classfile(t, null);
+                        parser.classfile(tree, null);
                         // Strips the package path from the file path: for ThisClass "a/b/C" and
                         // file "X:\src\a\b\C.class", dir is "X:\src".
                         String dir = file.Substring(0, file.LastIndexOf(Path.DirectorySeparatorChar + builder.ThisClass.Replace('/', Path.DirectorySeparatorChar) + Path.GetExtension(file)));

@@ -151,13 +151,13 @@ namespace OOJNIAddIn
                         ByteCodeTreeBuilder builder = new ByteCodeTreeBuilder();
                         try
                         {
-                            antlr.collections.AST t = builder.loadClass(className);
-                            if (t == null)
+                            antlr.collections.AST tree = builder.loadClass(className);
+                            if (tree == null)
                                 MessageBox.Show("Cannot find Java Class '" + className + "' in the class path", "Class Loader Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             else
                             {
                                 JClass2XMLCoverter parser = new JClass2XMLCoverter(project);
-                                parser.classfile(t, null);
+                                parser.classfile(tree, null);
                                 dlg.BeginInvoke(addItem, new Object[] { builder.ThisClass.Replace('/', '.') });
                             }
                         }
