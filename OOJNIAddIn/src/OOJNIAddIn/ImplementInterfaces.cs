@@ -39,11 +39,11 @@ namespace OOJNIAddIn
 			skipCheckProcessing = true;
 			foreach(OOJNIProject.ClassInfoRow interf in interfaces)
 			{
-				ListViewItem lv = interfaceList.Items.Add(interf.name);
-				lv.ImageIndex = 0;
+				ListViewItem item = interfaceList.Items.Add(interf.name);
+				item.ImageIndex = 0;
 				// The row is kept on the item so the check handler can update it directly.
-				lv.Tag = interf;
-				if ( interf.implementInterface ) lv.Checked = true;
+				item.Tag = interf;
+				if ( interf.implementInterface ) item.Checked = true;
 			}
 			skipCheckProcessing = false;
 		}
