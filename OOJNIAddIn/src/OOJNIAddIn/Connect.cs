@@ -168,10 +168,10 @@ namespace OOJNIAddIn
                     Project objProject = (Project)objProjectArray[0];
                     //only C# project is valid
                     if (objProject.Kind != "{FAE04EC0-301F-11D3-BF4B-00C04F79EFBC}") return;
-                    OOJNI_Add_InDlg add = new OOJNI_Add_InDlg(_applicationObject);
+                    OOJNI_Add_InDlg dialog = new OOJNI_Add_InDlg(_applicationObject);
                     // The dialog is modal, so Exec does not return until the dialog is closed.
-                    add.ShowDialog();
-                    add = null;
+                    dialog.ShowDialog();
+                    dialog = null;
                     return;
                 }
             }
