@@ -87,7 +87,7 @@ namespace OOJNIAddIn
             {
                 if(commandName == "OOJNIAddIn.Connect.OOJNIAddIn")
                 {
-                    status = (vsCommandStatus)vsCommandStatus.vsCommandStatusEnabled | vsCommandStatus.vsCommandStatusSupported;
+                    status = vsCommandStatus.vsCommandStatusEnabled | vsCommandStatus.vsCommandStatusSupported;
                 }
                 else
                 {
