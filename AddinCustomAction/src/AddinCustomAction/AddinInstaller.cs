@@ -111,13 +111,13 @@ namespace AddinCustomAction
                 xmlDoc.Save(addinFullPath);
 
                 // Now, copy the AddIn file to the target path.
-                string adding = Path.Combine(addinPath, addinFile);
+                string addinCopyPath = Path.Combine(addinPath, addinFile);
                 // Overwrite is allowed so a reinstall replaces an earlier manifest in the add-in
                 // folder.
-                File.Copy(addinFullPath, adding, true);
+                File.Copy(addinFullPath, addinCopyPath, true);
 
                 // We will need this path when we uninstall.
-                savedState.Add("AddinPath", adding);
+                savedState.Add("AddinPath", addinCopyPath);
 
                 // Both copies are recorded so Rollback and Uninstall can delete the one beside the
                 // assembly and the one in the add-in folder. Add throws on a key already present.
