@@ -31,7 +31,7 @@ namespace OOJNIAddIn
 		/// <param name="project">当前的OOJNI</param>
 		/// <param name="mainClass">原类</param>
 		/// <param name="classMember">原类中的成员</param>
-		/// <param name="index">Property类型成员的</param>
+		/// <param name="index">Property类型成员的子属性标识</param>
 		/// <param name="derivedClass">派生类名称。</param>
 		public NodeData(OOJNIProject project,string mainClass,object classMember,uint index,string derivedClass)
 		{
