@@ -546,9 +546,7 @@ public ByteCodeOfInterfaceImplementation() : this(0) {
 	}
 	
 	public void version_number(AST _t) {		
-		// Reads the version node but emits new MINOR and MAJOR children valued 3 and START_PC.
-		// START_PC is used as a number here (45), so renumbering the tokens would change the
-		// emitted major version.
+		// Reads the version node but emits new MINOR and MAJOR children valued 3 and 45.
 		JavaByteCode.ByteCodeAST version_number_AST_in = (JavaByteCode.ByteCodeAST)_t;
 		
 		returnAST = null;
@@ -571,7 +569,7 @@ public ByteCodeOfInterfaceImplementation() : this(0) {
 		match(_t,MAJOR);
 		_t = _t.getNextSibling();
 		((BaseAST)tmp2_AST).addChild(new JavaByteCode.ShortAST(MINOR,(ushort)3));
-		((BaseAST)tmp2_AST).addChild(new JavaByteCode.ShortAST(MAJOR,(ushort)START_PC));
+		((BaseAST)tmp2_AST).addChild(new JavaByteCode.ShortAST(MAJOR,(ushort)45));
 		ASTPair.PutInstance(currentAST);
 		currentAST = __currentAST7;
 		_t = __t7;
@@ -1443,7 +1441,7 @@ public ByteCodeOfInterfaceImplementation() : this(0) {
 		match(_t,ACCESS_FLAGS);
 		_t = _t.getNextSibling();
 		
-		((JavaByteCode.ShortAST)tmp37_AST).setValue((ushort)FIELD_ATTRIBUTES);
+		((JavaByteCode.ShortAST)tmp37_AST).setValue((ushort)0x21); // ACC_PUBLIC | ACC_SUPER
 		
 		access_modifiers_AST = (JavaByteCode.ByteCodeAST)currentAST.root;
 		returnAST = access_modifiers_AST;
