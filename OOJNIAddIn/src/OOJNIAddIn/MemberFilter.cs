@@ -428,9 +428,9 @@ namespace OOJNIAddIn
 
                 // Removal is deferred to here so the tree is not changed while the loop looks up
                 // nodes.
-                foreach (Object obj in removeNodes)
+                foreach (Object item in removeNodes)
                 {
-                    TreeNode node = (TreeNode)obj;
+                    TreeNode node = (TreeNode)item;
                     nodeConstants.Nodes.Remove(node);
                 }
                 // The flag keeps AfterCheck from pushing the group state down onto every child.
@@ -482,9 +482,9 @@ namespace OOJNIAddIn
                     else if (nodes.Length > 0)
                         removeNodes.Add(nodes[0]);
                 }
-                foreach (Object obj in removeNodes)
+                foreach (Object item in removeNodes)
                 {
-                    TreeNode node = (TreeNode)obj;
+                    TreeNode node = (TreeNode)item;
                     nodeFields.Nodes.Remove(node);
                 }
                 skipCheckProcessing = true;
@@ -540,9 +540,9 @@ namespace OOJNIAddIn
                             removeNodes.Add(nodes[0]);
                     }
                 }
-                foreach (Object obj in removeNodes)
+                foreach (Object item in removeNodes)
                 {
-                    TreeNode node = (TreeNode)obj;
+                    TreeNode node = (TreeNode)item;
                     nodeConstructors.Nodes.Remove(node);
                 }
                 skipCheckProcessing = true;
@@ -593,9 +593,9 @@ namespace OOJNIAddIn
                     else if (nodes.Length > 0)
                         removeNodes.Add(nodes[0]);
                 }
-                foreach (Object obj in removeNodes)
+                foreach (Object item in removeNodes)
                 {
-                    TreeNode node = (TreeNode)obj;
+                    TreeNode node = (TreeNode)item;
                     nodeMethods.Nodes.Remove(node);
                 }
                 skipCheckProcessing = true;
@@ -714,9 +714,9 @@ namespace OOJNIAddIn
                             removeNodes.Add(nodes[0]);
                     }
 
-                    foreach (Object obj in removeNodes)
+                    foreach (Object item in removeNodes)
                     {
-                        TreeNode node = (TreeNode)obj;
+                        TreeNode node = (TreeNode)item;
                         nodeConstants.Nodes.Remove(node);
                     }
                     skipCheckProcessing = true;
@@ -770,9 +770,9 @@ namespace OOJNIAddIn
                         else if (nodes.Length > 0)
                             removeNodes.Add(nodes[0]);
                     }
-                    foreach (Object obj in removeNodes)
+                    foreach (Object item in removeNodes)
                     {
-                        TreeNode node = (TreeNode)obj;
+                        TreeNode node = (TreeNode)item;
                         nodeFields.Nodes.Remove(node);
                     }
                     skipCheckProcessing = true;
@@ -824,9 +824,9 @@ namespace OOJNIAddIn
                         else if (nodes.Length > 0)
                             removeNodes.Add(nodes[0]);
                     }
-                    foreach (Object obj in removeNodes)
+                    foreach (Object item in removeNodes)
                     {
-                        TreeNode node = (TreeNode)obj;
+                        TreeNode node = (TreeNode)item;
                         nodeMethods.Nodes.Remove(node);
                     }
                     skipCheckProcessing = true;
