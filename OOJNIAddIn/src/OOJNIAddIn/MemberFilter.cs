@@ -995,13 +995,13 @@ namespace OOJNIAddIn
                     }
                     else if (typeof(OOJNIProject.ThisFieldRow).IsInstanceOfType(data.ClassMember))
                     {
-                        OOJNIProject.ThisFieldRow cnt = (OOJNIProject.ThisFieldRow)data.ClassMember;
-                        JavaByteCode.JClass2XMLCoverter.RemoveDerivedField(project, data.MainClass, data.DerivedClass, cnt.name, cnt.signature);
+                        OOJNIProject.ThisFieldRow fld = (OOJNIProject.ThisFieldRow)data.ClassMember;
+                        JavaByteCode.JClass2XMLCoverter.RemoveDerivedField(project, data.MainClass, data.DerivedClass, fld.name, fld.signature);
                     }
                     else if (typeof(OOJNIProject.ThisMethodRow).IsInstanceOfType(data.ClassMember))
                     {
-                        OOJNIProject.ThisMethodRow cnt = (OOJNIProject.ThisMethodRow)data.ClassMember;
-                        JavaByteCode.JClass2XMLCoverter.RemoveDerivedMethod(project, data.MainClass, data.DerivedClass, cnt.name, cnt.signature);
+                        OOJNIProject.ThisMethodRow mth = (OOJNIProject.ThisMethodRow)data.ClassMember;
+                        JavaByteCode.JClass2XMLCoverter.RemoveDerivedMethod(project, data.MainClass, data.DerivedClass, mth.name, mth.signature);
                     }
                 }
                 else
@@ -1013,13 +1013,13 @@ namespace OOJNIAddIn
                     }
                     else if (typeof(OOJNIProject.ThisFieldRow).IsInstanceOfType(data.ClassMember))
                     {
-                        OOJNIProject.ThisFieldRow cnt = (OOJNIProject.ThisFieldRow)data.ClassMember;
-                        JavaByteCode.JClass2XMLCoverter.AddDerivedField(project, data.MainClass, data.DerivedClass, cnt.name, cnt.signature);
+                        OOJNIProject.ThisFieldRow fld = (OOJNIProject.ThisFieldRow)data.ClassMember;
+                        JavaByteCode.JClass2XMLCoverter.AddDerivedField(project, data.MainClass, data.DerivedClass, fld.name, fld.signature);
                     }
                     else if (typeof(OOJNIProject.ThisMethodRow).IsInstanceOfType(data.ClassMember))
                     {
-                        OOJNIProject.ThisMethodRow cnt = (OOJNIProject.ThisMethodRow)data.ClassMember;
-                        JavaByteCode.JClass2XMLCoverter.AddDerivedMethod(project, data.MainClass, data.DerivedClass, cnt.name, cnt.signature);
+                        OOJNIProject.ThisMethodRow mth = (OOJNIProject.ThisMethodRow)data.ClassMember;
+                        JavaByteCode.JClass2XMLCoverter.AddDerivedMethod(project, data.MainClass, data.DerivedClass, mth.name, mth.signature);
                     }
                 }
             }
