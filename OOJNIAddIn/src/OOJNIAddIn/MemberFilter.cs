@@ -382,8 +382,8 @@ namespace OOJNIAddIn
             OOJNIProject.ClassInfoRow clazzRow = (OOJNIProject.ClassInfoRow)(project.ClassInfo.Select("name='" + clazz + "'")[0]);
             ArrayList removeNodes = new ArrayList();
             // build nodes of constants
-            OOJNIProject.ThisConstantRow[] cntnodes = (OOJNIProject.ThisConstantRow[])(project.ThisConstant.Select("className='" + clazz + "'"));
-            if (cntnodes.Length > 0)
+            OOJNIProject.ThisConstantRow[] cntRows = (OOJNIProject.ThisConstantRow[])(project.ThisConstant.Select("className='" + clazz + "'"));
+            if (cntRows.Length > 0)
             {
                 // Only the top level is searched: the groups of each base class inside Derived
                 // Members have the same names.
@@ -400,8 +400,8 @@ namespace OOJNIAddIn
                 // Counts selected rows that pass the filter, whether their node was new or reused.
                 // The group shows checked only when every visible child is selected.
                 int checkCount = 0;
-                Array.Sort(cntnodes, comparer);
-                foreach (OOJNIProject.ThisConstantRow row in cntnodes)
+                Array.Sort(cntRows, comparer);
+                foreach (OOJNIProject.ThisConstantRow row in cntRows)
                 {
                     // Node keys are name + signature, for example "size" + "()I" gives "size()I".
                     // This keeps overloads apart.
@@ -444,10 +444,10 @@ namespace OOJNIAddIn
             }
 
             // build nodes of fields
-            OOJNIProject.ThisFieldRow[] fldnodes = (OOJNIProject.ThisFieldRow[])(project.ThisField.Select("className='" + clazz + "'"));
+            OOJNIProject.ThisFieldRow[] fldRows = (OOJNIProject.ThisFieldRow[])(project.ThisField.Select("className='" + clazz + "'"));
             // The removal list is shared between sections and must be cleared before each one.
             removeNodes.Clear();
-            if (fldnodes.Length > 0)
+            if (fldRows.Length > 0)
             {
                 TreeNode[] parentNodes = treeMembers.Nodes.Find(strFields, false);
                 TreeNode nodeFields;
@@ -460,8 +460,8 @@ namespace OOJNIAddIn
                     nodeFields.Name = strFields;
                 }
                 int checkCount = 0;
-                Array.Sort(fldnodes, comparer);
-                foreach (OOJNIProject.ThisFieldRow row in fldnodes)
+                Array.Sort(fldRows, comparer);
+                foreach (OOJNIProject.ThisFieldRow row in fldRows)
                 {
                     TreeNode[] nodes = nodeFields.Nodes.Find(row.name + row.signature, true);
                     if (Filter(row, fldPrivateCB.Checked, fldProtectedCB.Checked, fldInternalCB.Checked))
@@ -495,9 +495,9 @@ namespace OOJNIAddIn
             }
 
             // build nodes of constructors
-            OOJNIProject.ThisConstructorRow[] ctrnodes = (OOJNIProject.ThisConstructorRow[])(project.ThisConstructor.Select("className='" + clazz + "'"));
+            OOJNIProject.ThisConstructorRow[] ctrRows = (OOJNIProject.ThisConstructorRow[])(project.ThisConstructor.Select("className='" + clazz + "'"));
             removeNodes.Clear();
-            if (ctrnodes.Length > 0)
+            if (ctrRows.Length > 0)
             {
                 TreeNode[] parentNodes = treeMembers.Nodes.Find(strConstructors, true);
                 TreeNode nodeConstructors;
@@ -511,7 +511,7 @@ namespace OOJNIAddIn
                 }
                 int checkCount = 0;
                 // Constructors are not sorted, so they stay in table order.
-                foreach (OOJNIProject.ThisConstructorRow row in ctrnodes)
+                foreach (OOJNIProject.ThisConstructorRow row in ctrRows)
                 {
                     // Only public constructors, or ones with no modifier bits at all, are
                     // candidates. For example, a constructor with modifiers 0x0004 never appears,
@@ -553,9 +553,9 @@ namespace OOJNIAddIn
             }
 
             // build nodes of methods
-            OOJNIProject.ThisMethodRow[] mthnodes = (OOJNIProject.ThisMethodRow[])(project.ThisMethod.Select("className='" + clazz + "'"));
+            OOJNIProject.ThisMethodRow[] mthRows = (OOJNIProject.ThisMethodRow[])(project.ThisMethod.Select("className='" + clazz + "'"));
             removeNodes.Clear();
-            if (mthnodes.Length > 0)
+            if (mthRows.Length > 0)
             {
                 TreeNode[] parentNodes = treeMembers.Nodes.Find(strMethods, false);
                 TreeNode nodeMethods;
@@ -568,8 +568,8 @@ namespace OOJNIAddIn
                     nodeMethods.Name = strMethods;
                 }
                 int checkCount = 0;
-                Array.Sort(mthnodes, comparer);
-                foreach (OOJNIProject.ThisMethodRow row in mthnodes)
+                Array.Sort(mthRows, comparer);
+                foreach (OOJNIProject.ThisMethodRow row in mthRows)
                 {
                     // When the class implements its natives, methods with bit 0x0100 set are
                     // skipped. Their existing nodes are not removed by this loop.
@@ -667,8 +667,8 @@ namespace OOJNIAddIn
                 nodeClassGroup.ImageIndex = (classRow.isInterface ? 9 : 10);
 
                 // build nodes of inherited constants
-                OOJNIProject.ThisConstantRow[] cntnodes = (OOJNIProject.ThisConstantRow[])(project.ThisConstant.Select("className='" + rowBaseClass.name + "'"));
-                if (cntnodes.Length > 0)
+                OOJNIProject.ThisConstantRow[] cntRows = (OOJNIProject.ThisConstantRow[])(project.ThisConstant.Select("className='" + rowBaseClass.name + "'"));
+                if (cntRows.Length > 0)
                 {
                     TreeNode[] parentNodes = nodeClassGroup.Nodes.Find(strConstants, true);
                     if (parentNodes.Length > 0)
@@ -681,15 +681,15 @@ namespace OOJNIAddIn
                     // Each section keeps its own count, and checkCount only counts nodes created
                     // in this call.
                     int checkCount = 0;
-                    OOJNIProject.ThisConstantRow[] drvCnstNodes = JavaByteCode.JClass2XMLCoverter.GetDerivedConstants(project, currClass, rowBaseClass.name);
+                    OOJNIProject.ThisConstantRow[] drvCnstRows = JavaByteCode.JClass2XMLCoverter.GetDerivedConstants(project, currClass, rowBaseClass.name);
                     traceDerived.Clear();
-                    foreach (OOJNIProject.ThisConstantRow row in drvCnstNodes)
+                    foreach (OOJNIProject.ThisConstantRow row in drvCnstRows)
                         traceDerived.Add(row.name + row.signature, true);
                     // The stamp restarts at 0 in each section and records the sorted display
                     // position, passed on to NodeData.
                     orderByStamp = 0;
-                    Array.Sort(cntnodes, comparer);
-                    foreach (OOJNIProject.ThisConstantRow row in cntnodes)
+                    Array.Sort(cntRows, comparer);
+                    foreach (OOJNIProject.ThisConstantRow row in cntRows)
                     {
                         // Searches the whole tree, so a member already shown by the own class or
                         // by an earlier base class is hidden here. The first occurrence wins.
@@ -729,9 +729,9 @@ namespace OOJNIAddIn
                 }
 
                 // build nodes of inherited fields
-                OOJNIProject.ThisFieldRow[] fldnodes = (OOJNIProject.ThisFieldRow[])(project.ThisField.Select("className='" + rowBaseClass.name + "'"));
+                OOJNIProject.ThisFieldRow[] fldRows = (OOJNIProject.ThisFieldRow[])(project.ThisField.Select("className='" + rowBaseClass.name + "'"));
                 removeNodes.Clear();
-                if (fldnodes.Length > 0)
+                if (fldRows.Length > 0)
                 {
                     TreeNode[] parentNodes = nodeClassGroup.Nodes.Find(strFields, true);
                     if (parentNodes.Length > 0)
@@ -742,13 +742,13 @@ namespace OOJNIAddIn
                         nodeFields.Name = strFields;
                     }
                     int checkCount = 0;
-                    OOJNIProject.ThisFieldRow[] drvFldNodes = JavaByteCode.JClass2XMLCoverter.GetDerivedFields(project, currClass, rowBaseClass.name);
+                    OOJNIProject.ThisFieldRow[] drvFldRows = JavaByteCode.JClass2XMLCoverter.GetDerivedFields(project, currClass, rowBaseClass.name);
                     traceDerived.Clear();
-                    foreach (OOJNIProject.ThisFieldRow row in drvFldNodes)
+                    foreach (OOJNIProject.ThisFieldRow row in drvFldRows)
                         traceDerived.Add(row.name + row.signature, true);
                     orderByStamp = 0;
-                    Array.Sort(fldnodes, comparer);
-                    foreach (OOJNIProject.ThisFieldRow row in fldnodes)
+                    Array.Sort(fldRows, comparer);
+                    foreach (OOJNIProject.ThisFieldRow row in fldRows)
                     {
                         if (treeMembers.Nodes.Find(row.name + row.signature, true).Length != 0)
                             continue;
@@ -783,9 +783,9 @@ namespace OOJNIAddIn
                 }
 
                 // build nodes of derived-class methods
-                OOJNIProject.ThisMethodRow[] mthnodes = (OOJNIProject.ThisMethodRow[])(project.ThisMethod.Select("className='" + rowBaseClass.name + "'"));
+                OOJNIProject.ThisMethodRow[] mthRows = (OOJNIProject.ThisMethodRow[])(project.ThisMethod.Select("className='" + rowBaseClass.name + "'"));
                 removeNodes.Clear();
-                if (mthnodes.Length > 0)
+                if (mthRows.Length > 0)
                 {
                     TreeNode[] parentNodes = nodeClassGroup.Nodes.Find(strMethods, true);
                     if (parentNodes.Length > 0)
@@ -796,13 +796,13 @@ namespace OOJNIAddIn
                         nodeMethods.Name = strMethods;
                     }
                     int checkCount = 0;
-                    OOJNIProject.ThisMethodRow[] drvMthNodes = JavaByteCode.JClass2XMLCoverter.GetDerivedMethods(project, currClass, rowBaseClass.name);
+                    OOJNIProject.ThisMethodRow[] drvMthRows = JavaByteCode.JClass2XMLCoverter.GetDerivedMethods(project, currClass, rowBaseClass.name);
                     traceDerived.Clear();
-                    foreach (OOJNIProject.ThisMethodRow row in drvMthNodes)
+                    foreach (OOJNIProject.ThisMethodRow row in drvMthRows)
                         traceDerived.Add(row.name + row.signature, true);
                     orderByStamp = 0;
-                    Array.Sort(mthnodes, comparer);
-                    foreach (OOJNIProject.ThisMethodRow row in mthnodes)
+                    Array.Sort(mthRows, comparer);
+                    foreach (OOJNIProject.ThisMethodRow row in mthRows)
                     {
                         if (treeMembers.Nodes.Find(row.name + row.signature, true).Length != 0)
                             continue;
