@@ -309,13 +309,13 @@ namespace OOJNIAddIn
 
             int IComparer.Compare(Object x, Object y)
             {
-                String m_x = "";
-                String m_y = "";
-                m_x = (string)x.GetType().GetProperty("name").GetValue(x, null);
-                m_y = (string)y.GetType().GetProperty("name").GetValue(y, null);
+                String nameX = "";
+                String nameY = "";
+                nameX = (string)x.GetType().GetProperty("name").GetValue(x, null);
+                nameY = (string)y.GetType().GetProperty("name").GetValue(y, null);
 
                 // Ties between overloads keep no defined order, because Array.Sort is not stable.
-                return new System.Collections.CaseInsensitiveComparer().Compare(m_x, m_y);
+                return new System.Collections.CaseInsensitiveComparer().Compare(nameX, nameY);
             }
             #endregion
         }
