@@ -414,7 +414,7 @@ namespace OOJNIAddIn
                             // Picks the icon from the access bits in priority order: private 0x02
                             // gives 6, protected 0x04 gives 7, public 0x01 gives 8, and none gives
                             // 5.
-                            node.ImageIndex = ((row.modifiers & 0x02) != 0 ? 6 : ((row.modifiers & 0x04) != 0 ? 7 : ((row.modifiers & 0x01) != 0 ? 8 : 5)));
+                            node.ImageIndex = ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PRIVATE) != 0 ? 6 : ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PROTECTED) != 0 ? 7 : ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PUBLIC) != 0 ? 8 : 5)));
                             node.Name = row.name + row.signature;
                             node.Checked = row.selected;
                             node.Tag = new NodeData(project, clazz, row);
@@ -471,7 +471,7 @@ namespace OOJNIAddIn
                             TreeNode node = nodeFields.Nodes.Add(JavaByteCode.JClass2XMLCoverter.Decompile(row));
                             // Same icon mapping as constants: private 6, protected 7, public 8,
                             // other 5.
-                            node.ImageIndex = ((row.modifiers & 0x02) != 0 ? 6 : ((row.modifiers & 0x04) != 0 ? 7 : ((row.modifiers & 0x01) != 0 ? 8 : 5)));
+                            node.ImageIndex = ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PRIVATE) != 0 ? 6 : ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PROTECTED) != 0 ? 7 : ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PUBLIC) != 0 ? 8 : 5)));
                             node.Name = row.name + row.signature;
                             node.Checked = row.selected;
                             node.Tag = new NodeData(project, clazz, row);
@@ -516,7 +516,7 @@ namespace OOJNIAddIn
                     // Only public constructors, or ones with no modifier bits at all, are
                     // candidates. For example, a constructor with modifiers 0x0004 never appears,
                     // whatever the filters say.
-                    if ((row.modifiers & 0x01) != 0 || row.modifiers == 0)
+                    if ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PUBLIC) != 0 || row.modifiers == 0)
                     {
                         // Constructor rows have no name, so the key is "<init>" plus the
                         // signature.
@@ -528,7 +528,7 @@ namespace OOJNIAddIn
                                 TreeNode node = nodeConstructors.Nodes.Add(JavaByteCode.JClass2XMLCoverter.Decompile(row));
                                 // Methods and constructors use icons 2 (private), 3 (protected), 4
                                 // (public) and 1 (other).
-                                node.ImageIndex = ((row.modifiers & 0x02) != 0 ? 2 : ((row.modifiers & 0x04) != 0 ? 3 : ((row.modifiers & 0x01) != 0 ? 4 : 1)));
+                                node.ImageIndex = ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PRIVATE) != 0 ? 2 : ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PROTECTED) != 0 ? 3 : ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PUBLIC) != 0 ? 4 : 1)));
                                 node.Name = "<init>" + row.signature;
                                 node.Checked = row.selected;
                                 node.Tag = new NodeData(project, clazz, row);
@@ -573,7 +573,7 @@ namespace OOJNIAddIn
                 {
                     // When the class implements its natives, methods with bit 0x0100 set are
                     // skipped. Their existing nodes are not removed by this loop.
-                    if (clazzRow.implementNatives && (row.modifiers & 0x0100) != 0)
+                    if (clazzRow.implementNatives && (row.modifiers & JavaByteCode.BytecodeParser.ACC_NATIVE) != 0)
                         continue;
 
                     TreeNode[] nodes = nodeMethods.Nodes.Find(row.name + row.signature, true);
@@ -582,7 +582,7 @@ namespace OOJNIAddIn
                         if (nodes.Length == 0)
                         {
                             TreeNode node = nodeMethods.Nodes.Add(JavaByteCode.JClass2XMLCoverter.Decompile(row));
-                            node.ImageIndex = ((row.modifiers & 0x02) != 0 ? 2 : ((row.modifiers & 0x04) != 0 ? 3 : ((row.modifiers & 0x01) != 0 ? 4 : 1)));
+                            node.ImageIndex = ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PRIVATE) != 0 ? 2 : ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PROTECTED) != 0 ? 3 : ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PUBLIC) != 0 ? 4 : 1)));
                             node.Name = row.name + row.signature;
                             node.Checked = row.selected;
                             node.Tag = new NodeData(project, clazz, row);
@@ -702,7 +702,7 @@ namespace OOJNIAddIn
                             if (nodes.Length == 0)
                             {
                                 TreeNode node = nodeConstants.Nodes.Add(JavaByteCode.JClass2XMLCoverter.Decompile(row));
-                                node.ImageIndex = ((row.modifiers & 0x02) != 0 ? 6 : ((row.modifiers & 0x04) != 0 ? 7 : ((row.modifiers & 0x01) != 0 ? 8 : 5)));
+                                node.ImageIndex = ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PRIVATE) != 0 ? 6 : ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PROTECTED) != 0 ? 7 : ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PUBLIC) != 0 ? 8 : 5)));
                                 node.Name = row.name + row.signature;
                                 node.Checked = traceDerived.ContainsKey(row.name + row.signature);
                                 node.Tag = new NodeData(project, currClass, row, orderByStamp++, clazz);
@@ -759,7 +759,7 @@ namespace OOJNIAddIn
                             if (nodes.Length == 0)
                             {
                                 TreeNode node = nodeFields.Nodes.Add(JavaByteCode.JClass2XMLCoverter.Decompile(row));
-                                node.ImageIndex = ((row.modifiers & 0x02) != 0 ? 6 : ((row.modifiers & 0x04) != 0 ? 7 : ((row.modifiers & 0x01) != 0 ? 8 : 5)));
+                                node.ImageIndex = ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PRIVATE) != 0 ? 6 : ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PROTECTED) != 0 ? 7 : ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PUBLIC) != 0 ? 8 : 5)));
                                 node.Name = row.name + row.signature;
                                 node.Checked = traceDerived.ContainsKey(row.name + row.signature);
                                 node.Tag = new NodeData(project, currClass, row, orderByStamp++, clazz);
@@ -813,7 +813,7 @@ namespace OOJNIAddIn
                             if (nodes.Length == 0)
                             {
                                 TreeNode node = nodeMethods.Nodes.Add(JavaByteCode.JClass2XMLCoverter.Decompile(row));
-                                node.ImageIndex = ((row.modifiers & 0x02) != 0 ? 2 : ((row.modifiers & 0x04) != 0 ? 3 : ((row.modifiers & 0x01) != 0 ? 4 : 1)));
+                                node.ImageIndex = ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PRIVATE) != 0 ? 2 : ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PROTECTED) != 0 ? 3 : ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PUBLIC) != 0 ? 4 : 1)));
                                 node.Name = row.name + row.signature;
                                 node.Checked = traceDerived.ContainsKey(row.name + row.signature);
                                 node.Tag = new NodeData(project, currClass, row, orderByStamp++, clazz);
@@ -875,8 +875,8 @@ namespace OOJNIAddIn
         /// </summary>
         private bool Filter(OOJNIProject.ThisConstantRow cnt, bool cntPrivate, bool cntProtected, bool cntInternal)
         {
-            if (((cntPrivate && (cnt.modifiers & 0x02) != 0) ||
-                 (cntProtected && (cnt.modifiers & 0x04) != 0) ||
+            if (((cntPrivate && (cnt.modifiers & JavaByteCode.BytecodeParser.ACC_PRIVATE) != 0) ||
+                 (cntProtected && (cnt.modifiers & JavaByteCode.BytecodeParser.ACC_PROTECTED) != 0) ||
                  (cntInternal && (cnt.modifiers & 0x07) == 0)))
                 return false;
             return true;
@@ -884,8 +884,8 @@ namespace OOJNIAddIn
 
         private bool Filter(OOJNIProject.ThisFieldRow fld, bool fldPrivate, bool fldProtected, bool fldInternal)
         {
-            if (((fldPrivate && (fld.modifiers & 0x02) != 0) ||
-                 (fldProtected && (fld.modifiers & 0x04) != 0) ||
+            if (((fldPrivate && (fld.modifiers & JavaByteCode.BytecodeParser.ACC_PRIVATE) != 0) ||
+                 (fldProtected && (fld.modifiers & JavaByteCode.BytecodeParser.ACC_PROTECTED) != 0) ||
                  (fldInternal && (fld.modifiers & 0x07) == 0)))
                 return false;
             return true;
@@ -893,8 +893,8 @@ namespace OOJNIAddIn
 
         private bool Filter(OOJNIProject.ThisConstructorRow ctr, bool ctrPrivate, bool ctrProtected, bool ctrInternal)
         {
-            if (((ctrPrivate && (ctr.modifiers & 0x02) != 0) ||
-                 (ctrProtected && (ctr.modifiers & 0x04) != 0) ||
+            if (((ctrPrivate && (ctr.modifiers & JavaByteCode.BytecodeParser.ACC_PRIVATE) != 0) ||
+                 (ctrProtected && (ctr.modifiers & JavaByteCode.BytecodeParser.ACC_PROTECTED) != 0) ||
                  (ctrInternal && (ctr.modifiers & 0x07) == 0)))
                 return false;
             return true;
@@ -902,8 +902,8 @@ namespace OOJNIAddIn
 
         private bool Filter(OOJNIProject.ThisMethodRow mth, bool mthPrivate, bool mthProtected, bool mthInternal)
         {
-            if (((mthPrivate && (mth.modifiers & 0x02) != 0) ||
-                 (mthProtected && (mth.modifiers & 0x04) != 0) ||
+            if (((mthPrivate && (mth.modifiers & JavaByteCode.BytecodeParser.ACC_PRIVATE) != 0) ||
+                 (mthProtected && (mth.modifiers & JavaByteCode.BytecodeParser.ACC_PROTECTED) != 0) ||
                  (mthInternal && (mth.modifiers & 0x07) == 0)))
                 return false;
             return true;
