@@ -222,14 +222,14 @@ public class CodeDOMBuiler
 	{
 		if (!FirstTime(done, row.name + row.signature, row.modifiers))
 			return;
-		bool isStatic = (row.modifiers & 0x0008) != 0;
+		bool isStatic = (row.modifiers & BytecodeParser.ACC_STATIC) != 0;
 		CodeMemberProperty property = new CodeMemberProperty();
 		property.Name = MemberName(row.name, row.signature);
 		property.Type = TypeOf(row.signature);
 		property.Attributes = MemberAttributes.Public | (isStatic ? MemberAttributes.Static : MemberAttributes.Final);
 		property.GetStatements.Add(new CodeMethodReturnStatement(
 			JniCall(isStatic ? "GetStaticField" : "GetField", property.Type, isStatic, row.className, row.name, row.signature)));
-		if ((row.modifiers & 0x0010) == 0)
+		if ((row.modifiers & BytecodeParser.ACC_FINAL) == 0)
 			property.SetStatements.Add(new CodeExpressionStatement(JniCall(isStatic ? "SetStaticField" : "SetField", null,
 				isStatic, row.className, row.name, row.signature, new CodePropertySetValueReferenceExpression())));
 		type.Members.Add(property);
@@ -251,7 +251,7 @@ public class CodeDOMBuiler
 	{
 		if (!FirstTime(done, row.name + row.signature, row.modifiers))
 			return;
-		bool isStatic = (row.modifiers & 0x0008) != 0;
+		bool isStatic = (row.modifiers & BytecodeParser.ACC_STATIC) != 0;
 		CodeMemberMethod method = new CodeMemberMethod();
 		method.Name = MemberName(row.name, row.signature);
 		method.Attributes = MemberAttributes.Public | (isStatic ? MemberAttributes.Static : MemberAttributes.Final);
