@@ -365,7 +365,7 @@ namespace OOJNIAddIn
 							DataRow[] findRows = jvmTable.Select("jrepath = '"+(jrepath ?? "").Replace("'", "''")+"'");
 							if(findRows.Length==0 && jrepath!=null && jrepath.Length>0 && Directory.Exists(jrepath))
 							{
-								bool flag = false;
+								bool use = false;
 								// The registry's CurrentVersion is checked only when no row was
 								// checked by the project.
 								if(curJVMIndex==-1 && currVersion!=null && currVersion.Length>0 && subKeyNames[i] == currVersion) 
@@ -373,9 +373,9 @@ namespace OOJNIAddIn
 									// Here curJVMIndex takes the subkey index, not a row index.
 									curJVMIndex = i;
 									curJVMFlag = true;
-									flag = true;
+									use = true;
 								}
-								jvmTable.AddJVMRow(flag, subKeyNames[i], provider, jdkpath, jrepath, true);
+								jvmTable.AddJVMRow(use, subKeyNames[i], provider, jdkpath, jrepath, true);
 							}
 							jreSubKey.Close();
 						}
