@@ -327,7 +327,6 @@ namespace OOJNIAddIn
 		/// </summary>
 		internal void loadJVMs(OOJNIProject jniProject, string provider, string jdkKeyPath, string jreKeyPath)
 		{
-			bool curJVMFlag = false;
 			RegistryKey jdkKey = Registry.LocalMachine.OpenSubKey(jdkKeyPath);
 			RegistryKey jreKey = Registry.LocalMachine.OpenSubKey(jreKeyPath);
 			OOJNIProject.JVMDataTable jvmTable = new OOJNIProject.JVMDataTable();
@@ -372,7 +371,6 @@ namespace OOJNIAddIn
 								{
 									// Here curJVMIndex takes the subkey index, not a row index.
 									curJVMIndex = i;
-									curJVMFlag = true;
 									use = true;
 								}
 								jvmTable.AddJVMRow(use, subKeyNames[i], provider, jdkpath, jrepath, true);
@@ -396,7 +394,6 @@ namespace OOJNIAddIn
 				{
 					jniProject.JVM[0].use = true;
 					curJVMIndex = 0;
-					curJVMFlag = true;
 				}
 				jreKey.Close();
 			}
@@ -460,7 +457,6 @@ namespace OOJNIAddIn
 				ProjectItem [] prjItems = new ProjectItem[prj.ProjectItems.Count];
 				for(int i=1; i<=prj.ProjectItems.Count; i++)
 				{
-					string prjStr = prj.ProjectItems.Item(i).Name;
 					if(filesToRemove.Contains(prj.ProjectItems.Item(i).Name) ||
 					   prj.ProjectItems.Item(i).Name == "ClassReferenceStubs."+JavaByteCode.CodeDOMBuiler.GetCodeDomProvider().FileExtension)
 						prjItems[i-1] = prj.ProjectItems.Item(i);
