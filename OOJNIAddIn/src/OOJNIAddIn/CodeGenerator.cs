@@ -59,7 +59,7 @@ namespace OOJNIAddIn
                 // added.
                 lb = dlg.JniProject.Last_Build[0];
 
-                // Add a reference to Jni.Net.2.0
+                // Add a reference to oojni.net20
                 DTE2 dTEApp = dlg.DTEApplication;
 
                 // ActiveSolutionProjects returns an object that is an array of projects. Only the
@@ -931,7 +931,7 @@ namespace OOJNIAddIn
 
                 // The project settings are written even when no class was selected. The name is
                 // the project name plus JniProjExt, for example C:\Proj and MyApp with extension
-                // .ojp giving C:\Proj\MyApp.ojp.
+                // .jniprj giving C:\Proj\MyApp.jniprj.
                 dlg.JniProject.WriteXml(Path.Combine(dlg.PrjPath, dlg.PrjName + dlg.JniProjExt));
             }
             catch (Exception e)
