@@ -309,13 +309,13 @@ namespace OOJNIAddIn
 
             int IComparer.Compare(Object x, Object y)
             {
-                String m_x = "";
-                String m_y = "";
-                m_x = (string)x.GetType().GetProperty("name").GetValue(x, null);
-                m_y = (string)y.GetType().GetProperty("name").GetValue(y, null);
+                String nameX = "";
+                String nameY = "";
+                nameX = (string)x.GetType().GetProperty("name").GetValue(x, null);
+                nameY = (string)y.GetType().GetProperty("name").GetValue(y, null);
 
                 // Ties between overloads keep no defined order, because Array.Sort is not stable.
-                return new System.Collections.CaseInsensitiveComparer().Compare(m_x, m_y);
+                return new System.Collections.CaseInsensitiveComparer().Compare(nameX, nameY);
             }
             #endregion
         }
@@ -382,8 +382,8 @@ namespace OOJNIAddIn
             OOJNIProject.ClassInfoRow clazzRow = (OOJNIProject.ClassInfoRow)(project.ClassInfo.Select("name='" + clazz + "'")[0]);
             ArrayList removeNodes = new ArrayList();
             // build nodes of constants
-            OOJNIProject.ThisConstantRow[] cntnodes = (OOJNIProject.ThisConstantRow[])(project.ThisConstant.Select("className='" + clazz + "'"));
-            if (cntnodes.Length > 0)
+            OOJNIProject.ThisConstantRow[] cntRows = (OOJNIProject.ThisConstantRow[])(project.ThisConstant.Select("className='" + clazz + "'"));
+            if (cntRows.Length > 0)
             {
                 // Only the top level is searched: the groups of each base class inside Derived
                 // Members have the same names.
@@ -400,8 +400,8 @@ namespace OOJNIAddIn
                 // Counts selected rows that pass the filter, whether their node was new or reused.
                 // The group shows checked only when every visible child is selected.
                 int checkCount = 0;
-                Array.Sort(cntnodes, comparer);
-                foreach (OOJNIProject.ThisConstantRow row in cntnodes)
+                Array.Sort(cntRows, comparer);
+                foreach (OOJNIProject.ThisConstantRow row in cntRows)
                 {
                     // Node keys are name + signature, for example "size" + "()I" gives "size()I".
                     // This keeps overloads apart.
@@ -414,7 +414,7 @@ namespace OOJNIAddIn
                             // Picks the icon from the access bits in priority order: private 0x02
                             // gives 6, protected 0x04 gives 7, public 0x01 gives 8, and none gives
                             // 5.
-                            node.ImageIndex = ((row.modifiers & 0x02) != 0 ? 6 : ((row.modifiers & 0x04) != 0 ? 7 : ((row.modifiers & 0x01) != 0 ? 8 : 5)));
+                            node.ImageIndex = ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PRIVATE) != 0 ? 6 : ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PROTECTED) != 0 ? 7 : ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PUBLIC) != 0 ? 8 : 5)));
                             node.Name = row.name + row.signature;
                             node.Checked = row.selected;
                             node.Tag = new NodeData(project, clazz, row);
@@ -428,9 +428,9 @@ namespace OOJNIAddIn
 
                 // Removal is deferred to here so the tree is not changed while the loop looks up
                 // nodes.
-                foreach (Object obj in removeNodes)
+                foreach (Object item in removeNodes)
                 {
-                    TreeNode node = (TreeNode)obj;
+                    TreeNode node = (TreeNode)item;
                     nodeConstants.Nodes.Remove(node);
                 }
                 // The flag keeps AfterCheck from pushing the group state down onto every child.
@@ -444,10 +444,10 @@ namespace OOJNIAddIn
             }
 
             // build nodes of fields
-            OOJNIProject.ThisFieldRow[] fldnodes = (OOJNIProject.ThisFieldRow[])(project.ThisField.Select("className='" + clazz + "'"));
+            OOJNIProject.ThisFieldRow[] fldRows = (OOJNIProject.ThisFieldRow[])(project.ThisField.Select("className='" + clazz + "'"));
             // The removal list is shared between sections and must be cleared before each one.
             removeNodes.Clear();
-            if (fldnodes.Length > 0)
+            if (fldRows.Length > 0)
             {
                 TreeNode[] parentNodes = treeMembers.Nodes.Find(strFields, false);
                 TreeNode nodeFields;
@@ -460,8 +460,8 @@ namespace OOJNIAddIn
                     nodeFields.Name = strFields;
                 }
                 int checkCount = 0;
-                Array.Sort(fldnodes, comparer);
-                foreach (OOJNIProject.ThisFieldRow row in fldnodes)
+                Array.Sort(fldRows, comparer);
+                foreach (OOJNIProject.ThisFieldRow row in fldRows)
                 {
                     TreeNode[] nodes = nodeFields.Nodes.Find(row.name + row.signature, true);
                     if (Filter(row, fldPrivateCB.Checked, fldProtectedCB.Checked, fldInternalCB.Checked))
@@ -471,7 +471,7 @@ namespace OOJNIAddIn
                             TreeNode node = nodeFields.Nodes.Add(JavaByteCode.JClass2XMLCoverter.Decompile(row));
                             // Same icon mapping as constants: private 6, protected 7, public 8,
                             // other 5.
-                            node.ImageIndex = ((row.modifiers & 0x02) != 0 ? 6 : ((row.modifiers & 0x04) != 0 ? 7 : ((row.modifiers & 0x01) != 0 ? 8 : 5)));
+                            node.ImageIndex = ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PRIVATE) != 0 ? 6 : ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PROTECTED) != 0 ? 7 : ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PUBLIC) != 0 ? 8 : 5)));
                             node.Name = row.name + row.signature;
                             node.Checked = row.selected;
                             node.Tag = new NodeData(project, clazz, row);
@@ -482,9 +482,9 @@ namespace OOJNIAddIn
                     else if (nodes.Length > 0)
                         removeNodes.Add(nodes[0]);
                 }
-                foreach (Object obj in removeNodes)
+                foreach (Object item in removeNodes)
                 {
-                    TreeNode node = (TreeNode)obj;
+                    TreeNode node = (TreeNode)item;
                     nodeFields.Nodes.Remove(node);
                 }
                 skipCheckProcessing = true;
@@ -495,9 +495,9 @@ namespace OOJNIAddIn
             }
 
             // build nodes of constructors
-            OOJNIProject.ThisConstructorRow[] ctrnodes = (OOJNIProject.ThisConstructorRow[])(project.ThisConstructor.Select("className='" + clazz + "'"));
+            OOJNIProject.ThisConstructorRow[] ctrRows = (OOJNIProject.ThisConstructorRow[])(project.ThisConstructor.Select("className='" + clazz + "'"));
             removeNodes.Clear();
-            if (ctrnodes.Length > 0)
+            if (ctrRows.Length > 0)
             {
                 TreeNode[] parentNodes = treeMembers.Nodes.Find(strConstructors, true);
                 TreeNode nodeConstructors;
@@ -511,12 +511,12 @@ namespace OOJNIAddIn
                 }
                 int checkCount = 0;
                 // Constructors are not sorted, so they stay in table order.
-                foreach (OOJNIProject.ThisConstructorRow row in ctrnodes)
+                foreach (OOJNIProject.ThisConstructorRow row in ctrRows)
                 {
                     // Only public constructors, or ones with no modifier bits at all, are
                     // candidates. For example, a constructor with modifiers 0x0004 never appears,
                     // whatever the filters say.
-                    if ((row.modifiers & 0x01) != 0 || row.modifiers == 0)
+                    if ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PUBLIC) != 0 || row.modifiers == 0)
                     {
                         // Constructor rows have no name, so the key is "<init>" plus the
                         // signature.
@@ -528,7 +528,7 @@ namespace OOJNIAddIn
                                 TreeNode node = nodeConstructors.Nodes.Add(JavaByteCode.JClass2XMLCoverter.Decompile(row));
                                 // Methods and constructors use icons 2 (private), 3 (protected), 4
                                 // (public) and 1 (other).
-                                node.ImageIndex = ((row.modifiers & 0x02) != 0 ? 2 : ((row.modifiers & 0x04) != 0 ? 3 : ((row.modifiers & 0x01) != 0 ? 4 : 1)));
+                                node.ImageIndex = ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PRIVATE) != 0 ? 2 : ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PROTECTED) != 0 ? 3 : ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PUBLIC) != 0 ? 4 : 1)));
                                 node.Name = "<init>" + row.signature;
                                 node.Checked = row.selected;
                                 node.Tag = new NodeData(project, clazz, row);
@@ -540,9 +540,9 @@ namespace OOJNIAddIn
                             removeNodes.Add(nodes[0]);
                     }
                 }
-                foreach (Object obj in removeNodes)
+                foreach (Object item in removeNodes)
                 {
-                    TreeNode node = (TreeNode)obj;
+                    TreeNode node = (TreeNode)item;
                     nodeConstructors.Nodes.Remove(node);
                 }
                 skipCheckProcessing = true;
@@ -553,9 +553,9 @@ namespace OOJNIAddIn
             }
 
             // build nodes of methods
-            OOJNIProject.ThisMethodRow[] mthnodes = (OOJNIProject.ThisMethodRow[])(project.ThisMethod.Select("className='" + clazz + "'"));
+            OOJNIProject.ThisMethodRow[] mthRows = (OOJNIProject.ThisMethodRow[])(project.ThisMethod.Select("className='" + clazz + "'"));
             removeNodes.Clear();
-            if (mthnodes.Length > 0)
+            if (mthRows.Length > 0)
             {
                 TreeNode[] parentNodes = treeMembers.Nodes.Find(strMethods, false);
                 TreeNode nodeMethods;
@@ -568,12 +568,12 @@ namespace OOJNIAddIn
                     nodeMethods.Name = strMethods;
                 }
                 int checkCount = 0;
-                Array.Sort(mthnodes, comparer);
-                foreach (OOJNIProject.ThisMethodRow row in mthnodes)
+                Array.Sort(mthRows, comparer);
+                foreach (OOJNIProject.ThisMethodRow row in mthRows)
                 {
                     // When the class implements its natives, methods with bit 0x0100 set are
                     // skipped. Their existing nodes are not removed by this loop.
-                    if (clazzRow.implementNatives && (row.modifiers & 0x0100) != 0)
+                    if (clazzRow.implementNatives && (row.modifiers & JavaByteCode.BytecodeParser.ACC_NATIVE) != 0)
                         continue;
 
                     TreeNode[] nodes = nodeMethods.Nodes.Find(row.name + row.signature, true);
@@ -582,7 +582,7 @@ namespace OOJNIAddIn
                         if (nodes.Length == 0)
                         {
                             TreeNode node = nodeMethods.Nodes.Add(JavaByteCode.JClass2XMLCoverter.Decompile(row));
-                            node.ImageIndex = ((row.modifiers & 0x02) != 0 ? 2 : ((row.modifiers & 0x04) != 0 ? 3 : ((row.modifiers & 0x01) != 0 ? 4 : 1)));
+                            node.ImageIndex = ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PRIVATE) != 0 ? 2 : ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PROTECTED) != 0 ? 3 : ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PUBLIC) != 0 ? 4 : 1)));
                             node.Name = row.name + row.signature;
                             node.Checked = row.selected;
                             node.Tag = new NodeData(project, clazz, row);
@@ -593,9 +593,9 @@ namespace OOJNIAddIn
                     else if (nodes.Length > 0)
                         removeNodes.Add(nodes[0]);
                 }
-                foreach (Object obj in removeNodes)
+                foreach (Object item in removeNodes)
                 {
-                    TreeNode node = (TreeNode)obj;
+                    TreeNode node = (TreeNode)item;
                     nodeMethods.Nodes.Remove(node);
                 }
                 skipCheckProcessing = true;
@@ -667,8 +667,8 @@ namespace OOJNIAddIn
                 nodeClassGroup.ImageIndex = (classRow.isInterface ? 9 : 10);
 
                 // build nodes of inherited constants
-                OOJNIProject.ThisConstantRow[] cntnodes = (OOJNIProject.ThisConstantRow[])(project.ThisConstant.Select("className='" + rowBaseClass.name + "'"));
-                if (cntnodes.Length > 0)
+                OOJNIProject.ThisConstantRow[] cntRows = (OOJNIProject.ThisConstantRow[])(project.ThisConstant.Select("className='" + rowBaseClass.name + "'"));
+                if (cntRows.Length > 0)
                 {
                     TreeNode[] parentNodes = nodeClassGroup.Nodes.Find(strConstants, true);
                     if (parentNodes.Length > 0)
@@ -681,15 +681,15 @@ namespace OOJNIAddIn
                     // Each section keeps its own count, and checkCount only counts nodes created
                     // in this call.
                     int checkCount = 0;
-                    OOJNIProject.ThisConstantRow[] drvCnstNodes = JavaByteCode.JClass2XMLCoverter.GetDerivedConstants(project, currClass, rowBaseClass.name);
+                    OOJNIProject.ThisConstantRow[] drvCnstRows = JavaByteCode.JClass2XMLCoverter.GetDerivedConstants(project, currClass, rowBaseClass.name);
                     traceDerived.Clear();
-                    foreach (OOJNIProject.ThisConstantRow row in drvCnstNodes)
+                    foreach (OOJNIProject.ThisConstantRow row in drvCnstRows)
                         traceDerived.Add(row.name + row.signature, true);
                     // The stamp restarts at 0 in each section and records the sorted display
                     // position, passed on to NodeData.
                     orderByStamp = 0;
-                    Array.Sort(cntnodes, comparer);
-                    foreach (OOJNIProject.ThisConstantRow row in cntnodes)
+                    Array.Sort(cntRows, comparer);
+                    foreach (OOJNIProject.ThisConstantRow row in cntRows)
                     {
                         // Searches the whole tree, so a member already shown by the own class or
                         // by an earlier base class is hidden here. The first occurrence wins.
@@ -702,7 +702,7 @@ namespace OOJNIAddIn
                             if (nodes.Length == 0)
                             {
                                 TreeNode node = nodeConstants.Nodes.Add(JavaByteCode.JClass2XMLCoverter.Decompile(row));
-                                node.ImageIndex = ((row.modifiers & 0x02) != 0 ? 6 : ((row.modifiers & 0x04) != 0 ? 7 : ((row.modifiers & 0x01) != 0 ? 8 : 5)));
+                                node.ImageIndex = ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PRIVATE) != 0 ? 6 : ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PROTECTED) != 0 ? 7 : ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PUBLIC) != 0 ? 8 : 5)));
                                 node.Name = row.name + row.signature;
                                 node.Checked = traceDerived.ContainsKey(row.name + row.signature);
                                 node.Tag = new NodeData(project, currClass, row, orderByStamp++, clazz);
@@ -714,9 +714,9 @@ namespace OOJNIAddIn
                             removeNodes.Add(nodes[0]);
                     }
 
-                    foreach (Object obj in removeNodes)
+                    foreach (Object item in removeNodes)
                     {
-                        TreeNode node = (TreeNode)obj;
+                        TreeNode node = (TreeNode)item;
                         nodeConstants.Nodes.Remove(node);
                     }
                     skipCheckProcessing = true;
@@ -729,9 +729,9 @@ namespace OOJNIAddIn
                 }
 
                 // build nodes of inherited fields
-                OOJNIProject.ThisFieldRow[] fldnodes = (OOJNIProject.ThisFieldRow[])(project.ThisField.Select("className='" + rowBaseClass.name + "'"));
+                OOJNIProject.ThisFieldRow[] fldRows = (OOJNIProject.ThisFieldRow[])(project.ThisField.Select("className='" + rowBaseClass.name + "'"));
                 removeNodes.Clear();
-                if (fldnodes.Length > 0)
+                if (fldRows.Length > 0)
                 {
                     TreeNode[] parentNodes = nodeClassGroup.Nodes.Find(strFields, true);
                     if (parentNodes.Length > 0)
@@ -742,13 +742,13 @@ namespace OOJNIAddIn
                         nodeFields.Name = strFields;
                     }
                     int checkCount = 0;
-                    OOJNIProject.ThisFieldRow[] drvFldNodes = JavaByteCode.JClass2XMLCoverter.GetDerivedFields(project, currClass, rowBaseClass.name);
+                    OOJNIProject.ThisFieldRow[] drvFldRows = JavaByteCode.JClass2XMLCoverter.GetDerivedFields(project, currClass, rowBaseClass.name);
                     traceDerived.Clear();
-                    foreach (OOJNIProject.ThisFieldRow row in drvFldNodes)
+                    foreach (OOJNIProject.ThisFieldRow row in drvFldRows)
                         traceDerived.Add(row.name + row.signature, true);
                     orderByStamp = 0;
-                    Array.Sort(fldnodes, comparer);
-                    foreach (OOJNIProject.ThisFieldRow row in fldnodes)
+                    Array.Sort(fldRows, comparer);
+                    foreach (OOJNIProject.ThisFieldRow row in fldRows)
                     {
                         if (treeMembers.Nodes.Find(row.name + row.signature, true).Length != 0)
                             continue;
@@ -759,7 +759,7 @@ namespace OOJNIAddIn
                             if (nodes.Length == 0)
                             {
                                 TreeNode node = nodeFields.Nodes.Add(JavaByteCode.JClass2XMLCoverter.Decompile(row));
-                                node.ImageIndex = ((row.modifiers & 0x02) != 0 ? 6 : ((row.modifiers & 0x04) != 0 ? 7 : ((row.modifiers & 0x01) != 0 ? 8 : 5)));
+                                node.ImageIndex = ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PRIVATE) != 0 ? 6 : ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PROTECTED) != 0 ? 7 : ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PUBLIC) != 0 ? 8 : 5)));
                                 node.Name = row.name + row.signature;
                                 node.Checked = traceDerived.ContainsKey(row.name + row.signature);
                                 node.Tag = new NodeData(project, currClass, row, orderByStamp++, clazz);
@@ -770,9 +770,9 @@ namespace OOJNIAddIn
                         else if (nodes.Length > 0)
                             removeNodes.Add(nodes[0]);
                     }
-                    foreach (Object obj in removeNodes)
+                    foreach (Object item in removeNodes)
                     {
-                        TreeNode node = (TreeNode)obj;
+                        TreeNode node = (TreeNode)item;
                         nodeFields.Nodes.Remove(node);
                     }
                     skipCheckProcessing = true;
@@ -783,9 +783,9 @@ namespace OOJNIAddIn
                 }
 
                 // build nodes of derived-class methods
-                OOJNIProject.ThisMethodRow[] mthnodes = (OOJNIProject.ThisMethodRow[])(project.ThisMethod.Select("className='" + rowBaseClass.name + "'"));
+                OOJNIProject.ThisMethodRow[] mthRows = (OOJNIProject.ThisMethodRow[])(project.ThisMethod.Select("className='" + rowBaseClass.name + "'"));
                 removeNodes.Clear();
-                if (mthnodes.Length > 0)
+                if (mthRows.Length > 0)
                 {
                     TreeNode[] parentNodes = nodeClassGroup.Nodes.Find(strMethods, true);
                     if (parentNodes.Length > 0)
@@ -796,13 +796,13 @@ namespace OOJNIAddIn
                         nodeMethods.Name = strMethods;
                     }
                     int checkCount = 0;
-                    OOJNIProject.ThisMethodRow[] drvMthNodes = JavaByteCode.JClass2XMLCoverter.GetDerivedMethods(project, currClass, rowBaseClass.name);
+                    OOJNIProject.ThisMethodRow[] drvMthRows = JavaByteCode.JClass2XMLCoverter.GetDerivedMethods(project, currClass, rowBaseClass.name);
                     traceDerived.Clear();
-                    foreach (OOJNIProject.ThisMethodRow row in drvMthNodes)
+                    foreach (OOJNIProject.ThisMethodRow row in drvMthRows)
                         traceDerived.Add(row.name + row.signature, true);
                     orderByStamp = 0;
-                    Array.Sort(mthnodes, comparer);
-                    foreach (OOJNIProject.ThisMethodRow row in mthnodes)
+                    Array.Sort(mthRows, comparer);
+                    foreach (OOJNIProject.ThisMethodRow row in mthRows)
                     {
                         if (treeMembers.Nodes.Find(row.name + row.signature, true).Length != 0)
                             continue;
@@ -813,7 +813,7 @@ namespace OOJNIAddIn
                             if (nodes.Length == 0)
                             {
                                 TreeNode node = nodeMethods.Nodes.Add(JavaByteCode.JClass2XMLCoverter.Decompile(row));
-                                node.ImageIndex = ((row.modifiers & 0x02) != 0 ? 2 : ((row.modifiers & 0x04) != 0 ? 3 : ((row.modifiers & 0x01) != 0 ? 4 : 1)));
+                                node.ImageIndex = ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PRIVATE) != 0 ? 2 : ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PROTECTED) != 0 ? 3 : ((row.modifiers & JavaByteCode.BytecodeParser.ACC_PUBLIC) != 0 ? 4 : 1)));
                                 node.Name = row.name + row.signature;
                                 node.Checked = traceDerived.ContainsKey(row.name + row.signature);
                                 node.Tag = new NodeData(project, currClass, row, orderByStamp++, clazz);
@@ -824,9 +824,9 @@ namespace OOJNIAddIn
                         else if (nodes.Length > 0)
                             removeNodes.Add(nodes[0]);
                     }
-                    foreach (Object obj in removeNodes)
+                    foreach (Object item in removeNodes)
                     {
-                        TreeNode node = (TreeNode)obj;
+                        TreeNode node = (TreeNode)item;
                         nodeMethods.Nodes.Remove(node);
                     }
                     skipCheckProcessing = true;
@@ -875,8 +875,8 @@ namespace OOJNIAddIn
         /// </summary>
         private bool Filter(OOJNIProject.ThisConstantRow cnt, bool cntPrivate, bool cntProtected, bool cntInternal)
         {
-            if (((cntPrivate && (cnt.modifiers & 0x02) != 0) ||
-                 (cntProtected && (cnt.modifiers & 0x04) != 0) ||
+            if (((cntPrivate && (cnt.modifiers & JavaByteCode.BytecodeParser.ACC_PRIVATE) != 0) ||
+                 (cntProtected && (cnt.modifiers & JavaByteCode.BytecodeParser.ACC_PROTECTED) != 0) ||
                  (cntInternal && (cnt.modifiers & 0x07) == 0)))
                 return false;
             return true;
@@ -884,8 +884,8 @@ namespace OOJNIAddIn
 
         private bool Filter(OOJNIProject.ThisFieldRow fld, bool fldPrivate, bool fldProtected, bool fldInternal)
         {
-            if (((fldPrivate && (fld.modifiers & 0x02) != 0) ||
-                 (fldProtected && (fld.modifiers & 0x04) != 0) ||
+            if (((fldPrivate && (fld.modifiers & JavaByteCode.BytecodeParser.ACC_PRIVATE) != 0) ||
+                 (fldProtected && (fld.modifiers & JavaByteCode.BytecodeParser.ACC_PROTECTED) != 0) ||
                  (fldInternal && (fld.modifiers & 0x07) == 0)))
                 return false;
             return true;
@@ -893,8 +893,8 @@ namespace OOJNIAddIn
 
         private bool Filter(OOJNIProject.ThisConstructorRow ctr, bool ctrPrivate, bool ctrProtected, bool ctrInternal)
         {
-            if (((ctrPrivate && (ctr.modifiers & 0x02) != 0) ||
-                 (ctrProtected && (ctr.modifiers & 0x04) != 0) ||
+            if (((ctrPrivate && (ctr.modifiers & JavaByteCode.BytecodeParser.ACC_PRIVATE) != 0) ||
+                 (ctrProtected && (ctr.modifiers & JavaByteCode.BytecodeParser.ACC_PROTECTED) != 0) ||
                  (ctrInternal && (ctr.modifiers & 0x07) == 0)))
                 return false;
             return true;
@@ -902,8 +902,8 @@ namespace OOJNIAddIn
 
         private bool Filter(OOJNIProject.ThisMethodRow mth, bool mthPrivate, bool mthProtected, bool mthInternal)
         {
-            if (((mthPrivate && (mth.modifiers & 0x02) != 0) ||
-                 (mthProtected && (mth.modifiers & 0x04) != 0) ||
+            if (((mthPrivate && (mth.modifiers & JavaByteCode.BytecodeParser.ACC_PRIVATE) != 0) ||
+                 (mthProtected && (mth.modifiers & JavaByteCode.BytecodeParser.ACC_PROTECTED) != 0) ||
                  (mthInternal && (mth.modifiers & 0x07) == 0)))
                 return false;
             return true;
@@ -995,13 +995,13 @@ namespace OOJNIAddIn
                     }
                     else if (typeof(OOJNIProject.ThisFieldRow).IsInstanceOfType(data.ClassMember))
                     {
-                        OOJNIProject.ThisFieldRow cnt = (OOJNIProject.ThisFieldRow)data.ClassMember;
-                        JavaByteCode.JClass2XMLCoverter.RemoveDerivedField(project, data.MainClass, data.DerivedClass, cnt.name, cnt.signature);
+                        OOJNIProject.ThisFieldRow fld = (OOJNIProject.ThisFieldRow)data.ClassMember;
+                        JavaByteCode.JClass2XMLCoverter.RemoveDerivedField(project, data.MainClass, data.DerivedClass, fld.name, fld.signature);
                     }
                     else if (typeof(OOJNIProject.ThisMethodRow).IsInstanceOfType(data.ClassMember))
                     {
-                        OOJNIProject.ThisMethodRow cnt = (OOJNIProject.ThisMethodRow)data.ClassMember;
-                        JavaByteCode.JClass2XMLCoverter.RemoveDerivedMethod(project, data.MainClass, data.DerivedClass, cnt.name, cnt.signature);
+                        OOJNIProject.ThisMethodRow mth = (OOJNIProject.ThisMethodRow)data.ClassMember;
+                        JavaByteCode.JClass2XMLCoverter.RemoveDerivedMethod(project, data.MainClass, data.DerivedClass, mth.name, mth.signature);
                     }
                 }
                 else
@@ -1013,13 +1013,13 @@ namespace OOJNIAddIn
                     }
                     else if (typeof(OOJNIProject.ThisFieldRow).IsInstanceOfType(data.ClassMember))
                     {
-                        OOJNIProject.ThisFieldRow cnt = (OOJNIProject.ThisFieldRow)data.ClassMember;
-                        JavaByteCode.JClass2XMLCoverter.AddDerivedField(project, data.MainClass, data.DerivedClass, cnt.name, cnt.signature);
+                        OOJNIProject.ThisFieldRow fld = (OOJNIProject.ThisFieldRow)data.ClassMember;
+                        JavaByteCode.JClass2XMLCoverter.AddDerivedField(project, data.MainClass, data.DerivedClass, fld.name, fld.signature);
                     }
                     else if (typeof(OOJNIProject.ThisMethodRow).IsInstanceOfType(data.ClassMember))
                     {
-                        OOJNIProject.ThisMethodRow cnt = (OOJNIProject.ThisMethodRow)data.ClassMember;
-                        JavaByteCode.JClass2XMLCoverter.AddDerivedMethod(project, data.MainClass, data.DerivedClass, cnt.name, cnt.signature);
+                        OOJNIProject.ThisMethodRow mth = (OOJNIProject.ThisMethodRow)data.ClassMember;
+                        JavaByteCode.JClass2XMLCoverter.AddDerivedMethod(project, data.MainClass, data.DerivedClass, mth.name, mth.signature);
                     }
                 }
             }
