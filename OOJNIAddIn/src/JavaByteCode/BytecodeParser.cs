@@ -215,7 +215,7 @@ namespace JavaByteCode {
     
     /// <summary>
     /// Indexed directly by constant pool index. It is filled only while constant_pool runs, and
-    /// classfile does not clear it.
+    /// classfile clears it before each parse.
     /// </summary>
     System.Collections.ArrayList m_oCPNodeList = new System.Collections.ArrayList();
       

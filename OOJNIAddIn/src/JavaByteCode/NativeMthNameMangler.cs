@@ -12,8 +12,8 @@ namespace JavaByteCode {
 
         //Mangle a single byte
         private static String mangleChar(Byte b) {
-            // Produces "_0" followed by two hex digits: byte 0x3C becomes "_0003C"? no; s is
-            // always 2 chars, so ss is 3 and 0x3C becomes "_0003C".
+            // Produces "_" and the byte as five zero-padded uppercase hex digits: s is always
+            // 2 chars, so ss is 3 and 0x3C becomes "_0003C".
             char[] buf = new char[2];
             Byte b1 = (Byte)((b & unchecked((Byte)0xF0)) >>  4);
             Byte b2 =        (Byte)(b & unchecked((Byte)0x0F));
