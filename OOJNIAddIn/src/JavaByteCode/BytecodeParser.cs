@@ -1197,13 +1197,13 @@ namespace JavaByteCode {
 	    attribute_info_AST = (ByteCodeAST)currentAST.root;
 	    attribute_info_AST.addChild(ics);
 	  }
-	  else if ((LA(1)==BYTE || LA(1) == 1) && "Synthetic".CompareTo(name) == 0) {
+	  else if ((LA(1)==BYTE || LA(1) == EOF) && "Synthetic".CompareTo(name) == 0) {
 	    synthetic_attribute(attribute_length);
 	    syn = (ByteCodeAST)returnAST;
 	    attribute_info_AST = (ByteCodeAST)currentAST.root;
 	    attribute_info_AST.addChild(syn);
 	  }
-	  else if ((LA(1)==BYTE || LA(1) == 1) && "Deprecated".CompareTo(name) == 0) {
+	  else if ((LA(1)==BYTE || LA(1) == EOF) && "Deprecated".CompareTo(name) == 0) {
 	    deprecated_attribute(attribute_length);
 	    dpc = (ByteCodeAST)returnAST;
 	    attribute_info_AST = (ByteCodeAST)currentAST.root;
@@ -1227,7 +1227,7 @@ namespace JavaByteCode {
 	    attribute_info_AST = (ByteCodeAST)currentAST.root;
 	    attribute_info_AST.addChild(again);
 	  } 
-	  else if (LA(1)==BYTE || LA(1) == 1) {
+	  else if (LA(1)==BYTE || LA(1) == EOF) {
 	    custom_attribute(attribute_length);
 	    cccrap = (ByteCodeAST)returnAST;
 	    attribute_info_AST = (ByteCodeAST)currentAST.root;
@@ -2297,7 +2297,7 @@ namespace JavaByteCode {
 	        attr = new ShortAST(ITEM_UNINITIALIZED, cvalue);
 	    }
 	  }
-	  else if (LA(1)==1 || LA(1)==BYTE) {
+	  else if (LA(1)==EOF || LA(1)==BYTE) {
 	    if (tag == ITEM_Bogus)        attr = new StringAST(ITEM_BOGUS);
 	    else if (tag == ITEM_Integer) attr = new StringAST(ITEM_INTEGER);
 	    else if (tag == ITEM_Float)   attr = new StringAST(ITEM_FLOAT);

@@ -12,34 +12,34 @@ namespace JavaByteCode
 		private byte m_nType;
 		public ConstantAttribute(UInt64 n)
 		{
-			m_nType=5;
+			m_nType=BytecodeParser.CONSTANT_Long;
 			// Unsigned values are stored with their bit pattern as the signed type, so
 			// UInt64.MaxValue becomes -1.
 			val=(Int64)n;
 		}
 		public ConstantAttribute(Int64 n)
 		{
-			m_nType=5;
+			m_nType=BytecodeParser.CONSTANT_Long;
 			val=n;
 		}
 		public ConstantAttribute(float n)
 		{
-			m_nType=4;
+			m_nType=BytecodeParser.CONSTANT_Float;
 			val=n;
 		}
 		public ConstantAttribute(UInt32 n)
 		{
-			m_nType=3;
+			m_nType=BytecodeParser.CONSTANT_Integer;
 			val=(Int32)n;
 		}
 		public ConstantAttribute(Int32 n)
 		{
-			m_nType=3;
+			m_nType=BytecodeParser.CONSTANT_Integer;
 			val=n;
 		}
 		public ConstantAttribute(double n)
 		{
-			m_nType=6;
+			m_nType=BytecodeParser.CONSTANT_Double;
 			val=n;
 		}
 		public ConstantAttribute(string n):this(n,false)
@@ -49,8 +49,8 @@ namespace JavaByteCode
 		public ConstantAttribute(string n, bool unicode)
 		{
 			// The flag picks tag 2 instead of 1; the string itself is stored the same way.
-			if(unicode)m_nType=2;
-			else m_nType=1;
+			if(unicode)m_nType=BytecodeParser.CONSTANT_Unicode;
+			else m_nType=BytecodeParser.CONSTANT_Utf8;
 			val=n;
 		}
 		public byte Type
