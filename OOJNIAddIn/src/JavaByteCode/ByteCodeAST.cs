@@ -82,7 +82,7 @@ namespace JavaByteCode {
     }
 
     public class ShortAST : ByteCodeAST {
-        private ushort val = (ushort) 0;
+        private ushort val = 0;
 
         public ShortAST() : base() {
         }
@@ -111,7 +111,7 @@ namespace JavaByteCode {
         }
 
         public override Object getValue() {
-            return (Object)val;
+            return val;
         }
 
         public override void setValue(Object v) {

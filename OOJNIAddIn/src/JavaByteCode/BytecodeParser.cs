@@ -1232,7 +1232,7 @@ namespace JavaByteCode {
 	    cccrap = (ByteCodeAST)returnAST;
 	    attribute_info_AST = (ByteCodeAST)currentAST.root;
 	    attribute_info_AST.addChild(cccrap);
-	    ((ByteCodeAST)cccrap).addChild(new StringAST(UNKNOWN_ATTRIBUTE_NAME, name));
+	    cccrap.addChild(new StringAST(UNKNOWN_ATTRIBUTE_NAME, name));
 	  }
 	  else {
 	    throw new antlr.NoViableAltException(LT(1), getFilename());
@@ -1443,7 +1443,7 @@ namespace JavaByteCode {
 	    for (;(LA(1)==BYTE && entrypos < (number_of_exceptions & 0xffff));) {
 	      exception_index_entry();
 	      ei = (ByteCodeAST)returnAST;
-	      ((ByteCodeAST)EXCEPTIONS_AST_in).addChild(ei);
+	      EXCEPTIONS_AST_in.addChild(ei);
 	      entrypos++;
 	    }
 	  }
@@ -1689,7 +1689,7 @@ namespace JavaByteCode {
 	  signature_attribute_AST = (ByteCodeAST)currentAST.root;
 	 
 	  signature_attribute_AST = new StringAST(ATTR_SIGNATURE);
-	  ((ByteCodeAST)signature_attribute_AST).addChild(new ShortAST(SIGNATURE_INDEX, signature_index));
+	  signature_attribute_AST.addChild(new ShortAST(SIGNATURE_INDEX, signature_index));
 	  currentAST.root = signature_attribute_AST;
 	  currentAST.child = signature_attribute_AST!=null &&signature_attribute_AST.getFirstChild()!=null ?
 	  signature_attribute_AST.getFirstChild() : signature_attribute_AST;
@@ -1713,8 +1713,8 @@ namespace JavaByteCode {
 	  methodindex = EndianConverter.ChangeEndian(methodindex);
 	  enclosingmethod_attribute_AST = (ByteCodeAST)currentAST.root;
 	  enclosingmethod_attribute_AST = new StringAST(ATTR_ENCLOSINGMETHOD);
-	  ((ByteCodeAST)enclosingmethod_attribute_AST).addChild(new ShortAST(CLASS_INFO, classindex));
-	  ((ByteCodeAST)enclosingmethod_attribute_AST).addChild(new ShortAST(METHOD_INFO, methodindex));
+	  enclosingmethod_attribute_AST.addChild(new ShortAST(CLASS_INFO, classindex));
+	  enclosingmethod_attribute_AST.addChild(new ShortAST(METHOD_INFO, methodindex));
 	  currentAST.root = enclosingmethod_attribute_AST;
 	  currentAST.child = enclosingmethod_attribute_AST!=null &&enclosingmethod_attribute_AST.getFirstChild()!=null ?
 	  enclosingmethod_attribute_AST.getFirstChild() : enclosingmethod_attribute_AST;
@@ -2223,7 +2223,7 @@ namespace JavaByteCode {
 	  // count.
 	  SME_AST_in = new ShortAST(ATTR_STACK_MAP_LOCALS, bytecode_offset);
 	  stackmap_entry_AST = (ByteCodeAST)astFactory.make(new antlr.ASTArray(1).add(new StringAST(ATTR_STACK_MAP)));
-	  ((ByteCodeAST)stackmap_entry_AST).addChild(((ByteCodeAST)SME_AST_in));
+	  stackmap_entry_AST.addChild(SME_AST_in);
 	  currentAST.root = stackmap_entry_AST;
 	  currentAST.child = stackmap_entry_AST!=null &&stackmap_entry_AST.getFirstChild()!=null ?
 	  stackmap_entry_AST.getFirstChild() : stackmap_entry_AST;
