@@ -26,8 +26,7 @@ namespace JavaByteCode
 
         public override byte[] bytes()
         {
-            ulong bits = val;
-            return BitConverter.GetBytes(EndianConverter.ChangeEndian(bits));
+            return BitConverter.GetBytes(EndianConverter.ChangeEndian(val));
         }
 
         public override int count()
