@@ -54,10 +54,10 @@ namespace JavaByteCode {
 
     /// <summary>
     /// Parses one whole class file in file order. Each step reads on from where the previous one
-    /// stopped, so the sequence cannot be reordered. `s` is the path of the class file. It is used
+    /// stopped, so the sequence cannot be reordered. `classFilePath` is the path of the class file. It is used
     /// to work out the class path root, and an empty or null value skips that step.
     /// </summary>
-    public void classfile(string s) {
+    public void classfile(string classFilePath) {
       returnAST = null;
       antlr.ASTPair currentAST = new antlr.ASTPair();
       ByteCodeAST classfile_AST = null;
@@ -65,7 +65,7 @@ namespace JavaByteCode {
       // class.
       m_oCPNodeList.Clear();
       strThisClass = "";
-      strClassFilePath = s;
+      strClassFilePath = classFilePath;
       strClassPath = "";
       hasNatives = false;
       version = null;
@@ -310,9 +310,9 @@ namespace JavaByteCode {
 		/// BitConverter.GetBytes follows the machine's byte order. For minor 0 and major 50 (0x32)
 		/// on a little-endian machine, the bytes are {0x00, 0x00, 0x32, 0x00}.
 		/// </summary>
-		public tagVersion(ushort s0, ushort s1) {
-			uint b = (uint)(s0 & 0xffff) | (uint)(s1 << 16);
-			bytes = BitConverter.GetBytes(b);
+		public tagVersion(ushort minor, ushort major) {
+			uint packed = (uint)(minor & 0xffff) | (uint)(major << 16);
+			bytes = BitConverter.GetBytes(packed);
         }
 	}
 
@@ -721,7 +721,7 @@ namespace JavaByteCode {
 	  returnAST = null;
 	  antlr.ASTPair currentAST = new antlr.ASTPair();
 	  ByteCodeAST cp_entry_AST = null;
-	  ByteCodeAST fr = null;
+	  ByteCodeAST cl = null;
 	  ByteCodeAST cfi = null;
 	  ByteCodeAST mr = null;
 	  ByteCodeAST imr = null;
@@ -747,11 +747,11 @@ namespace JavaByteCode {
 	  case CONSTANT_Class:
 	    {
 		  constant_class_info();
-		  fr = (ByteCodeAST)returnAST;
+		  cl = (ByteCodeAST)returnAST;
 		  astFactory.addASTChild(currentAST, returnAST);
 		  cp_entry_AST = (ByteCodeAST)currentAST.root;
-		  cp_entry_AST = fr;
-		  BYTE_AST = fr;
+		  cp_entry_AST = cl;
+		  BYTE_AST = cl;
 		  currentAST.root = cp_entry_AST;
 		  currentAST.child = cp_entry_AST!=null &&cp_entry_AST.getFirstChild()!=null ?
 		  cp_entry_AST.getFirstChild() : cp_entry_AST;
@@ -1102,8 +1102,8 @@ namespace JavaByteCode {
 	  returnAST = null;
 	  antlr.ASTPair currentAST = new antlr.ASTPair();
 	  ByteCodeAST attribute_info_AST = null;
+	  ByteCodeAST ca = null;
 	  ByteCodeAST cv = null;
-	  ByteCodeAST ree = null;
 	  ByteCodeAST exceptions_AST = null;
 	  ByteCodeAST lnta = null;
 	  ByteCodeAST lvta = null;
@@ -1114,8 +1114,8 @@ namespace JavaByteCode {
 	  ByteCodeAST dpc = null;
 	  ByteCodeAST pmg = null;
 	  ByteCodeAST sig = null;
-	  ByteCodeAST again = null;
-	  ByteCodeAST cccrap = null;
+	  ByteCodeAST em = null;
+	  ByteCodeAST unknown = null;
 	  string name = "";
 	  
 	  ushort attribute_name_index = 0;
@@ -1151,15 +1151,15 @@ namespace JavaByteCode {
 	  
 	  if (LA(1)==BYTE && "Code".CompareTo(name) == 0) {
 	    code_attribute();
-	    cv = (ByteCodeAST)returnAST;
+	    ca = (ByteCodeAST)returnAST;
 	    attribute_info_AST = (ByteCodeAST)currentAST.root;
-	    attribute_info_AST.addChild(cv);
+	    attribute_info_AST.addChild(ca);
 	  }
 	  else if (LA(1)==BYTE && "ConstantValue".CompareTo(name) == 0) {
 	    constantValue_attribute();
-	    ree = (ByteCodeAST)returnAST;
+	    cv = (ByteCodeAST)returnAST;
 	    attribute_info_AST = (ByteCodeAST)currentAST.root;
-	    attribute_info_AST.addChild(ree);
+	    attribute_info_AST.addChild(cv);
 	  }
 	  else if (LA(1)==BYTE && "Exceptions".CompareTo(name) == 0) {
 	    exceptions_attribute();
@@ -1223,16 +1223,16 @@ namespace JavaByteCode {
 	  } 
 	  else if (LA(1)==BYTE && "EnclosingMethod".CompareTo(name) == 0) {
 	    enclosingmethod_attribute();
-	    again = (ByteCodeAST)returnAST;
+	    em = (ByteCodeAST)returnAST;
 	    attribute_info_AST = (ByteCodeAST)currentAST.root;
-	    attribute_info_AST.addChild(again);
+	    attribute_info_AST.addChild(em);
 	  } 
 	  else if (LA(1)==BYTE || LA(1) == EOF) {
 	    custom_attribute(attribute_length);
-	    cccrap = (ByteCodeAST)returnAST;
+	    unknown = (ByteCodeAST)returnAST;
 	    attribute_info_AST = (ByteCodeAST)currentAST.root;
-	    attribute_info_AST.addChild(cccrap);
-	    cccrap.addChild(new StringAST(UNKNOWN_ATTRIBUTE_NAME, name));
+	    attribute_info_AST.addChild(unknown);
+	    unknown.addChild(new StringAST(UNKNOWN_ATTRIBUTE_NAME, name));
 	  }
 	  else {
 	    throw new antlr.NoViableAltException(LT(1), getFilename());
@@ -2058,7 +2058,7 @@ namespace JavaByteCode {
 	  antlr.ASTPair currentAST = new antlr.ASTPair();
 	  ByteCodeAST element_value_AST = null;
 	  ByteCodeAST av;
-	  ByteCodeAST cc;
+	  ByteCodeAST arr;
 	  
 	  byte tag;
 	  ushort cvalue;
@@ -2069,8 +2069,8 @@ namespace JavaByteCode {
 	  
 	  tag = u1();
 	  
-	  char tag2 = (char)tag;
-	  if (LA(1)==BYTE && tag2 == 'e') {
+	  char tagChar = (char)tag;
+	  if (LA(1)==BYTE && tagChar == 'e') {
 	    ((ByteCodeAST)VALUE_AST).addChild(new StringAST(TAG, "'e' - enum"));
 	    enum_value(VALUE_AST);
 	  }
@@ -2081,7 +2081,7 @@ namespace JavaByteCode {
 	    ((ByteCodeAST)VALUE_AST).addChild(new StringAST(TAG, "'c' - class"));
 	    ((ByteCodeAST)VALUE_AST).addChild(new ShortAST(CLASS_INDEX, cvalue));
 	  }
-	  else if (LA(1)==BYTE && tag2 == '@') {
+	  else if (LA(1)==BYTE && tagChar == '@') {
 	    ((ByteCodeAST)VALUE_AST).addChild(new StringAST(TAG, "'@' - annotation"));
 	    // A nested annotation is parsed in full, including its own value pairs, before this value
 	    // finishes.
@@ -2089,16 +2089,16 @@ namespace JavaByteCode {
 	    av = (ByteCodeAST)returnAST;
 	    ((ByteCodeAST)VALUE_AST).addChild(av);
 	  }
-	  else if (LA(1)==BYTE && tag2 == '[') {
+	  else if (LA(1)==BYTE && tagChar == '[') {
 	      ((ByteCodeAST)VALUE_AST).addChild(new StringAST(TAG, "'[' - array"));
 	    array_value();
-	    cc = (ByteCodeAST)returnAST;
-	    ((ByteCodeAST)VALUE_AST).addChild(cc);
+	    arr = (ByteCodeAST)returnAST;
+	    ((ByteCodeAST)VALUE_AST).addChild(arr);
 	  }
-	  else if (LA(1)==BYTE && (tag2 == 'B' || tag2 == 'C' ||
-	                           tag2 == 'D' || tag2 == 'F' ||
-				   tag2 == 'I' || tag2 == 'S' ||
-				   tag2 == 'Z' || tag2 == 's')) {
+	  else if (LA(1)==BYTE && (tagChar == 'B' || tagChar == 'C' ||
+	                           tagChar == 'D' || tagChar == 'F' ||
+				   tagChar == 'I' || tagChar == 'S' ||
+				   tagChar == 'Z' || tagChar == 's')) {
 	    {
 	      // Every primitive and string tag stores only a pool index, never the value itself.
 	      cvalue = u2();
@@ -2106,7 +2106,7 @@ namespace JavaByteCode {
 	      cvalue = EndianConverter.ChangeEndian(cvalue);
 	      
 	      string tagstr = "unknown";
-	      switch (tag2) {
+	      switch (tagChar) {
 	        case 'B': tagstr = "'B' - byte"; break;
 	        case 'C': tagstr = "'C' - char"; break;
 	        case 'D': tagstr = "'D' - double"; break;
@@ -2165,15 +2165,15 @@ namespace JavaByteCode {
 	  antlr.ASTPair currentAST = new antlr.ASTPair();
 	  ByteCodeAST array_value_AST = null;
 	  ByteCodeAST av = null;
-	  ushort num;
+	  ushort num_values;
 	  ushort entrypos = 0;
 	  
-	  num = u2();
+	  num_values = u2();
 	  
-	  num = EndianConverter.ChangeEndian(num);
+	  num_values = EndianConverter.ChangeEndian(num_values);
 	  array_value_AST = (ByteCodeAST)currentAST.root;
 	  antlr.collections.AST ARRVAL_AST_in = null;
-	  ARRVAL_AST_in = new ShortAST(ARRAY_VALUES, num);
+	  ARRVAL_AST_in = new ShortAST(ARRAY_VALUES, num_values);
 	  array_value_AST = (ByteCodeAST)ARRVAL_AST_in;
 	  currentAST.root = array_value_AST;
 	  currentAST.child = array_value_AST!=null &&array_value_AST.getFirstChild()!=null ?
@@ -2181,7 +2181,7 @@ namespace JavaByteCode {
 	  currentAST.advanceChildToEnd();
 	  
 	  {
-	    for (;(LA(1)==BYTE && entrypos < num);) {
+	    for (;(LA(1)==BYTE && entrypos < num_values);) {
 	      // Each array element is another element_value, so arrays of arrays or annotations
 	      // recurse. element_value leaves returnAST null, so the addChild below adds nothing. The
 	      // element nodes are attached by element_value itself.
@@ -2411,13 +2411,13 @@ namespace JavaByteCode {
 	  returnAST = null;
 	  antlr.ASTPair currentAST = new antlr.ASTPair();
 	  ByteCodeAST constant_integer_info_AST = null;
-	  uint b= 0;
+	  uint value= 0;
 	  
-	  b = u4();
+	  value = u4();
 	  
 	  constant_integer_info_AST = (ByteCodeAST)currentAST.root;
-	  b = EndianConverter.ChangeEndian(b);
-	  constant_integer_info_AST = new IntAST(CONSTANT_INTEGER, b);
+	  value = EndianConverter.ChangeEndian(value);
+	  constant_integer_info_AST = new IntAST(CONSTANT_INTEGER, value);
 	  currentAST.root = constant_integer_info_AST;
 	  currentAST.child = constant_integer_info_AST!=null &&constant_integer_info_AST.getFirstChild()!=null ?
 	  constant_integer_info_AST.getFirstChild() : constant_integer_info_AST;
@@ -2438,8 +2438,8 @@ namespace JavaByteCode {
 	  value = u4();
 	  
 	  constant_float_info_AST = (ByteCodeAST)currentAST.root;
-	  uint e = EndianConverter.ChangeEndian(value);
-	  float f = EndianConverter.IntToFloat(e);
+	  uint bits = EndianConverter.ChangeEndian(value);
+	  float f = EndianConverter.IntToFloat(bits);
 	  constant_float_info_AST = new FloatAST(CONSTANT_FLOAT, f);
 	  currentAST.root = constant_float_info_AST;
 	  currentAST.child = constant_float_info_AST!=null &&constant_float_info_AST.getFirstChild()!=null ?
@@ -2482,13 +2482,13 @@ namespace JavaByteCode {
 	  returnAST = null;
 	  antlr.ASTPair currentAST = new antlr.ASTPair();
 	  ByteCodeAST constant_double_info_AST = null;
-	  ulong j;
+	  ulong bits;
 	  
 	  ulong val = u8();
 	  
 	  constant_double_info_AST = (ByteCodeAST)currentAST.root;
-	  j = EndianConverter.ChangeEndian(val);
-	  double d = EndianConverter.LongToDouble(j);
+	  bits = EndianConverter.ChangeEndian(val);
+	  double d = EndianConverter.LongToDouble(bits);
 	  constant_double_info_AST = new DoubleAST(CONSTANT_DOUBLE, d);
 	  currentAST.root = constant_double_info_AST;
 	  currentAST.child = constant_double_info_AST!=null &&constant_double_info_AST.getFirstChild()!=null ?
@@ -2568,7 +2568,7 @@ namespace JavaByteCode {
 	  ByteCodeAST constant_unicode_info_AST = null;
 	  ushort length= 0;
 	  string name = "";
-	  ushort b;
+	  ushort unit;
 	  
 	  length = u2();
 	  
@@ -2576,10 +2576,10 @@ namespace JavaByteCode {
 	  
 	  {
 	    for (;(LA(1)==BYTE && length > 0);) {
-	      b = u2();
+	      unit = u2();
 	      
-	      b = EndianConverter.ChangeEndian(b);
-	      name += (char)b;
+	      unit = EndianConverter.ChangeEndian(unit);
+	      name += (char)unit;
 	      length--;
 	    }
 	  }
