@@ -13,25 +13,25 @@ namespace JavaByteCode {
         //Mangle a single byte
         private static String mangleChar(Byte b) {
             // Produces "_" and the byte as five zero-padded uppercase hex digits: s is always
-            // 2 chars, so ss is 3 and 0x3C becomes "_0003C".
+            // 2 chars, so zeros is 3 and 0x3C becomes "_0003C".
             char[] buf = new char[2];
-            Byte b1 = (Byte)((b & unchecked((Byte)0xF0)) >>  4);
-            Byte b2 =        (Byte)(b & unchecked((Byte)0x0F));
+            Byte hi = (Byte)((b & unchecked((Byte)0xF0)) >>  4);
+            Byte lo =        (Byte)(b & unchecked((Byte)0x0F));
 
-            buf[0] = (char) ((b1 < 10?'0': ('A' - 10)) + b1);
-            buf[1] = (char) ((b2 < 10?'0': ('A' - 10)) + b2);
+            buf[0] = (char) ((hi < 10?'0': ('A' - 10)) + hi);
+            buf[1] = (char) ((lo < 10?'0': ('A' - 10)) + lo);
 
             String s = new String(buf);
-            int l = s.Length;
-            int ss = 5-l;
+            int len = s.Length;
+            int zeros = 5-len;
 
 
-            char[] buf1 = new char[6];
-            buf1[0]='_';
-            for (int i=1; i<=ss; ++i ) buf1[i]='0';
-            for (int i=ss+1, j=0; i<6; ++i,++j) buf1[i] = s[j];
+            char[] result = new char[6];
+            result[0]='_';
+            for (int i=1; i<=zeros; ++i ) result[i]='0';
+            for (int i=zeros+1, j=0; i<6; ++i,++j) result[i] = s[j];
 
-            return new String(buf1);
+            return new String(result);
 
         }
 
