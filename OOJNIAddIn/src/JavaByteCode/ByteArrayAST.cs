@@ -42,7 +42,7 @@ public override System.Object getValue() {
 /// an empty array gives "".
 /// </summary>
 public override void setValue (System.Object v) {
-	string str1 = "";
+	string hex = "";
 	bv = new byte[((byte[])v).Length];
 	int i = 0;
 	foreach(byte b in (byte[])v)
@@ -52,10 +52,10 @@ public override void setValue (System.Object v) {
 		byte bLo = (byte)(b & 0x0f); 
 		ch[0] =  (char)(bHi < 10 ? '0' + bHi : 'A' + bHi - 10);
 		ch[1] =  (char)(bLo < 10 ? '0' + bLo : 'A' + bLo - 10);
-		str1 = str1 + new string(ch);
+		hex = hex + new string(ch);
 		bv[i++] = b;
 	}
-	setText(str1);
+	setText(hex);
 }
 
 public override bool isByteArray() {
