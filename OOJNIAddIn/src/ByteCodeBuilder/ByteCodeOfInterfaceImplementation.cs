@@ -958,8 +958,8 @@ public ByteCodeOfInterfaceImplementation() : this(0) {
 				match(_t,ATTRIBUTE_INFO_LENGTH);
 				_t = _t.getFirstChild();
 				
-				int tmp14 = 0;
-				sizeStack.Push(tmp14);
+				int size = 0;
+				sizeStack.Push(size);
 				attribute_info(_t);
 				_t = retTree_;
 				ail_AST = (JavaByteCode.ByteCodeAST)returnAST;
@@ -1591,8 +1591,8 @@ public ByteCodeOfInterfaceImplementation() : this(0) {
 				match(_t,ATTRIBUTE_INFO_LENGTH);
 				_t = _t.getFirstChild();
 				
-				int tmp46 = (int)(uint)((JavaByteCode.IntAST)tmp45_AST).getValue();
-				sizeStack.Push(tmp46);
+				int size = (int)(uint)((JavaByteCode.IntAST)tmp45_AST).getValue();
+				sizeStack.Push(size);
 				attribute_info(_t);
 				_t = retTree_;
 				ai_AST = (JavaByteCode.ByteCodeAST)returnAST;
@@ -2149,8 +2149,8 @@ public ByteCodeOfInterfaceImplementation() : this(0) {
 		match(_t,ATTRIBUTE_INFO_LENGTH);
 		_t = _t.getFirstChild();
 		
-		int tmp78 = (int)(uint)((JavaByteCode.IntAST)tmp77_AST).getValue();
-		sizeStack.Push(tmp78);
+		int size = (int)(uint)((JavaByteCode.IntAST)tmp77_AST).getValue();
+		sizeStack.Push(size);
 		size_AST = (_t == ASTNULL) ? null : (JavaByteCode.ByteCodeAST)_t;
 		attribute_info(_t);
 		_t = retTree_;
@@ -2628,8 +2628,8 @@ public ByteCodeOfInterfaceImplementation() : this(0) {
 				_t = _t.getFirstChild();
 				
 				int len;
-				int tmp116 = (int)(uint)((JavaByteCode.IntAST)tmp115_AST).getValue();
-				sizeStack.Push(tmp116);
+				int size = (int)(uint)((JavaByteCode.IntAST)tmp115_AST).getValue();
+				sizeStack.Push(size);
 				len = attribute_info(_t);
 				_t = retTree_;
 				ai_AST = (JavaByteCode.ByteCodeAST)returnAST;
@@ -2638,7 +2638,7 @@ public ByteCodeOfInterfaceImplementation() : this(0) {
 				// Code. For example, 100 - 42 = 58.
 				if (len != 0)
 				{
-					((JavaByteCode.IntAST)tmp115_AST).setValue((uint)(tmp116-len));
+					((JavaByteCode.IntAST)tmp115_AST).setValue((uint)(size-len));
 				}
 				ASTPair.PutInstance(currentAST);
 				currentAST = __currentAST244;
